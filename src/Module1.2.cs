@@ -1,0 +1,1216 @@
+using System;
+
+partial class Module1
+{
+    internal static unsafe Guid caq(_GUID* guid)
+    {
+        // Reads the native GUID field by field: one 4-byte value, two 2-byte values, then the
+        // eight single bytes at offsets 8 to 15. They are passed in the order the Guid constructor
+        // takes them, so the managed value equals the native one.
+        var __retval = new Guid(*(uint*)guid, *(ushort*)((nint)guid + 4), *(ushort*)((nint)guid + 6), *(byte*)((nint)guid + 8), *(byte*)((nint)guid + 9), *(byte*)((nint)guid + 10), *(byte*)((nint)guid + 11), *(byte*)((nint)guid + 12), *(byte*)((nint)guid + 13), *(byte*)((nint)guid + 14), *(byte*)((nint)guid + 15));
+        return __retval;
+    }
+
+    internal static unsafe sbyte* car(msclr.interop.details.aac* aac_marshaling_ret)
+    {
+        // The holder is cleared after the read, so the pointer leaves with the caller.
+        var __retval = *(sbyte**)aac_marshaling_ret;
+        *(sbyte**)aac_marshaling_ret = null;
+        return __retval;
+    }
+
+    /// <summary>
+    /// Reads without clearing, so the holder keeps the pointer.
+    /// </summary>
+    internal static unsafe sbyte* cas(msclr.interop.details.aac* aac_marshaling_val)
+    {
+        var __retval = *(sbyte**)aac_marshaling_val;
+        return __retval;
+    }
+
+    internal static unsafe void cat(msclr.interop.details.aac* ___that)
+    {
+        // Passes the held pointer to ftg. After car has run, this pointer is null.
+        ftg(*(sbyte**)___that);
+    }
+
+    internal static unsafe msclr.interop.details.aac* cau(msclr.interop.details.aac* __retval, uint _size)
+    {
+        *(sbyte**)__retval = fuk(_size);
+        return __retval;
+    }
+
+    internal static unsafe std.fm** cav(std.hg* _This)
+    {
+        // Offset 4 is the second pointer field. All offsets in this file assume 4-byte pointers,
+        // so the layout matches only a 32-bit process.
+        return (std.fm**)((nint)_This + 4);
+    }
+
+    internal static unsafe std.hh* caw(std.hg* _This)
+    {
+        return (std.hh*)_This;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cax(std.cd* _This, std.cd* _Right)
+    {
+        var __retval = *(krabs.testing.record_property_thunk**)_This != *(krabs.testing.record_property_thunk**)_Right ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe krabs.testing.record_property_thunk* cay(std.cd* _This)
+    {
+        var __retval = *(krabs.testing.record_property_thunk**)_This;
+        return __retval;
+    }
+
+    internal static unsafe void caz(std.gn* ___that, std.fm* __formal, std.fm* __formal_1)
+    {
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cba(std.gn* _This)
+    {
+        // Compares the pointers at offsets 8 and 4, whereas cbb compares those at offsets 0 and 4.
+        var __retval = *(std.fm**)((nint)_This + 8) != *(std.fm**)((nint)_This + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cbb(std.gn* _This)
+    {
+        // True when the pointers at offsets 0 and 4 are equal, which the all-null state after
+        // cfw's source clear satisfies.
+        var __retval = *(std.fm**)_This == *(std.fm**)((nint)_This + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.fm* cbc(std.gn* _This)
+    {
+        var __retval = *(std.fm**)((nint)_This + 4);
+        return __retval;
+    }
+
+    internal static unsafe std.fm* cbd(std.gn* _This)
+    {
+        var __retval = *(std.fm**)_This;
+        return __retval;
+    }
+
+    internal static unsafe void cbe(std.gn* ___that)
+    {
+        cfv(___that);
+    }
+
+    /// <summary>
+    /// Moves the three words of _Right into __retval and then zeroes _Right. Only __retval still
+    /// refers to the buffer, and _Right is left in the same empty state cbj produces.
+    /// </summary>
+    internal static unsafe std.gn* cbf(std.gn* __retval, std.gn* _Right)
+    {
+        *(nuint*)__retval = 0;
+        *(uint*)((nint)__retval + 4) = 0;
+        *(uint*)((nint)__retval + 8) = 0;
+        *(nuint*)__retval = *(nuint*)_Right;
+        *(uint*)((nint)__retval + 4) = *(uint*)((nint)_Right + 4);
+        *(uint*)((nint)__retval + 8) = *(uint*)((nint)_Right + 8);
+        *(nuint*)_Right = 0;
+        *(uint*)((nint)_Right + 4) = 0;
+        *(uint*)((nint)_Right + 8) = 0;
+        return __retval;
+    }
+
+    internal static unsafe std.cd* cbg(std.hi* _This, std.cd* __retval)
+    {
+        *(uint*)__retval = *(uint*)((nint)_This + 4);
+        return __retval;
+    }
+
+    internal static unsafe std.cd* cbh(std.hi* _This, std.cd* __retval)
+    {
+        *(nuint*)__retval = *(nuint*)_This;
+        return __retval;
+    }
+
+    internal static unsafe void cbi(std.hi* ___that)
+    {
+        cfx(___that);
+    }
+
+    /// <summary>
+    /// Three null pointers form the empty state that the moves above also leave behind.
+    /// </summary>
+    internal static unsafe std.hi* cbj(std.hi* ___that)
+    {
+        *(krabs.testing.record_property_thunk**)___that = null;
+        *(krabs.testing.record_property_thunk***)((nint)___that + 4) = null;
+        *(krabs.testing.record_property_thunk***)((nint)___that + 8) = null;
+        return ___that;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cbk(std.hj* _This, std.hj* _Right)
+    {
+        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    /// <summary>
+    /// Advances by one offset; no wrap happens here, so the value can pass the map size.
+    /// </summary>
+    internal static unsafe std.hk* cbl(std.hk* _This)
+    {
+        *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
+        return _This;
+    }
+
+    internal static unsafe std.hl* cbm(std.hk* _This)
+    {
+        var __retval = cga((std.hj*)_This);
+        return __retval;
+    }
+
+    /// <summary>
+    /// The end position is the start offset at 12 plus the count at 16, and it is not wrapped here.
+    /// With offset 6 and count 5 it is 11. A mask such as the one cgl applies later reduces it to a
+    /// slot.
+    /// </summary>
+    internal static unsafe std.hk* cbn(std.hm* _This, std.hk* _Position)
+    {
+        *(std.hm**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    /// <summary>
+    /// The begin position is the raw start offset at 12. It is also unwrapped.
+    /// </summary>
+    internal static unsafe std.hk* cbo(std.hm* _This, std.hk* _Position)
+    {
+        *(std.hm**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    /// <summary>
+    /// All five words are cleared before cmb runs, so cmb sees no map, a map size of zero, and a
+    /// zero offset and count.
+    /// </summary>
+    internal static unsafe std.hm* cbr(std.hm* ___that)
+    {
+        *(uint*)___that = 0;
+        *(krabs.v1.trace_context_registry_lttng_ust***)((nint)___that + 4) = null;
+        *(krabs.v1.trace_context_registry_lttng_ust***)((nint)___that + 8) = null;
+        *(uint*)((nint)___that + 12) = 0;
+        *(uint*)((nint)___that + 16) = 0;
+        cmb((std.lg*)___that);
+        return ___that;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cbs(std.hn* _This, std.hn* _Right)
+    {
+        var __retval = *(krabs.property**)_This != *(krabs.property**)_Right ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    /// <summary>
+    /// Steps one krabs.property forward. Elements sit 28 bytes apart, so this stride must follow
+    /// any change in that native struct's size.
+    /// </summary>
+    internal static unsafe std.gk* cbt(std.gk* _This)
+    {
+        *(uint*)_This = *(uint*)_This + 28;
+        return _This;
+    }
+
+    internal static unsafe krabs.property* cbu(std.gk* _This)
+    {
+        var __retval = *(krabs.property**)_This;
+        return __retval;
+    }
+
+    internal static unsafe krabs.property* cbv(krabs.property* _Ptr)
+    {
+        var __retval = _Ptr;
+        return __retval;
+    }
+
+    internal static unsafe krabs.property* cbw(std.gk* _This)
+    {
+        var __retval = *(krabs.property**)_This;
+        return __retval;
+    }
+
+    internal static unsafe krabs.property** cbx(std.ho* _This)
+    {
+        return (krabs.property**)((nint)_This + 4);
+    }
+
+    internal static unsafe std.hp* cby(std.ho* _This)
+    {
+        return (std.hp*)_This;
+    }
+
+    internal static unsafe void cbz(std.gl* ___that, krabs.property* __formal, krabs.property* __formal_1)
+    {
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cca(std.gl* _This)
+    {
+        // Compares offsets 8 and 4, like cba does for std.gn.
+        var __retval = *(krabs.property**)((nint)_This + 8) != *(krabs.property**)((nint)_This + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.gk* ccb(std.gl* _This, std.gk* __retval)
+    {
+        *(std.gk**)__retval = *(std.gk**)((nint)_This + 4);
+        return __retval;
+    }
+
+    internal static unsafe std.gk* ccc(std.gl* _This, std.gk* __retval)
+    {
+        *(std.gk**)__retval = *(std.gk**)_This;
+        return __retval;
+    }
+
+    internal static unsafe void ccd(std.gl* ___that)
+    {
+        cgz(___that);
+    }
+
+    /// <summary>
+    /// Same move as cbf for krabs.property pointers; _Right ends up empty.
+    /// </summary>
+    internal static unsafe std.gl* cce(std.gl* __retval, std.gl* _Right)
+    {
+        *(nuint*)__retval = 0;
+        *(uint*)((nint)__retval + 4) = 0;
+        *(uint*)((nint)__retval + 8) = 0;
+        *(nuint*)__retval = *(nuint*)_Right;
+        *(uint*)((nint)__retval + 4) = *(uint*)((nint)_Right + 4);
+        *(uint*)((nint)__retval + 8) = *(uint*)((nint)_Right + 8);
+        *(nuint*)_Right = 0;
+        *(uint*)((nint)_Right + 4) = 0;
+        *(uint*)((nint)_Right + 8) = 0;
+        return __retval;
+    }
+
+    internal static unsafe std.gl* cce(std.gl* ___that)
+    {
+        *(krabs.property**)___that = null;
+        *(krabs.property***)((nint)___that + 4) = null;
+        *(krabs.property***)((nint)___that + 8) = null;
+        return ___that;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ccg(std.ga* _This)
+    {
+        var __retval = *(ushort**)_This != null ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe sbyte* cch(std.ga* _This, uint _Idx)
+    {
+        // There is no bounds check; _Idx must lie within the buffer held at offset 0.
+        var __retval = *(sbyte**)_This + (int)_Idx;
+        return __retval;
+    }
+
+    /// <summary>
+    /// Only the held pointers are exchanged; neither buffer is copied or freed.
+    /// </summary>
+    internal static unsafe void cci(std.ga* _This, std.ga* _Right)
+    {
+        var _Ptr = *(sbyte**)_This;
+        *(sbyte**)_This = *(sbyte**)_Right;
+        *(sbyte**)_Right = _Ptr;
+    }
+
+    internal static unsafe std.ga* ccj(std.ga* _This, std.ga* _Right)
+    {
+        // _Right is read and nulled before the store. This keeps a self-move intact: when _This
+        // and _Right are the same holder, the pointer is written back rather than lost.
+        var _Right_value = *(sbyte**)_Right;
+        *(sbyte**)_Right = null;
+        *(sbyte**)_This = _Right_value;
+        return _This;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cck(std.ht* _This, std.ht* _Right)
+    {
+        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.ht* ccl(std.ht* _This)
+    {
+        *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
+        return _This;
+    }
+
+    internal static unsafe std.ht* ccn(std.hv* _This, std.ht* _Position)
+    {
+        *(std.hv**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    internal static unsafe std.ht* cco(std.hv* _This, std.ht* _Position)
+    {
+        *(std.hv**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    internal static unsafe krabs.kernel_provider* ccp(std.hu* _This)
+    {
+        var __retval = *(krabs.kernel_provider**)_This;
+        return __retval;
+    }
+
+    internal static unsafe byte* gbe(std.gc* _This, uint _Pos)
+    {
+        var __retval = *(byte**)_This + (int)_Pos;
+        return __retval;
+    }
+
+    internal static unsafe std.cg* ccq(std.gc* _This, std.cg* __retval)
+    {
+        *(std.cg**)__retval = *(std.cg**)((nint)_This + 4);
+        return __retval;
+    }
+
+    internal static unsafe std.cg* ccr(std.gc* _This, std.cg* __retval)
+    {
+        *(std.cg**)__retval = *(std.cg**)_This;
+        return __retval;
+    }
+
+    /// <summary>
+    /// _Parg is stored as a 32-bit value, which keeps the whole address only with 4-byte pointers.
+    /// </summary>
+    internal static unsafe std.af.__l2.cm* ccu(std.af.__l2.cm* _Idl, std.gc* _This, byte* _Parg)
+    {
+        *(std.gc**)_Idl = _This;
+        *(uint*)((nint)_Idl + 4) = (uint)_Parg;
+        return _Idl;
+    }
+
+    internal static unsafe std.ae.__l2.cn* ccw(std.ae.__l2.cn* _Idl, std.gc* _This)
+    {
+        *(std.gc**)_Idl = _This;
+        return _Idl;
+    }
+
+    /// <summary>
+    /// Same move as cbf; _Right is left holding null and zero counts.
+    /// </summary>
+    internal static unsafe std.gc* gbf(std.gc* __retval, std.gc* _Right)
+    {
+        *(std.cg**)__retval = null;
+        *(uint*)((nint)__retval + 4) = 0;
+        *(uint*)((nint)__retval + 8) = 0;
+        *(std.cg**)__retval = *(std.cg**)_Right;
+        *(uint*)((nint)__retval + 4) = *(uint*)((nint)_Right + 4);
+        *(uint*)((nint)__retval + 8) = *(uint*)((nint)_Right + 8);
+        *(std.cg**)_Right = null;
+        *(uint*)((nint)_Right + 4) = 0;
+        *(uint*)((nint)_Right + 8) = 0;
+        return __retval;
+    }
+
+    internal static unsafe std.gc* bii(std.gc* ___that)
+    {
+        *(std.cg**)___that = null;
+        *(std.cg***)((nint)___that + 4) = null;
+        *(std.cg***)((nint)___that + 8) = null;
+        return ___that;
+    }
+
+    internal static unsafe std.hw* ccx(std.hw* __retval)
+    {
+        return __retval;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ccy(std.hx* _This, std.hx* _Right)
+    {
+        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.hx* ccz(std.hx* _This)
+    {
+        *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
+        return _This;
+    }
+
+    internal static unsafe std.hx* cdb(std.hz* _This, std.hx* _Position)
+    {
+        *(std.hz**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    internal static unsafe std.hx* cdc(std.hz* _This, std.hx* _Position)
+    {
+        *(std.hz**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    internal static unsafe krabs.ia* cdd(std.hy* _This)
+    {
+        var __retval = *(krabs.ia**)_This;
+        return __retval;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cde(std.ib* _This, std.ib* _Right)
+    {
+        var __retval = *(krabs.v1.lttng_kernel_provider**)_This != *(krabs.v1.lttng_kernel_provider**)_Right ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.ic* cdf(std.ic* _This)
+    {
+        chv((std.ib*)_This);
+        return _This;
+    }
+
+    internal static unsafe std.ie* cdg(std.ic* _This)
+    {
+        var __retval = (std.ie*)(*(nint*)_This + 16);
+        return __retval;
+    }
+
+    internal static unsafe std.ic* cdh(std.ig* _This, std.ic* __retval)
+    {
+        *(std.ic**)__retval = *(std.ic**)_This;
+        return __retval;
+    }
+
+    /// <summary>
+    /// Both words are zeroed first, and then the pointer at offset 0 is replaced by whatever cqa
+    /// returns for this object.
+    /// </summary>
+    internal static unsafe std.fv* cdl(std.fv* ___that)
+    {
+        *(nuint*)___that = 0;
+        *(krabs.testing.record_property_thunk***)((nint)___that + 4) = null;
+        *(krabs.testing.record_property_thunk***)___that = cqa((std.mb*)___that);
+        return ___that;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cdm(std.ih* _This, std.ih* _Right)
+    {
+        var __retval = *(std.hy**)_This != *(std.hy**)_Right ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe ushort* cdo(std.ih* _This)
+    {
+        var __retval = (ushort*)(*(nint*)_This + 14);
+        return __retval;
+    }
+
+    internal static unsafe uint cdp(std.ii* _This)
+    {
+        var __retval = (uint)(*(krabs.ia**)((nint)_This + 4));
+        return __retval;
+    }
+
+    internal static unsafe std.ih* cdq(std.ii* _This, std.ih* __retval)
+    {
+        *(std.ii**)__retval = *(std.ii**)_This;
+        return __retval;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cds(std.ij* _This, std.ij* _Right)
+    {
+        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.ij* cdt(std.ij* _This)
+    {
+        *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
+        return _This;
+    }
+
+    internal static unsafe std.ij* cdv(std.ik* _This, std.ij* _Position)
+    {
+        *(std.ik**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    internal static unsafe std.ij* cdw(std.ik* _This, std.ij* _Position)
+    {
+        *(std.ik**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    /// <summary>
+    /// Same empty state as cbr, here before cnl runs.
+    /// </summary>
+    internal static unsafe std.ik* cdy(std.ik* ___that)
+    {
+        *(nuint*)___that = 0;
+        *(krabs.property***)((nint)___that + 4) = null;
+        *(krabs.property***)((nint)___that + 8) = null;
+        *(uint*)((nint)___that + 12) = 0;
+        *(uint*)((nint)___that + 16) = 0;
+        cnl((std.mh*)___that);
+        return ___that;
+    }
+
+    internal static unsafe void cdz(std.im* ___that)
+    {
+        ciu(___that);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cea(std.io* _This, std.io* _Right)
+    {
+        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.io* ceb(std.io* _This)
+    {
+        *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
+        return _This;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ced(std.ip* _This)
+    {
+        // The word at offset 16, the same one cee adds as a count, is read as a pointer here. Null
+        // means a count of zero, so this reports an empty container.
+        var __retval = *(krabs.property***)((nint)_This + 16) == null ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.io* cee(std.ip* _This, std.io* _Position)
+    {
+        *(std.ip**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    internal static unsafe std.io* cef(std.ip* _This, std.io* _Position)
+    {
+        *(std.ip**)_Position = _This;
+        *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
+        return _Position;
+    }
+
+    /// <summary>
+    /// Same empty state as cbr, here before cny runs.
+    /// </summary>
+    internal static unsafe std.ip* cei(std.ip* ___that)
+    {
+        *(nuint*)___that = 0;
+        *(krabs.property***)((nint)___that + 4) = null;
+        *(krabs.property***)((nint)___that + 8) = null;
+        *(uint*)((nint)___that + 12) = 0;
+        *(uint*)((nint)___that + 16) = 0;
+        cny((std.mm*)___that);
+        return ___that;
+    }
+
+    internal static unsafe std.bt* cej(std.fn* _This, std.bt* __retval)
+    {
+        *(uint*)__retval = *(uint*)((nint)_This + 4);
+        return __retval;
+    }
+
+    internal static unsafe std.bt* cek(std.fn* _This, std.bt* __retval)
+    {
+        *(uint*)__retval = *(uint*)_This;
+        return __retval;
+    }
+
+    internal static unsafe void cel(std.fn* ___that)
+    {
+        bka(___that);
+    }
+
+    internal static unsafe std.fn* bik(std.fn* ___that)
+    {
+        *(uint*)___that = 0;
+        *(std.hh***)((nint)___that + 4) = null;
+        *(std.hh***)((nint)___that + 8) = null;
+        return ___that;
+    }
+
+    internal static unsafe std.iq* cem(std.iq* __retval)
+    {
+        return __retval;
+    }
+
+    internal static unsafe char* cen(std.ir* _Ownership_helper)
+    {
+        var __retval = *(char**)_Ownership_helper;
+        return __retval;
+    }
+
+    internal static unsafe void ceo(std.ir* _Ownership_helper)
+    {
+        var _Ptr = *(void**)_Ownership_helper;
+        // Only a non-null pointer reaches CoTaskMemFree, and the field itself is left as it was.
+        if (_Ptr != null) CoTaskMemFree(_Ptr);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cep(std.fm* _This)
+    {
+        // Offset 16 holds the length, so null here means an empty string regardless of capacity.
+        var __retval = *(std.cd**)((nint)_This + 16) == null ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe uint ceq(std.fm* _This)
+    {
+        var __retval = (uint)(*(std.cd**)((nint)_This + 16));
+        return __retval;
+    }
+
+    internal static unsafe char* cer(std.fm* _This)
+    {
+        var _Result = (char*)_This;
+        // The capacity word at offset 20 decides where the characters live. Below 8, they fill the
+        // 16-byte inline buffer at offset 0, which holds up to 7 chars plus a terminator. From 8
+        // up, offset 0 holds a pointer to them.
+        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        {
+            _Result = *(char**)_This;
+        }
+        var __retval = _Result;
+        return __retval;
+    }
+
+    internal static unsafe std.bj* ces(std.fm* _This, std.bj* __retval)
+    {
+        var _Result = (char*)_This;
+        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        {
+            _Result = *(char**)_This;
+        }
+        *(char**)__retval = (char*)(*(nint*)((nint)_This + 16) * 2 + (nint)_Result);
+        return __retval;
+    }
+
+    internal static unsafe std.cb* ces(std.fm* _This, std.cb* __retval)
+    {
+        var _Result = (char*)_This;
+        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        {
+            _Result = *(char**)_This;
+        }
+        *(char**)__retval = (char*)(*(nint*)((nint)_This + 16) * 2 + (nint)_Result);
+        return __retval;
+    }
+
+    internal static unsafe std.bj* cet(std.fm* _This, std.bj* __retval)
+    {
+        var _Result = (char*)_This;
+        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        {
+            _Result = *(char**)_This;
+        }
+        *(char**)__retval = _Result;
+        return __retval;
+    }
+
+    internal static unsafe std.cb* cet(std.fm* _This, std.cb* __retval)
+    {
+        var _Result = (char*)_This;
+        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        {
+            _Result = *(char**)_This;
+        }
+        *(char**)__retval = _Result;
+        return __retval;
+    }
+
+    internal static unsafe void ceu(std.ez* _This, uint _Newsize, sbyte _Ch)
+    {
+        var _Size = *(uint*)((nint)_This + 16);
+        // An equal size takes the trim branch, so the pad count _Newsize - _Size is always at
+        // least 1 and cannot wrap.
+        if (_Newsize <= _Size)
+        {
+            // trim
+            ckc(_This, _Newsize);
+        }
+        else
+        {
+            // pad
+            cex(_This, _Newsize - _Size, _Ch);
+        }
+    }
+
+    internal static unsafe sbyte* cev(std.ez* _This)
+    {
+        var _Result = (sbyte*)_This;
+        // Same layout with one-byte characters, so the inline buffer holds up to 15. The switch to
+        // a heap pointer comes at capacity 16.
+        if (16u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        {
+            _Result = *(sbyte**)_This;
+        }
+        var __retval = _Result;
+        return __retval;
+    }
+
+    internal static unsafe sbyte* cew(std.ez* _This, uint _Off)
+    {
+        var _Result = (sbyte*)_This;
+        if (16u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        {
+            _Result = *(sbyte**)_This;
+        }
+        // There is no range check on _Off; callers keep it within the length at offset 16.
+        var __retval = _Result + (int)_Off;
+        return __retval;
+    }
+
+    internal static unsafe std.ez* cex(std.ez* _This, sbyte* _Ptr)
+    {
+        // Counts bytes up to the first zero, so _Ptr must be zero-terminated. An empty text leads
+        // to a count of 0.
+        var _Ptr_end = _Ptr;
+        while (*_Ptr_end != 0) ++_Ptr_end;
+        var _Count = (uint)(_Ptr_end - _Ptr);
+        var __retval = cex(_This, _Ptr, _Count);
+        return __retval;
+    }
+
+    internal static unsafe std.ez* cex(std.ez* _This, std.ez* _Right)
+    {
+        // Uses the length stored in _Right rather than scanning for a zero, so zero bytes inside
+        // _Right are appended too.
+        var _Roff = *(uint*)((nint)_Right + 16);
+        var _Right_ptr = (sbyte*)_Right;
+        if (16u <= (uint)(*(std.cd**)((nint)_Right + 20)))
+        {
+            _Right_ptr = *(sbyte**)_Right;
+        }
+        var __retval = cex(_This, _Right_ptr, _Roff);
+        return __retval;
+    }
+
+    internal static unsafe std.ez* cey(std.ez* _This, std.ez* _Right)
+    {
+        var __retval = cex(_This, _Right);
+        return __retval;
+    }
+
+    /// <summary>
+    /// Returns -1 when nothing was done. With _Meta of -1 it calls ftu but writes no byte, and it
+    /// returns 0 so that success is never confused with the -1 failure value.
+    /// </summary>
+    internal static unsafe int cff(std.kc* _This, int _Meta)
+    {
+        var _Pnext = ftx((std.ki*)_This);
+        // The byte at _Pnext - 1 is read only after _Pnext is found non-null and above the pointer
+        // fty returns.
+        if (_Pnext != null && (nuint)(nint)_Pnext > (nuint)(nint)fty((std.ki*)_This))
+        {
+            // Only the low byte of _Meta is compared, so 0x141 matches a stored 0x41. When the bit
+            // with value 2 at offset 60 is clear, any value is accepted even if it differs from
+            // the stored byte.
+            if (-1 == _Meta || (sbyte)_Meta == *(sbyte*)((nint)_Pnext - 1) || (*(int*)((nint)_This + 60) & 2) == 0)
+            {
+                ftu((std.ki*)_This, -1);
+                // The new byte goes to the position ftx reports after ftu has run, so these two
+                // calls must stay in this order.
+                if (-1 != _Meta)
+                {
+                    *ftx((std.ki*)_This) = (sbyte)_Meta;
+                }
+                var __retval = _Meta != -1 ? _Meta : 0;
+                return __retval;
+            }
+        }
+        return -1;
+    }
+
+    internal static unsafe std.ke* cfi(std.ke* __retval)
+    {
+        return __retval;
+    }
+
+    internal static unsafe std.hh* cfl(std.lc* _This)
+    {
+        return (std.hh*)_This;
+    }
+
+    internal static unsafe std.fm** cfm(std.hg* _This)
+    {
+        return (std.fm**)((nint)_This + 8);
+    }
+
+    internal static unsafe std.fm** gda(std.hg* _This)
+    {
+        return (std.fm**)((nint)_This + 4);
+    }
+
+    internal static unsafe std.fm** cfn(std.hg* _This)
+    {
+        return (std.fm**)_This;
+    }
+
+    internal static unsafe std.fm** gdh(std.hg* _This)
+    {
+        return (std.fm**)_This;
+    }
+
+    internal static unsafe std.ld* cfo(std.hg* _This)
+    {
+        return (std.ld*)_This;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cfp(std.cd* _This, std.cd* _Right)
+    {
+        var __retval = *(krabs.testing.record_property_thunk**)_This == *(krabs.testing.record_property_thunk**)_Right ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.cd* cfq(std.cd* __retval, krabs.testing.record_property_thunk* _Parg, std._Container_base0* _Pvector)
+    {
+        *(krabs.testing.record_property_thunk**)__retval = _Parg;
+        return __retval;
+    }
+
+    internal static unsafe krabs.testing.record_property_thunk** cfr(std.le* _This)
+    {
+        return (krabs.testing.record_property_thunk**)((nint)_This + 4);
+    }
+
+    internal static unsafe krabs.testing.record_property_thunk** cfs(std.le* _This)
+    {
+        return (krabs.testing.record_property_thunk**)_This;
+    }
+
+    internal static unsafe std.lf* cft(std.le* _This)
+    {
+        return (std.lf*)_This;
+    }
+
+    internal static unsafe std.le* cfu(std.le* ___that)
+    {
+        *(std.cd**)___that = null;
+        *(std.cd***)((nint)___that + 4) = null;
+        *(std.cd***)((nint)___that + 8) = null;
+        return ___that;
+    }
+
+    /// <summary>
+    /// Copies the three pointers without releasing anything ___that held before, so ___that should
+    /// be empty or freshly built. __formal is never read. _Right is left all null.
+    /// </summary>
+    internal static unsafe void cfw(std.gn* ___that, std.gn* _Right, std.cj __formal)
+    {
+        *(std.fm**)___that = *(std.fm**)_Right;
+        *(std.fm**)((nint)___that + 4) = *(std.fm**)((nint)_Right + 4);
+        *(std.fm**)((nint)___that + 8) = *(std.fm**)((nint)_Right + 8);
+        *(std.fm**)_Right = null;
+        *(std.fm**)((nint)_Right + 4) = null;
+        *(std.fm**)((nint)_Right + 8) = null;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cfy(std.hj* _This, std.hj* _Right)
+    {
+        var __retval = *(std.gk**)((nint)_This + 4) == *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    internal static unsafe std.hj* cfz(std.hj* _This)
+    {
+        *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
+        return _This;
+    }
+
+    /// <summary>
+    /// Stores the unwrapped offset at word 4, the only word the comparisons such as cfy look at.
+    /// </summary>
+    internal static unsafe std.hk* cgb(std.hk* _This, uint _Off, std._Container_base12* _Pdeque)
+    {
+        *(std._Container_base12**)_This = _Pdeque;
+        *(uint*)((nint)_This + 4) = _Off;
+        return _This;
+    }
+
+    internal static unsafe uint* cgc(std.lg* _This)
+    {
+        return (uint*)((nint)_This + 16);
+    }
+
+    internal static unsafe uint* cgd(std.lg* _This)
+    {
+        return (uint*)((nint)_This + 12);
+    }
+
+    internal static unsafe uint* cge(std.lg* _This)
+    {
+        return (uint*)((nint)_This + 8);
+    }
+
+    internal static unsafe std.hl*** cgf(std.lg* _This)
+    {
+        return (std.hl***)((nint)_This + 4);
+    }
+
+    internal static unsafe std.lh* cgg(std.lg* _This)
+    {
+        return (std.lh*)_This;
+    }
+
+    internal static unsafe std.li* cgh(std.lg* _This)
+    {
+        return (std.li*)_This;
+    }
+
+    internal static unsafe void cgi(std.lg* ___that)
+    {
+    }
+
+    internal static unsafe void cgj(std.lg* ___that)
+    {
+        cma(___that);
+    }
+
+    /// <summary>
+    /// Same empty state as cbr before cmb runs.
+    /// </summary>
+    internal static unsafe std.lg* cgk(std.lg* ___that)
+    {
+        *(uint*)___that = 0;
+        *(std.hl****)((nint)___that + 4) = null;
+        *(std.hl****)((nint)___that + 8) = null;
+        *(uint*)((nint)___that + 12) = 0;
+        *(uint*)((nint)___that + 16) = 0;
+        cmb(___that);
+        return ___that;
+    }
+
+    internal static unsafe uint cgl(std.lg* _This, uint _Off)
+    {
+        // Wraps an absolute offset into a map slot by masking, so the map size at offset 8 must be
+        // a power of two. With size 8, offset 13 maps to slot 5. A zero map size turns the mask
+        // into all ones, and _Off comes back unchanged.
+        var __retval = ((uint)(*(int*)((nint)_This + 8) - 1)) & _Off;
+        return __retval;
+    }
+
+    internal static unsafe std.hl* cgo(std.li* _This, uint _Count)
+    {
+        // Each element takes 16 bytes, and the product is a 32-bit multiply. Any count above
+        // 268435455 would wrap; for example, 268435456 × 16 gives 0. Such counts therefore ask for
+        // uint.MaxValue bytes instead of a small wrapped size.
+        var _Nbytes = _Count * 16u;
+        if (268435455u < _Count)
+        {
+            _Nbytes = uint.MaxValue;
+        }
+        void* _Ptr;
+        // Requests of 4096 bytes or more go through bqz, and smaller nonzero ones go through @new.
+        // A zero count allocates nothing and returns null.
+        if (_Nbytes >= 4096u)
+        {
+            _Ptr = bqz(_Nbytes);
+        }
+        else if (_Nbytes != 0)
+        {
+            _Ptr = @new(_Nbytes);
+        }
+        else
+        {
+            _Ptr = null;
+        }
+        return (std.hl*)_Ptr;
+    }
+
+    internal static unsafe std.hp* cgp(std.lj* _This)
+    {
+        return (std.hp*)_This;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cgq(std.hn* _This, std.hn* _Right)
+    {
+        var __retval = *(krabs.property**)_This == *(krabs.property**)_Right ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    /// <summary>
+    /// Same 28-byte step as cbt.
+    /// </summary>
+    internal static unsafe std.hn* cgr(std.hn* _This)
+    {
+        *(uint*)_This = *(uint*)_This + 28;
+        return _This;
+    }
+
+    internal static unsafe krabs.property* cgs(std.hn* _This)
+    {
+        var __retval = *(krabs.property**)_This;
+        return __retval;
+    }
+
+    internal static unsafe krabs.property* cgt(std.hn* _This)
+    {
+        var __retval = *(krabs.property**)_This;
+        return __retval;
+    }
+
+    internal static unsafe std.gk* cgu(std.gk* __retval, krabs.property* _Parg, std._Container_base0* _Pvector)
+    {
+        *(krabs.property**)__retval = _Parg;
+        return __retval;
+    }
+
+    internal static unsafe krabs.property** cgv(std.ho* _This)
+    {
+        return (krabs.property**)((nint)_This + 8);
+    }
+
+    internal static unsafe krabs.property** gdc(std.ho* _This)
+    {
+        return (krabs.property**)((nint)_This + 4);
+    }
+
+    internal static unsafe krabs.property** cgw(std.ho* _This)
+    {
+        return (krabs.property**)_This;
+    }
+
+    internal static unsafe std.lk* cgx(std.ho* _This)
+    {
+        return (std.lk*)_This;
+    }
+
+    internal static unsafe std.ho* cgy(std.ho* ___that)
+    {
+        *(krabs.property**)___that = null;
+        *(krabs.property***)((nint)___that + 4) = null;
+        *(krabs.property***)((nint)___that + 8) = null;
+        return ___that;
+    }
+
+    /// <summary>
+    /// Same move as cfw, for krabs.property pointers.
+    /// </summary>
+    internal static unsafe void cha(std.gl* ___that, std.gl* _Right, std.cj __formal)
+    {
+        *(krabs.property**)___that = *(krabs.property**)_Right;
+        *(krabs.property**)((nint)___that + 4) = *(krabs.property**)((nint)_Right + 4);
+        *(krabs.property**)((nint)___that + 8) = *(krabs.property**)((nint)_Right + 8);
+        *(krabs.property**)_Right = null;
+        *(krabs.property**)((nint)_Right + 4) = null;
+        *(krabs.property**)((nint)_Right + 8) = null;
+    }
+
+    internal static unsafe sbyte** gbw(std.ll* _This)
+    {
+        return (sbyte**)_This;
+    }
+
+    internal static unsafe std.ln* chb(std.ec* _This)
+    {
+        return (std.ln*)(*(sbyte**)_This + 8);
+    }
+
+    /// <summary>
+    /// Returns the held pointer and leaves the holder null, so the returned value is the only
+    /// remaining copy.
+    /// </summary>
+    internal static unsafe sbyte* chc(std.ga* _This)
+    {
+        var __retval = *(sbyte**)_This;
+        *(sbyte**)_This = null;
+        return __retval;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool chd(std.ht* _This, std.ht* _Right)
+    {
+        var __retval = *(std.gk**)((nint)_This + 4) == *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        return __retval != 0;
+    }
+
+    /// <summary>
+    /// Same as cgb for std.ht positions.
+    /// </summary>
+    internal static unsafe std.ht* che(std.ht* _This, uint _Off, std._Container_base12* _Pdeque)
+    {
+        *(std._Container_base12**)_This = _Pdeque;
+        *(uint*)((nint)_This + 4) = _Off;
+        return _This;
+    }
+
+    internal static unsafe uint chf(std.lr* _This, uint _Off)
+    {
+        // This is the same wrap as cgl, except the offset is first divided by 4, so four
+        // consecutive offsets share one map slot. With map size 8, offset 13 gives 13 >> 2 = 3,
+        // which is slot 3. Offset 35 gives 8, which is slot 0.
+        var __retval = ((uint)(*(int*)((nint)_This + 8) - 1)) & (_Off >> 2);
+        return __retval;
+    }
+
+    internal static unsafe uint* chg(std.ls* _This)
+    {
+        return (uint*)((nint)_This + 16);
+    }
+
+    internal static unsafe uint* chh(std.ls* _This)
+    {
+        return (uint*)((nint)_This + 12);
+    }
+
+    internal static unsafe std.lr* chi(std.ls* _This)
+    {
+        return (std.lr*)_This;
+    }
+
+    internal static unsafe std.cg* chj(std.cg* __retval, byte* _Parg, std._Container_base0* _Pvector)
+    {
+        *(char**)__retval = (char*)_Parg;
+        return __retval;
+    }
+
+    internal static unsafe std.lu* chk(std.lu* ___that)
+    {
+        *(char**)___that = null;
+        *(char***)((nint)___that + 4) = null;
+        *(char***)((nint)___that + 8) = null;
+        return ___that;
+    }
+
+    /// <summary>
+    /// Same move as cfw, for std.cg pointers.
+    /// </summary>
+    internal static unsafe void chn(std.gc* ___that, std.gc* _Right, std.cj __formal)
+    {
+        *(std.cg**)___that = *(std.cg**)_Right;
+        *(std.cg**)((nint)___that + 4) = *(std.cg**)((nint)_Right + 4);
+        *(std.cg**)((nint)___that + 8) = *(std.cg**)((nint)_Right + 8);
+        *(std.cg**)_Right = null;
+        *(std.cg**)((nint)_Right + 4) = null;
+        *(std.cg**)((nint)_Right + 8) = null;
+    }
+}
