@@ -14,8 +14,8 @@ partial class Module1
     internal static unsafe sbyte* car(msclr.interop.details.aac* aac_marshaling_ret)
     {
         // The holder is cleared after the read, so the pointer leaves with the caller.
-        var __retval = *(sbyte**)aac_marshaling_ret;
-        *(sbyte**)aac_marshaling_ret = null;
+        var __retval = (sbyte*)(*(int*)aac_marshaling_ret);
+        *(int*)aac_marshaling_ret = 0;
         return __retval;
     }
 
@@ -24,19 +24,19 @@ partial class Module1
     /// </summary>
     internal static unsafe sbyte* cas(msclr.interop.details.aac* aac_marshaling_val)
     {
-        var __retval = *(sbyte**)aac_marshaling_val;
+        var __retval = (sbyte*)(*(int*)aac_marshaling_val);
         return __retval;
     }
 
     internal static unsafe void cat(msclr.interop.details.aac* ___that)
     {
         // Passes the held pointer to ftg. After car has run, this pointer is null.
-        ftg(*(sbyte**)___that);
+        ftg((sbyte*)(*(int*)___that));
     }
 
     internal static unsafe msclr.interop.details.aac* cau(msclr.interop.details.aac* __retval, uint _size)
     {
-        *(sbyte**)__retval = fuk(_size);
+        *(int*)__retval = (int)fuk(_size);
         return __retval;
     }
 
@@ -55,13 +55,13 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cax(std.cd* _This, std.cd* _Right)
     {
-        var __retval = *(krabs.testing.record_property_thunk**)_This != *(krabs.testing.record_property_thunk**)_Right ? (byte)1 : (byte)0;
+        var __retval = (krabs.testing.record_property_thunk*)(*(int*)_This) != (krabs.testing.record_property_thunk*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     internal static unsafe krabs.testing.record_property_thunk* cay(std.cd* _This)
     {
-        var __retval = *(krabs.testing.record_property_thunk**)_This;
+        var __retval = (krabs.testing.record_property_thunk*)(*(int*)_This);
         return __retval;
     }
 
@@ -73,7 +73,7 @@ partial class Module1
     internal static unsafe bool cba(std.gn* _This)
     {
         // Compares the pointers at offsets 8 and 4, whereas cbb compares those at offsets 0 and 4.
-        var __retval = *(std.fm**)((nint)_This + 8) != *(std.fm**)((nint)_This + 4) ? (byte)1 : (byte)0;
+        var __retval = (std.fm*)(*(int*)((nint)_This + 8)) != (std.fm*)(*(int*)((nint)_This + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -82,19 +82,19 @@ partial class Module1
     {
         // True when the pointers at offsets 0 and 4 are equal, which the all-null state after
         // cfw's source clear satisfies.
-        var __retval = *(std.fm**)_This == *(std.fm**)((nint)_This + 4) ? (byte)1 : (byte)0;
+        var __retval = (std.fm*)(*(int*)_This) == (std.fm*)(*(int*)((nint)_This + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     internal static unsafe std.fm* cbc(std.gn* _This)
     {
-        var __retval = *(std.fm**)((nint)_This + 4);
+        var __retval = (std.fm*)(*(int*)((nint)_This + 4));
         return __retval;
     }
 
     internal static unsafe std.fm* cbd(std.gn* _This)
     {
-        var __retval = *(std.fm**)_This;
+        var __retval = (std.fm*)(*(int*)_This);
         return __retval;
     }
 
@@ -109,13 +109,13 @@ partial class Module1
     /// </summary>
     internal static unsafe std.gn* cbf(std.gn* __retval, std.gn* _Right)
     {
-        *(nuint*)__retval = 0;
+        *(int*)__retval = 0;
         *(uint*)((nint)__retval + 4) = 0;
         *(uint*)((nint)__retval + 8) = 0;
-        *(nuint*)__retval = *(nuint*)_Right;
+        *(int*)__retval = *(int*)_Right;
         *(uint*)((nint)__retval + 4) = *(uint*)((nint)_Right + 4);
         *(uint*)((nint)__retval + 8) = *(uint*)((nint)_Right + 8);
-        *(nuint*)_Right = 0;
+        *(int*)_Right = 0;
         *(uint*)((nint)_Right + 4) = 0;
         *(uint*)((nint)_Right + 8) = 0;
         return __retval;
@@ -129,7 +129,7 @@ partial class Module1
 
     internal static unsafe std.cd* cbh(std.hi* _This, std.cd* __retval)
     {
-        *(nuint*)__retval = *(nuint*)_This;
+        *(int*)__retval = *(int*)_This;
         return __retval;
     }
 
@@ -143,16 +143,16 @@ partial class Module1
     /// </summary>
     internal static unsafe std.hi* cbj(std.hi* ___that)
     {
-        *(krabs.testing.record_property_thunk**)___that = null;
-        *(krabs.testing.record_property_thunk***)((nint)___that + 4) = null;
-        *(krabs.testing.record_property_thunk***)((nint)___that + 8) = null;
+        *(int*)___that = 0;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         return ___that;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cbk(std.hj* _This, std.hj* _Right)
     {
-        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -178,7 +178,7 @@ partial class Module1
     /// </summary>
     internal static unsafe std.hk* cbn(std.hm* _This, std.hk* _Position)
     {
-        *(std.hm**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
@@ -188,7 +188,7 @@ partial class Module1
     /// </summary>
     internal static unsafe std.hk* cbo(std.hm* _This, std.hk* _Position)
     {
-        *(std.hm**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
         return _Position;
     }
@@ -200,8 +200,8 @@ partial class Module1
     internal static unsafe std.hm* cbr(std.hm* ___that)
     {
         *(uint*)___that = 0;
-        *(krabs.v1.trace_context_registry_lttng_ust***)((nint)___that + 4) = null;
-        *(krabs.v1.trace_context_registry_lttng_ust***)((nint)___that + 8) = null;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         *(uint*)((nint)___that + 12) = 0;
         *(uint*)((nint)___that + 16) = 0;
         cmb((std.lg*)___that);
@@ -211,7 +211,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cbs(std.hn* _This, std.hn* _Right)
     {
-        var __retval = *(krabs.property**)_This != *(krabs.property**)_Right ? (byte)1 : (byte)0;
+        var __retval = (krabs.property*)(*(int*)_This) != (krabs.property*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -227,7 +227,7 @@ partial class Module1
 
     internal static unsafe krabs.property* cbu(std.gk* _This)
     {
-        var __retval = *(krabs.property**)_This;
+        var __retval = (krabs.property*)(*(int*)_This);
         return __retval;
     }
 
@@ -239,7 +239,7 @@ partial class Module1
 
     internal static unsafe krabs.property* cbw(std.gk* _This)
     {
-        var __retval = *(krabs.property**)_This;
+        var __retval = (krabs.property*)(*(int*)_This);
         return __retval;
     }
 
@@ -261,19 +261,19 @@ partial class Module1
     internal static unsafe bool cca(std.gl* _This)
     {
         // Compares offsets 8 and 4, like cba does for std.gn.
-        var __retval = *(krabs.property**)((nint)_This + 8) != *(krabs.property**)((nint)_This + 4) ? (byte)1 : (byte)0;
+        var __retval = (krabs.property*)(*(int*)((nint)_This + 8)) != (krabs.property*)(*(int*)((nint)_This + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     internal static unsafe std.gk* ccb(std.gl* _This, std.gk* __retval)
     {
-        *(std.gk**)__retval = *(std.gk**)((nint)_This + 4);
+        *(int*)__retval = *(int*)((nint)_This + 4);
         return __retval;
     }
 
     internal static unsafe std.gk* ccc(std.gl* _This, std.gk* __retval)
     {
-        *(std.gk**)__retval = *(std.gk**)_This;
+        *(int*)__retval = *(int*)_This;
         return __retval;
     }
 
@@ -287,13 +287,13 @@ partial class Module1
     /// </summary>
     internal static unsafe std.gl* cce(std.gl* __retval, std.gl* _Right)
     {
-        *(nuint*)__retval = 0;
+        *(int*)__retval = 0;
         *(uint*)((nint)__retval + 4) = 0;
         *(uint*)((nint)__retval + 8) = 0;
-        *(nuint*)__retval = *(nuint*)_Right;
+        *(int*)__retval = *(int*)_Right;
         *(uint*)((nint)__retval + 4) = *(uint*)((nint)_Right + 4);
         *(uint*)((nint)__retval + 8) = *(uint*)((nint)_Right + 8);
-        *(nuint*)_Right = 0;
+        *(int*)_Right = 0;
         *(uint*)((nint)_Right + 4) = 0;
         *(uint*)((nint)_Right + 8) = 0;
         return __retval;
@@ -301,23 +301,23 @@ partial class Module1
 
     internal static unsafe std.gl* cce(std.gl* ___that)
     {
-        *(krabs.property**)___that = null;
-        *(krabs.property***)((nint)___that + 4) = null;
-        *(krabs.property***)((nint)___that + 8) = null;
+        *(int*)___that = 0;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         return ___that;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ccg(std.ga* _This)
     {
-        var __retval = *(ushort**)_This != null ? (byte)1 : (byte)0;
+        var __retval = (ushort*)(*(int*)_This) != null ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     internal static unsafe sbyte* cch(std.ga* _This, uint _Idx)
     {
         // There is no bounds check; _Idx must lie within the buffer held at offset 0.
-        var __retval = *(sbyte**)_This + (int)_Idx;
+        var __retval = (sbyte*)(*(int*)_This) + (int)_Idx;
         return __retval;
     }
 
@@ -326,25 +326,25 @@ partial class Module1
     /// </summary>
     internal static unsafe void cci(std.ga* _This, std.ga* _Right)
     {
-        var _Ptr = *(sbyte**)_This;
-        *(sbyte**)_This = *(sbyte**)_Right;
-        *(sbyte**)_Right = _Ptr;
+        var _Ptr = (sbyte*)(*(int*)_This);
+        *(int*)_This = *(int*)_Right;
+        *(int*)_Right = (int)_Ptr;
     }
 
     internal static unsafe std.ga* ccj(std.ga* _This, std.ga* _Right)
     {
         // _Right is read and nulled before the store. This keeps a self-move intact: when _This
         // and _Right are the same holder, the pointer is written back rather than lost.
-        var _Right_value = *(sbyte**)_Right;
-        *(sbyte**)_Right = null;
-        *(sbyte**)_This = _Right_value;
+        var _Right_value = (sbyte*)(*(int*)_Right);
+        *(int*)_Right = 0;
+        *(int*)_This = (int)_Right_value;
         return _This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cck(std.ht* _This, std.ht* _Right)
     {
-        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -356,39 +356,39 @@ partial class Module1
 
     internal static unsafe std.ht* ccn(std.hv* _This, std.ht* _Position)
     {
-        *(std.hv**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
 
     internal static unsafe std.ht* cco(std.hv* _This, std.ht* _Position)
     {
-        *(std.hv**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
         return _Position;
     }
 
     internal static unsafe krabs.kernel_provider* ccp(std.hu* _This)
     {
-        var __retval = *(krabs.kernel_provider**)_This;
+        var __retval = (krabs.kernel_provider*)(*(int*)_This);
         return __retval;
     }
 
     internal static unsafe byte* gbe(std.gc* _This, uint _Pos)
     {
-        var __retval = *(byte**)_This + (int)_Pos;
+        var __retval = (byte*)(*(int*)_This) + (int)_Pos;
         return __retval;
     }
 
     internal static unsafe std.cg* ccq(std.gc* _This, std.cg* __retval)
     {
-        *(std.cg**)__retval = *(std.cg**)((nint)_This + 4);
+        *(int*)__retval = *(int*)((nint)_This + 4);
         return __retval;
     }
 
     internal static unsafe std.cg* ccr(std.gc* _This, std.cg* __retval)
     {
-        *(std.cg**)__retval = *(std.cg**)_This;
+        *(int*)__retval = *(int*)_This;
         return __retval;
     }
 
@@ -397,14 +397,14 @@ partial class Module1
     /// </summary>
     internal static unsafe std.af.__l2.cm* ccu(std.af.__l2.cm* _Idl, std.gc* _This, byte* _Parg)
     {
-        *(std.gc**)_Idl = _This;
+        *(int*)_Idl = (int)_This;
         *(uint*)((nint)_Idl + 4) = (uint)_Parg;
         return _Idl;
     }
 
     internal static unsafe std.ae.__l2.cn* ccw(std.ae.__l2.cn* _Idl, std.gc* _This)
     {
-        *(std.gc**)_Idl = _This;
+        *(int*)_Idl = (int)_This;
         return _Idl;
     }
 
@@ -413,13 +413,13 @@ partial class Module1
     /// </summary>
     internal static unsafe std.gc* gbf(std.gc* __retval, std.gc* _Right)
     {
-        *(std.cg**)__retval = null;
+        *(int*)__retval = 0;
         *(uint*)((nint)__retval + 4) = 0;
         *(uint*)((nint)__retval + 8) = 0;
-        *(std.cg**)__retval = *(std.cg**)_Right;
+        *(int*)__retval = *(int*)_Right;
         *(uint*)((nint)__retval + 4) = *(uint*)((nint)_Right + 4);
         *(uint*)((nint)__retval + 8) = *(uint*)((nint)_Right + 8);
-        *(std.cg**)_Right = null;
+        *(int*)_Right = 0;
         *(uint*)((nint)_Right + 4) = 0;
         *(uint*)((nint)_Right + 8) = 0;
         return __retval;
@@ -427,9 +427,9 @@ partial class Module1
 
     internal static unsafe std.gc* bii(std.gc* ___that)
     {
-        *(std.cg**)___that = null;
-        *(std.cg***)((nint)___that + 4) = null;
-        *(std.cg***)((nint)___that + 8) = null;
+        *(int*)___that = 0;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         return ___that;
     }
 
@@ -441,7 +441,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ccy(std.hx* _This, std.hx* _Right)
     {
-        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -453,28 +453,28 @@ partial class Module1
 
     internal static unsafe std.hx* cdb(std.hz* _This, std.hx* _Position)
     {
-        *(std.hz**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
 
     internal static unsafe std.hx* cdc(std.hz* _This, std.hx* _Position)
     {
-        *(std.hz**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
         return _Position;
     }
 
     internal static unsafe krabs.ia* cdd(std.hy* _This)
     {
-        var __retval = *(krabs.ia**)_This;
+        var __retval = (krabs.ia*)(*(int*)_This);
         return __retval;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cde(std.ib* _This, std.ib* _Right)
     {
-        var __retval = *(krabs.v1.lttng_kernel_provider**)_This != *(krabs.v1.lttng_kernel_provider**)_Right ? (byte)1 : (byte)0;
+        var __retval = (krabs.v1.lttng_kernel_provider*)(*(int*)_This) != (krabs.v1.lttng_kernel_provider*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -486,13 +486,13 @@ partial class Module1
 
     internal static unsafe std.ie* cdg(std.ic* _This)
     {
-        var __retval = (std.ie*)(*(nint*)_This + 16);
+        var __retval = (std.ie*)(*(int*)_This + 16);
         return __retval;
     }
 
     internal static unsafe std.ic* cdh(std.ig* _This, std.ic* __retval)
     {
-        *(std.ic**)__retval = *(std.ic**)_This;
+        *(int*)__retval = *(int*)_This;
         return __retval;
     }
 
@@ -502,41 +502,41 @@ partial class Module1
     /// </summary>
     internal static unsafe std.fv* cdl(std.fv* ___that)
     {
-        *(nuint*)___that = 0;
-        *(krabs.testing.record_property_thunk***)((nint)___that + 4) = null;
-        *(krabs.testing.record_property_thunk***)___that = cqa((std.mb*)___that);
+        *(int*)___that = 0;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)___that = (int)cqa((std.mb*)___that);
         return ___that;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cdm(std.ih* _This, std.ih* _Right)
     {
-        var __retval = *(std.hy**)_This != *(std.hy**)_Right ? (byte)1 : (byte)0;
+        var __retval = (std.hy*)(*(int*)_This) != (std.hy*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     internal static unsafe ushort* cdo(std.ih* _This)
     {
-        var __retval = (ushort*)(*(nint*)_This + 14);
+        var __retval = (ushort*)(*(int*)_This + 14);
         return __retval;
     }
 
     internal static unsafe uint cdp(std.ii* _This)
     {
-        var __retval = (uint)(*(krabs.ia**)((nint)_This + 4));
+        var __retval = (uint)((krabs.ia*)(*(int*)((nint)_This + 4)));
         return __retval;
     }
 
     internal static unsafe std.ih* cdq(std.ii* _This, std.ih* __retval)
     {
-        *(std.ii**)__retval = *(std.ii**)_This;
+        *(int*)__retval = *(int*)_This;
         return __retval;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cds(std.ij* _This, std.ij* _Right)
     {
-        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -548,14 +548,14 @@ partial class Module1
 
     internal static unsafe std.ij* cdv(std.ik* _This, std.ij* _Position)
     {
-        *(std.ik**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
 
     internal static unsafe std.ij* cdw(std.ik* _This, std.ij* _Position)
     {
-        *(std.ik**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
         return _Position;
     }
@@ -565,9 +565,9 @@ partial class Module1
     /// </summary>
     internal static unsafe std.ik* cdy(std.ik* ___that)
     {
-        *(nuint*)___that = 0;
-        *(krabs.property***)((nint)___that + 4) = null;
-        *(krabs.property***)((nint)___that + 8) = null;
+        *(int*)___that = 0;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         *(uint*)((nint)___that + 12) = 0;
         *(uint*)((nint)___that + 16) = 0;
         cnl((std.mh*)___that);
@@ -582,7 +582,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cea(std.io* _This, std.io* _Right)
     {
-        var __retval = *(std.gk**)((nint)_This + 4) != *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -597,20 +597,20 @@ partial class Module1
     {
         // The word at offset 16, the same one cee adds as a count, is read as a pointer here. Null
         // means a count of zero, so this reports an empty container.
-        var __retval = *(krabs.property***)((nint)_This + 16) == null ? (byte)1 : (byte)0;
+        var __retval = (krabs.property**)(*(int*)((nint)_This + 16)) == null ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     internal static unsafe std.io* cee(std.ip* _This, std.io* _Position)
     {
-        *(std.ip**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
 
     internal static unsafe std.io* cef(std.ip* _This, std.io* _Position)
     {
-        *(std.ip**)_Position = _This;
+        *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
         return _Position;
     }
@@ -620,9 +620,9 @@ partial class Module1
     /// </summary>
     internal static unsafe std.ip* cei(std.ip* ___that)
     {
-        *(nuint*)___that = 0;
-        *(krabs.property***)((nint)___that + 4) = null;
-        *(krabs.property***)((nint)___that + 8) = null;
+        *(int*)___that = 0;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         *(uint*)((nint)___that + 12) = 0;
         *(uint*)((nint)___that + 16) = 0;
         cny((std.mm*)___that);
@@ -649,8 +649,8 @@ partial class Module1
     internal static unsafe std.fn* bik(std.fn* ___that)
     {
         *(uint*)___that = 0;
-        *(std.hh***)((nint)___that + 4) = null;
-        *(std.hh***)((nint)___that + 8) = null;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         return ___that;
     }
 
@@ -661,13 +661,13 @@ partial class Module1
 
     internal static unsafe char* cen(std.ir* _Ownership_helper)
     {
-        var __retval = *(char**)_Ownership_helper;
+        var __retval = (char*)(*(int*)_Ownership_helper);
         return __retval;
     }
 
     internal static unsafe void ceo(std.ir* _Ownership_helper)
     {
-        var _Ptr = *(void**)_Ownership_helper;
+        var _Ptr = (void*)(*(int*)_Ownership_helper);
         // Only a non-null pointer reaches CoTaskMemFree, and the field itself is left as it was.
         if (_Ptr != null) CoTaskMemFree(_Ptr);
     }
@@ -676,13 +676,13 @@ partial class Module1
     internal static unsafe bool cep(std.fm* _This)
     {
         // Offset 16 holds the length, so null here means an empty string regardless of capacity.
-        var __retval = *(std.cd**)((nint)_This + 16) == null ? (byte)1 : (byte)0;
+        var __retval = (std.cd*)(*(int*)((nint)_This + 16)) == null ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     internal static unsafe uint ceq(std.fm* _This)
     {
-        var __retval = (uint)(*(std.cd**)((nint)_This + 16));
+        var __retval = (uint)((std.cd*)(*(int*)((nint)_This + 16)));
         return __retval;
     }
 
@@ -692,9 +692,9 @@ partial class Module1
         // The capacity word at offset 20 decides where the characters live. Below 8, they fill the
         // 16-byte inline buffer at offset 0, which holds up to 7 chars plus a terminator. From 8
         // up, offset 0 holds a pointer to them.
-        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = *(char**)_This;
+            _Result = (char*)(*(int*)_This);
         }
         var __retval = _Result;
         return __retval;
@@ -703,44 +703,44 @@ partial class Module1
     internal static unsafe std.bj* ces(std.fm* _This, std.bj* __retval)
     {
         var _Result = (char*)_This;
-        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = *(char**)_This;
+            _Result = (char*)(*(int*)_This);
         }
-        *(char**)__retval = (char*)(*(nint*)((nint)_This + 16) * 2 + (nint)_Result);
+        *(int*)__retval = (int)(char*)(*(int*)((nint)_This + 16) * 2 + (nint)_Result);
         return __retval;
     }
 
     internal static unsafe std.cb* ces(std.fm* _This, std.cb* __retval)
     {
         var _Result = (char*)_This;
-        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = *(char**)_This;
+            _Result = (char*)(*(int*)_This);
         }
-        *(char**)__retval = (char*)(*(nint*)((nint)_This + 16) * 2 + (nint)_Result);
+        *(int*)__retval = (int)(char*)(*(int*)((nint)_This + 16) * 2 + (nint)_Result);
         return __retval;
     }
 
     internal static unsafe std.bj* cet(std.fm* _This, std.bj* __retval)
     {
         var _Result = (char*)_This;
-        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = *(char**)_This;
+            _Result = (char*)(*(int*)_This);
         }
-        *(char**)__retval = _Result;
+        *(int*)__retval = (int)_Result;
         return __retval;
     }
 
     internal static unsafe std.cb* cet(std.fm* _This, std.cb* __retval)
     {
         var _Result = (char*)_This;
-        if (8u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = *(char**)_This;
+            _Result = (char*)(*(int*)_This);
         }
-        *(char**)__retval = _Result;
+        *(int*)__retval = (int)_Result;
         return __retval;
     }
 
@@ -766,9 +766,9 @@ partial class Module1
         var _Result = (sbyte*)_This;
         // Same layout with one-byte characters, so the inline buffer holds up to 15. The switch to
         // a heap pointer comes at capacity 16.
-        if (16u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        if (16u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = *(sbyte**)_This;
+            _Result = (sbyte*)(*(int*)_This);
         }
         var __retval = _Result;
         return __retval;
@@ -777,9 +777,9 @@ partial class Module1
     internal static unsafe sbyte* cew(std.ez* _This, uint _Off)
     {
         var _Result = (sbyte*)_This;
-        if (16u <= (uint)(*(std.cd**)((nint)_This + 20)))
+        if (16u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = *(sbyte**)_This;
+            _Result = (sbyte*)(*(int*)_This);
         }
         // There is no range check on _Off; callers keep it within the length at offset 16.
         var __retval = _Result + (int)_Off;
@@ -803,9 +803,9 @@ partial class Module1
         // _Right are appended too.
         var _Roff = *(uint*)((nint)_Right + 16);
         var _Right_ptr = (sbyte*)_Right;
-        if (16u <= (uint)(*(std.cd**)((nint)_Right + 20)))
+        if (16u <= (uint)((std.cd*)(*(int*)((nint)_Right + 20))))
         {
-            _Right_ptr = *(sbyte**)_Right;
+            _Right_ptr = (sbyte*)(*(int*)_Right);
         }
         var __retval = cex(_This, _Right_ptr, _Roff);
         return __retval;
@@ -885,13 +885,13 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cfp(std.cd* _This, std.cd* _Right)
     {
-        var __retval = *(krabs.testing.record_property_thunk**)_This == *(krabs.testing.record_property_thunk**)_Right ? (byte)1 : (byte)0;
+        var __retval = (krabs.testing.record_property_thunk*)(*(int*)_This) == (krabs.testing.record_property_thunk*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     internal static unsafe std.cd* cfq(std.cd* __retval, krabs.testing.record_property_thunk* _Parg, std._Container_base0* _Pvector)
     {
-        *(krabs.testing.record_property_thunk**)__retval = _Parg;
+        *(int*)__retval = (int)_Parg;
         return __retval;
     }
 
@@ -912,9 +912,9 @@ partial class Module1
 
     internal static unsafe std.le* cfu(std.le* ___that)
     {
-        *(std.cd**)___that = null;
-        *(std.cd***)((nint)___that + 4) = null;
-        *(std.cd***)((nint)___that + 8) = null;
+        *(int*)___that = 0;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         return ___that;
     }
 
@@ -924,18 +924,18 @@ partial class Module1
     /// </summary>
     internal static unsafe void cfw(std.gn* ___that, std.gn* _Right, std.cj __formal)
     {
-        *(std.fm**)___that = *(std.fm**)_Right;
-        *(std.fm**)((nint)___that + 4) = *(std.fm**)((nint)_Right + 4);
-        *(std.fm**)((nint)___that + 8) = *(std.fm**)((nint)_Right + 8);
-        *(std.fm**)_Right = null;
-        *(std.fm**)((nint)_Right + 4) = null;
-        *(std.fm**)((nint)_Right + 8) = null;
+        *(int*)___that = *(int*)_Right;
+        *(int*)((nint)___that + 4) = *(int*)((nint)_Right + 4);
+        *(int*)((nint)___that + 8) = *(int*)((nint)_Right + 8);
+        *(int*)_Right = 0;
+        *(int*)((nint)_Right + 4) = 0;
+        *(int*)((nint)_Right + 8) = 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cfy(std.hj* _This, std.hj* _Right)
     {
-        var __retval = *(std.gk**)((nint)_This + 4) == *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -950,7 +950,7 @@ partial class Module1
     /// </summary>
     internal static unsafe std.hk* cgb(std.hk* _This, uint _Off, std._Container_base12* _Pdeque)
     {
-        *(std._Container_base12**)_This = _Pdeque;
+        *(int*)_This = (int)_Pdeque;
         *(uint*)((nint)_This + 4) = _Off;
         return _This;
     }
@@ -1000,8 +1000,8 @@ partial class Module1
     internal static unsafe std.lg* cgk(std.lg* ___that)
     {
         *(uint*)___that = 0;
-        *(std.hl****)((nint)___that + 4) = null;
-        *(std.hl****)((nint)___that + 8) = null;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         *(uint*)((nint)___that + 12) = 0;
         *(uint*)((nint)___that + 16) = 0;
         cmb(___that);
@@ -1053,7 +1053,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool cgq(std.hn* _This, std.hn* _Right)
     {
-        var __retval = *(krabs.property**)_This == *(krabs.property**)_Right ? (byte)1 : (byte)0;
+        var __retval = (krabs.property*)(*(int*)_This) == (krabs.property*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -1068,19 +1068,19 @@ partial class Module1
 
     internal static unsafe krabs.property* cgs(std.hn* _This)
     {
-        var __retval = *(krabs.property**)_This;
+        var __retval = (krabs.property*)(*(int*)_This);
         return __retval;
     }
 
     internal static unsafe krabs.property* cgt(std.hn* _This)
     {
-        var __retval = *(krabs.property**)_This;
+        var __retval = (krabs.property*)(*(int*)_This);
         return __retval;
     }
 
     internal static unsafe std.gk* cgu(std.gk* __retval, krabs.property* _Parg, std._Container_base0* _Pvector)
     {
-        *(krabs.property**)__retval = _Parg;
+        *(int*)__retval = (int)_Parg;
         return __retval;
     }
 
@@ -1106,9 +1106,9 @@ partial class Module1
 
     internal static unsafe std.ho* cgy(std.ho* ___that)
     {
-        *(krabs.property**)___that = null;
-        *(krabs.property***)((nint)___that + 4) = null;
-        *(krabs.property***)((nint)___that + 8) = null;
+        *(int*)___that = 0;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         return ___that;
     }
 
@@ -1117,12 +1117,12 @@ partial class Module1
     /// </summary>
     internal static unsafe void cha(std.gl* ___that, std.gl* _Right, std.cj __formal)
     {
-        *(krabs.property**)___that = *(krabs.property**)_Right;
-        *(krabs.property**)((nint)___that + 4) = *(krabs.property**)((nint)_Right + 4);
-        *(krabs.property**)((nint)___that + 8) = *(krabs.property**)((nint)_Right + 8);
-        *(krabs.property**)_Right = null;
-        *(krabs.property**)((nint)_Right + 4) = null;
-        *(krabs.property**)((nint)_Right + 8) = null;
+        *(int*)___that = *(int*)_Right;
+        *(int*)((nint)___that + 4) = *(int*)((nint)_Right + 4);
+        *(int*)((nint)___that + 8) = *(int*)((nint)_Right + 8);
+        *(int*)_Right = 0;
+        *(int*)((nint)_Right + 4) = 0;
+        *(int*)((nint)_Right + 8) = 0;
     }
 
     internal static unsafe sbyte** gbw(std.ll* _This)
@@ -1132,7 +1132,7 @@ partial class Module1
 
     internal static unsafe std.ln* chb(std.ec* _This)
     {
-        return (std.ln*)(*(sbyte**)_This + 8);
+        return (std.ln*)((sbyte*)(*(int*)_This) + 8);
     }
 
     /// <summary>
@@ -1141,15 +1141,15 @@ partial class Module1
     /// </summary>
     internal static unsafe sbyte* chc(std.ga* _This)
     {
-        var __retval = *(sbyte**)_This;
-        *(sbyte**)_This = null;
+        var __retval = (sbyte*)(*(int*)_This);
+        *(int*)_This = 0;
         return __retval;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool chd(std.ht* _This, std.ht* _Right)
     {
-        var __retval = *(std.gk**)((nint)_This + 4) == *(std.gk**)((nint)_Right + 4) ? (byte)1 : (byte)0;
+        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
@@ -1158,7 +1158,7 @@ partial class Module1
     /// </summary>
     internal static unsafe std.ht* che(std.ht* _This, uint _Off, std._Container_base12* _Pdeque)
     {
-        *(std._Container_base12**)_This = _Pdeque;
+        *(int*)_This = (int)_Pdeque;
         *(uint*)((nint)_This + 4) = _Off;
         return _This;
     }
@@ -1189,15 +1189,15 @@ partial class Module1
 
     internal static unsafe std.cg* chj(std.cg* __retval, byte* _Parg, std._Container_base0* _Pvector)
     {
-        *(char**)__retval = (char*)_Parg;
+        *(int*)__retval = (int)(char*)_Parg;
         return __retval;
     }
 
     internal static unsafe std.lu* chk(std.lu* ___that)
     {
-        *(char**)___that = null;
-        *(char***)((nint)___that + 4) = null;
-        *(char***)((nint)___that + 8) = null;
+        *(int*)___that = 0;
+        *(int*)((nint)___that + 4) = 0;
+        *(int*)((nint)___that + 8) = 0;
         return ___that;
     }
 
@@ -1206,11 +1206,11 @@ partial class Module1
     /// </summary>
     internal static unsafe void chn(std.gc* ___that, std.gc* _Right, std.cj __formal)
     {
-        *(std.cg**)___that = *(std.cg**)_Right;
-        *(std.cg**)((nint)___that + 4) = *(std.cg**)((nint)_Right + 4);
-        *(std.cg**)((nint)___that + 8) = *(std.cg**)((nint)_Right + 8);
-        *(std.cg**)_Right = null;
-        *(std.cg**)((nint)_Right + 4) = null;
-        *(std.cg**)((nint)_Right + 8) = null;
+        *(int*)___that = *(int*)_Right;
+        *(int*)((nint)___that + 4) = *(int*)((nint)_Right + 4);
+        *(int*)((nint)___that + 8) = *(int*)((nint)_Right + 8);
+        *(int*)_Right = 0;
+        *(int*)((nint)_Right + 4) = 0;
+        *(int*)((nint)_Right + 8) = 0;
     }
 }

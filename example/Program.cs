@@ -1,0 +1,27 @@
+// Makes a few objects on the library's heap, runs a few jobs on them and prints the results.
+using System;
+using System.Runtime.InteropServices;
+
+internal static class Program
+{
+    private static unsafe void Main()
+    {
+        std.gc* buffer = (std.gc*)Module1.@new(12);
+        Module1.bjr(buffer, 100);
+        Console.WriteLine($"byte buffer: size {Module1.big(buffer)}, capacity {Module1.blz(buffer)}");
+        Module1.bih(buffer);
+
+        std.ez* text = (std.ez*)Module1.@new(24);
+        Module1.TidyInit(text);
+        sbyte* abc = (sbyte*)Marshal.StringToCoTaskMemAnsi("abc");
+        sbyte* tail = (sbyte*)Marshal.StringToCoTaskMemAnsi("defghijklmnopqrs");
+        Module1.Assign(text, abc);
+        Module1.cex(text, tail);
+        Console.WriteLine($"string: \"{new string(Module1.GetStringPointer((std.kz*)text))}\", size {Module1.GetSize(text)}");
+
+        byte* native = (byte*)Module1.@new(16);
+        Guid expected = Guid.NewGuid();
+        expected.TryWriteBytes(new Span<byte>(native, 16));
+        Console.WriteLine($"GUID: {Module1.caq((_GUID*)native)}, equal: {Module1.caq((_GUID*)native) == expected}");
+    }
+}

@@ -1,0 +1,569 @@
+using System;
+
+/// <summary>
+/// The members the other parts of Module1 call and did not hold, on the same 32-bit layout: an
+/// address is a 4-byte int at a fixed offset.
+/// </summary>
+internal partial class Module1
+{
+    /// <summary>
+    /// Allocates a block of 4096 bytes or more, aligned to 32 bytes. The address new gave is kept
+    /// in the 4 bytes before the block, so Deallocate can give the whole request back.
+    /// </summary>
+    internal static unsafe void* bqz(uint _Bytes)
+    {
+        uint total = _Bytes + 35;
+        if (total <= _Bytes)
+        {
+            ftf();
+        }
+        int raw = (int)@new(total);
+        int aligned = (raw + 35) & ~31;
+        *(int*)(aligned - 4) = raw;
+        return (void*)aligned;
+    }
+
+    /// <summary>
+    /// The free path that matches the allocators: blocks of 4096 bytes or more came from bqz.
+    /// </summary>
+    internal static unsafe void Deallocate(void* _Ptr, uint _Bytes)
+    {
+        if (_Bytes >= 0x1000)
+        {
+            _Ptr = (void*)(*(int*)((long)_Ptr - 4L));
+            _Bytes += 35;
+        }
+        delete(_Ptr, _Bytes);
+    }
+
+    /// <summary>
+    /// Frees the storage of a buffer whose first, last and end pointers sit at 0, 4 and 8, and
+    /// leaves it empty. The block size is end minus first, whatever the element size.
+    /// </summary>
+    internal static unsafe void FreeVector(void* self)
+    {
+        int first = *(int*)self;
+        if (first != 0)
+        {
+            Deallocate((void*)first, (uint)(*(int*)((long)self + 8L) - first));
+            *(int*)self = 0;
+            *(int*)((long)self + 4L) = 0;
+            *(int*)((long)self + 8L) = 0;
+        }
+    }
+
+    internal static unsafe void bjq(std.gc* self)
+    {
+        FreeVector(self);
+    }
+
+    internal static unsafe void bjb(std.hq* self)
+    {
+        FreeVector(self);
+    }
+
+    internal static unsafe void bka(std.fn* self)
+    {
+        FreeVector(self);
+    }
+
+    /// <summary>
+    /// The length error: a request over the element limit. It throws, so no allocation follows.
+    /// </summary>
+    internal static void blx()
+    {
+        throw new InvalidOperationException("vector too long");
+    }
+
+    internal static void bmm()
+    {
+        blx();
+    }
+
+    internal static void bng()
+    {
+        blx();
+    }
+
+    /// <summary>The out-of-range error of a string offset.</summary>
+    internal static void cqd()
+    {
+        throw new ArgumentOutOfRangeException("_Off", "invalid string position");
+    }
+
+    internal static void cqf()
+    {
+        cqd();
+    }
+
+    /// <summary>The out-of-memory error.</summary>
+    internal static void ftf()
+    {
+        throw new OutOfMemoryException("bad allocation");
+    }
+
+    /// <summary>
+    /// Moves the 4-byte buffer to a block of exactly _Newcapacity elements, keeping its elements.
+    /// </summary>
+    internal static unsafe void bnm(std.hq* self, uint _Newcapacity)
+    {
+        uint size = bnl(self);
+        std.eb* peb = bny((std.ng*)self, _Newcapacity);
+        int first = *(int*)self;
+        bpo((std.eb*)first, (std.eb*)(first + (int)(size << 2)), peb, (std.ng*)self);
+        FreeVector(self);
+        *(int*)self = (int)peb;
+        *(int*)((long)self + 4L) = (int)peb + (int)(size << 2);
+        *(int*)((long)self + 8L) = (int)peb + (int)(_Newcapacity << 2);
+    }
+
+    /// <summary>
+    /// Moves [_First, _Last) to _Dest and returns the end of what was written.
+    /// </summary>
+    internal static unsafe std.eb* bpo(std.eb* _First, std.eb* _Last, std.eb* _Dest, std.ng* _Al)
+    {
+        return (std.eb*)MoveRange(_First, _Last, _Dest);
+    }
+
+    internal static unsafe byte* bqo(byte* _First, byte* _Last, byte* _Dest, std.hw* _Al)
+    {
+        return (byte*)MoveRange(_First, _Last, _Dest);
+    }
+
+    internal static unsafe ushort* bqs(ushort* _First, ushort* _Last, ushort* _Dest, std.iq* _Al)
+    {
+        return (ushort*)MoveRange(_First, _Last, _Dest);
+    }
+
+    private static unsafe void* MoveRange(void* _First, void* _Last, void* _Dest)
+    {
+        uint count = (uint)((long)_Last - (long)_First);
+        memmove(_Dest, _First, count);
+        return (void*)((long)_Dest + count);
+    }
+
+    /// <summary>
+    /// Assigns _Count bytes from _Ptr, moving to the heap when they do not fit.
+    /// </summary>
+    internal static unsafe std.ez* ckh(std.ez* _This, sbyte* _Ptr, uint _Count)
+    {
+        return WriteTail(_This, 0, _Ptr, _Count, 0);
+    }
+
+    /// <summary>
+    /// Appends _Count bytes from _Ptr.
+    /// </summary>
+    internal static unsafe std.ez* cex(std.ez* _This, sbyte* _Ptr, uint _Count)
+    {
+        return WriteTail(_This, GetSize(_This), _Ptr, _Count, 0);
+    }
+
+    /// <summary>
+    /// Appends _Count copies of _Ch.
+    /// </summary>
+    internal static unsafe std.ez* cex(std.ez* _This, uint _Count, sbyte _Ch)
+    {
+        return WriteTail(_This, GetSize(_This), null, _Count, _Ch);
+    }
+
+    /// <summary>
+    /// Cuts the size to _Newsize and ends the text there.
+    /// </summary>
+    internal static unsafe void ckc(std.ez* _This, uint _Newsize)
+    {
+        EndString(_This, _Newsize);
+    }
+
+    /// <summary>
+    /// Keeps the first _Keep bytes and writes _Count bytes after them: from _Ptr, or copies of _Ch
+    /// when _Ptr is null. When the capacity at offset 20 is too small, the text moves to a new
+    /// block of the grown capacity (the request rounded up to 16 bytes less one, or half as much
+    /// again as before, whichever is more), and the old block goes only after the copy, so _Ptr
+    /// may point into the string itself.
+    /// </summary>
+    private static unsafe std.ez* WriteTail(std.ez* _This, uint _Keep, sbyte* _Ptr, uint _Count, sbyte _Ch)
+    {
+        uint max = bks(_This);
+        if (_Count > max - _Keep)
+        {
+            blx();
+        }
+        uint newSize = _Keep + _Count;
+        uint oldCap = (uint)(*(int*)((long)_This + 20L));
+        sbyte* text = cev(_This);
+        sbyte* target = text;
+        if (newSize > oldCap)
+        {
+            uint newCap = newSize | 15;
+            if (newCap > max || oldCap > max - oldCap / 2)
+            {
+                newCap = max;
+            }
+            else if (newCap < oldCap + oldCap / 2)
+            {
+                newCap = oldCap + oldCap / 2;
+            }
+            target = bku(null, newCap + 1);
+            memmove(target, text, _Keep);
+            *(int*)((long)_This + 20L) = (int)newCap;
+        }
+        if (_Ptr != null)
+        {
+            memmove(target + _Keep, _Ptr, _Count);
+        }
+        else
+        {
+            new Span<sbyte>(target + _Keep, (int)_Count).Fill(_Ch);
+        }
+        if (target != text)
+        {
+            if (oldCap >= 16)
+            {
+                Deallocate(text, oldCap + 1);
+            }
+            *(int*)_This = (int)target;
+        }
+        EndString(_This, newSize);
+        return _This;
+    }
+
+    /// <summary>
+    /// Frees a wide string's heap block, if it has one, and leaves it empty and inline.
+    /// </summary>
+    private static unsafe void FreeWideString(std.fm* self)
+    {
+        uint capacity = GetCapacity(self);
+        if (capacity >= 8)
+        {
+            Deallocate((void*)(*(int*)self), (capacity + 1) << 1);
+        }
+        TidyInit(self);
+    }
+
+    private static unsafe uint GetCapacity(std.fm* self)
+    {
+        return (uint)(*(int*)((long)self + 20L));
+    }
+
+    /// <summary>
+    /// Gives an empty deque its 8-byte container proxy, which points back at the deque.
+    /// </summary>
+    internal static unsafe void cmb(std.lg* self)
+    {
+        std._Container_proxy* proxy = Allocate((std.oi*)self, 1);
+        *(int*)proxy = (int)self;
+        *(int*)((long)proxy + 4L) = 0;
+        *(int*)self = (int)proxy;
+    }
+
+    internal static unsafe void cnl(std.mh* self)
+    {
+        cmb((std.lg*)self);
+    }
+
+    internal static unsafe void cny(std.mm* self)
+    {
+        cmb((std.lg*)self);
+    }
+
+    /// <summary>
+    /// Destroys a deque of 16-byte elements: frees its blocks, its map and its proxy.
+    /// </summary>
+    internal static unsafe void cma(std.lg* self)
+    {
+        DestroyDeque(self, 16, null);
+    }
+
+    /// <summary>
+    /// Destroys a deque whose elements are larger than 8 bytes, one element a block: tears down
+    /// each element with _Destroy (when given), frees every block, the map and the proxy.
+    /// </summary>
+    private static unsafe void DestroyDeque(void* self, uint _Elem, delegate*<void*, void> _Destroy)
+    {
+        int map = *(int*)((long)self + 4L);
+        uint mapsize = (uint)(*(int*)((long)self + 8L));
+        uint off = (uint)(*(int*)((long)self + 12L));
+        uint size = (uint)(*(int*)((long)self + 16L));
+        for (uint i = off; _Destroy != null && i != off + size; i++)
+        {
+            _Destroy((void*)(*(int*)(map + (int)(((mapsize - 1) & i) << 2))));
+        }
+        for (uint i = 0; i < mapsize; i++)
+        {
+            int block = *(int*)(map + (int)(i << 2));
+            if (block != 0)
+            {
+                Deallocate((void*)block, _Elem);
+            }
+        }
+        if (map != 0)
+        {
+            Deallocate((void*)map, mapsize << 2);
+        }
+        *(int*)((long)self + 4L) = 0;
+        *(int*)((long)self + 8L) = 0;
+        *(int*)((long)self + 12L) = 0;
+        *(int*)((long)self + 16L) = 0;
+        FreeProxy((std.lg*)self);
+    }
+
+    /// <summary>
+    /// The element a deque iterator points at: its deque is at offset 0 and its offset at 4. The
+    /// 16-byte elements sit one to a block, so the block holds the element itself.
+    /// </summary>
+    internal static unsafe std.hl* cga(std.hj* _This)
+    {
+        int deque = *(int*)_This;
+        uint block = GetBlock((std.lh*)deque, (uint)(*(int*)((long)_This + 4L)));
+        return (std.hl*)(*(int*)(*(int*)(deque + 4) + (int)(block << 2)));
+    }
+
+    /// <summary>
+    /// Makes a 0x24-byte list node linked to _Next and _Prev. With a null _Next it is the
+    /// sentinel, linked to itself both ways.
+    /// </summary>
+    internal static unsafe int bsd(std.lo* self, int _Next, int _Prev)
+    {
+        int node = (int)@new(0x24);
+        if (_Next == 0)
+        {
+            _Next = node;
+            _Prev = node;
+        }
+        *(int*)node = _Next;
+        *(int*)(node + 4) = _Prev;
+        return node;
+    }
+
+    /// <summary>
+    /// Frees a list: every node after the sentinel at offset 0, then the sentinel itself.
+    /// </summary>
+    internal static unsafe void bje(std.hs* self)
+    {
+        int head = *(int*)self;
+        int node = *(int*)head;
+        while (node != head)
+        {
+            int next = *(int*)node;
+            bln((std.lo*)self, (std.nh*)node);
+            node = next;
+        }
+        *(int*)((long)self + 4L) = 0;
+        bjc((std.lo*)self);
+    }
+
+    /// <summary>
+    /// Makes a tree's 72-byte head node: its three links point at itself, and it is black (+12)
+    /// and the nil node (+13).
+    /// </summary>
+    internal static unsafe std.ly* cqa(std.mb* self)
+    {
+        std.ly* head = Allocate((std.og*)self, 1);
+        *(int*)head = (int)head;
+        *(int*)((long)head + 4L) = (int)head;
+        *(int*)((long)head + 8L) = (int)head;
+        *((byte*)head + 12) = 1;
+        *((byte*)head + 13) = 1;
+        return head;
+    }
+
+    internal static unsafe void cxk(std.og* self, std.ly* _Pnode)
+    {
+        Deallocate(_Pnode, 72);
+    }
+
+    /// <summary>
+    /// Tears down a tree node's value in place. No member of the value type that owns a block
+    /// is known, so nothing is released, and flags 0 leaves the memory with its node.
+    /// </summary>
+    internal static unsafe void* cyk(std.ie* self, uint flags)
+    {
+        return self;
+    }
+
+    /// <summary>
+    /// Steps a tree iterator to the next node in order: the leftmost node of the right subtree,
+    /// or else the first parent reached from a left child. The nil node (+13) does not move.
+    /// </summary>
+    internal static unsafe void chv(std.ib* _This)
+    {
+        byte* node = (byte*)(*(int*)_This);
+        if (node[13] != 0)
+        {
+            return;
+        }
+        byte* next = (byte*)(*(int*)(node + 8));
+        if (next[13] == 0)
+        {
+            while (((byte*)(*(int*)next))[13] == 0)
+            {
+                next = (byte*)(*(int*)next);
+            }
+        }
+        else
+        {
+            while ((next = (byte*)(*(int*)(node + 4)))[13] == 0 && (int)node == *(int*)(next + 8))
+            {
+                node = next;
+            }
+        }
+        *(int*)_This = (int)next;
+    }
+
+    /// <summary>
+    /// Destroys the function slot: drops the callable at offset 0x24, freeing it unless it lives
+    /// inside the object, and leaves the slot empty.
+    /// </summary>
+    internal static unsafe void ciu(std.im* ___that)
+    {
+        if (!IsEmpty(___that))
+        {
+            if (!IsLocal(___that))
+            {
+                delete(GetImpl(___that), 0);
+            }
+            SetImpl(___that, null);
+        }
+    }
+
+    internal static unsafe void bjx(std.il* self)
+    {
+        ciu((std.im*)self);
+    }
+
+    /// <summary>
+    /// Destroys a range of 40-byte property thunks: each holds its wide name at 0 and its byte
+    /// buffer at 24.
+    /// </summary>
+    internal static unsafe void cxc(krabs.testing.record_property_thunk* _First, krabs.testing.record_property_thunk* _Last, std.nb* _Al)
+    {
+        for (long p = (long)_First; p != (long)_Last; p += 40)
+        {
+            FreeWideString((std.fm*)p);
+            bjq((std.gc*)(p + 24));
+        }
+    }
+
+    /// <summary>
+    /// Destroys a record_builder's vector of property thunks.
+    /// </summary>
+    internal static unsafe void cfx(std.hi* ___that)
+    {
+        cxc((krabs.testing.record_property_thunk*)(*(int*)___that), (krabs.testing.record_property_thunk*)(*(int*)((long)___that + 4L)), null);
+        FreeVector(___that);
+    }
+
+    /// <summary>
+    /// Destroys a vector of 28-byte properties, each with its wide name at 0.
+    /// </summary>
+    internal static unsafe void cgz(std.gl* ___that)
+    {
+        DestroyWideStrings(___that, 28);
+    }
+
+    /// <summary>
+    /// Destroys a vector of 24-byte wide strings.
+    /// </summary>
+    internal static unsafe void cfv(std.gn* ___that)
+    {
+        DestroyWideStrings(___that, 24);
+    }
+
+    private static unsafe void DestroyWideStrings(void* self, int _Stride)
+    {
+        for (int p = *(int*)self; p != *(int*)((long)self + 4L); p += _Stride)
+        {
+            FreeWideString((std.fm*)p);
+        }
+        FreeVector(self);
+    }
+
+    /// <summary>
+    /// Copies the 0x68-byte event-record header, then gives the copy its own byte buffer.
+    /// </summary>
+    internal static unsafe void bhj(krabs.testing.synth_record* self, _EVENT_RECORD* _Record, std.gc* _Buffer)
+    {
+        memmove(self, _Record, 0x68);
+        std.gc* buffer = (std.gc*)((long)self + 0x68L);
+        uint size = big(_Buffer);
+        bjr(buffer, size);
+        *(int*)((long)buffer + 4L) = (int)bok(buffer, (byte*)(*(int*)_Buffer), (byte*)(*(int*)_Buffer + (int)size), (byte*)(*(int*)buffer));
+    }
+
+    /// <summary>
+    /// The holder takes the error-info container and a reference to it; the count sits after
+    /// the container's vtable pointer.
+    /// </summary>
+    internal static unsafe void biy(boost.exception_detail.hb* self, int _Px)
+    {
+        *(int*)self = _Px;
+        if (_Px != 0)
+        {
+            *(int*)(_Px + 4) += 1;
+        }
+    }
+
+    /// <summary>
+    /// Tears down a provider's base: its deque of 40-byte callbacks at 0 and its deque of
+    /// event filters at 20.
+    /// </summary>
+    internal static unsafe void bvh(krabs.details.fu* self)
+    {
+        DestroyDeque(self, 40, &DestroyCallback);
+        DestroyDeque((byte*)self + 20, 80, &DestroyFilter);
+    }
+
+    /// <summary>
+    /// Tears down an event filter: its deque of callbacks at 0 and its predicate slot at 20.
+    /// </summary>
+    internal static unsafe void cld(krabs.event_filter* self)
+    {
+        ciu((std.im*)((byte*)self + 20));
+        DestroyDeque(self, 40, &DestroyCallback);
+    }
+
+    private static unsafe void DestroyCallback(void* _Elem)
+    {
+        ciu((std.im*)_Elem);
+    }
+
+    private static unsafe void DestroyFilter(void* _Elem)
+    {
+        cld((krabs.event_filter*)_Elem);
+    }
+
+    /// <summary>
+    /// The first commit names no member of krabs.sm or krabs.sd that owns a block, so tearing
+    /// one down releases nothing.
+    /// </summary>
+    internal static unsafe void crk(krabs.sm* self)
+    {
+    }
+
+    internal static unsafe void crc(krabs.sd* self)
+    {
+    }
+
+    /// <summary>
+    /// The get position of a stream buffer. The buffer keeps the addresses of its get-area
+    /// pointers: of the start at offset 12, of the position at 28 and of the count at 44.
+    /// </summary>
+    internal static unsafe sbyte* ftx(std.ki* _This)
+    {
+        return (sbyte*)(*(int*)(*(int*)((long)_This + 28L)));
+    }
+
+    internal static unsafe sbyte* fty(std.ki* _This)
+    {
+        return (sbyte*)(*(int*)(*(int*)((long)_This + 12L)));
+    }
+
+    /// <summary>
+    /// Moves the get position by _Off and the count left by the opposite.
+    /// </summary>
+    internal static unsafe void ftu(std.ki* _This, int _Off)
+    {
+        *(int*)(*(int*)((long)_This + 44L)) -= _Off;
+        *(int*)(*(int*)((long)_This + 28L)) += _Off;
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using Xunit;
+
+public unsafe class BufferTests
+{
+    [Fact]
+    public void BuffersAreSetUpIndexedGrownMovedAndFreed()
+    {
+        std.gc* bytes = Native.New<std.gc>(12);
+        Assert.False(Module1.bjr(bytes, 0));
+        Assert.True(Module1.bjr(bytes, 100));
+        Assert.Equal(0u, Module1.big(bytes));
+        Assert.Equal(100u, Module1.blz(bytes));
+        byte* source = (byte*)Native.Ansi("wxyz");
+        byte* end = Module1.bok(bytes, source, source + 4, Module1.gbe(bytes, 0));
+        Assert.Equal((long)Module1.bif(bytes, 4), (long)end);
+        Assert.Equal((byte)'y', *Module1.gbe(bytes, 2));
+        Module1.bih(bytes);
+        Assert.Equal(0u, Module1.blz(bytes));
+
+        std.fn* shorts = Native.New<std.fn>(12);
+        Assert.True(Module1.bkb(shorts, 10));
+        Assert.Equal(10u, Module1.bmo(shorts));
+        *(int*)((long)shorts + 4) += 20;
+        Assert.Equal(10u, Module1.bkc(shorts));
+        Module1.cel(shorts);
+        Assert.Equal(0u, Module1.bmo(shorts));
+
+        std.hq* words = Native.New<std.hq>(12);
+        Assert.True(Module1.bnh(words, 2));
+        int* first = (int*)*(int*)words;
+        first[0] = 7;
+        first[1] = 9;
+        *(int*)((long)words + 4) += 8;
+        Module1.blh(words, 2000);
+        Assert.Equal(2000u, Module1.blg(words));
+        Assert.Equal(2u, Module1.bnl(words));
+        first = (int*)*(int*)words;
+        Assert.Equal(new[] { 7, 9 }, new[] { first[0], first[1] });
+        Module1.blh(words, 5);
+        Assert.Equal(2000u, Module1.blg(words));
+        Module1.bib(words);
+        Assert.Equal(0u, Module1.blg(words));
+    }
+
+    [Fact]
+    public void BlocksFromBothSizePathsComeBack()
+    {
+        std.gc* buffer = Native.New<std.gc>(12);
+        foreach (uint size in new uint[] { 100, 5000 })
+        {
+            Module1.bjr(buffer, size);
+            int block = *(int*)buffer;
+            Module1.bih(buffer);
+            Module1.bjr(buffer, size);
+            Assert.Equal(block, *(int*)buffer);
+            Module1.bih(buffer);
+        }
+        Assert.Equal(0, (int)Module1.bqz(5000) & 31);
+    }
+
+    [Fact]
+    public void RequestsOverTheElementLimitRaiseTheLengthError()
+    {
+        std.hq* words = Native.New<std.hq>(12);
+        Assert.Throws<InvalidOperationException>(() => Module1.bnh(words, 0x40000000));
+        Assert.Equal(0, *(int*)words);
+        Module1.bnh(words, 4);
+        Assert.Throws<InvalidOperationException>(() => Module1.blh(words, 0x40000000));
+        Assert.Equal(4u, Module1.blg(words));
+        Assert.Throws<InvalidOperationException>(() => Module1.bjr(Native.New<std.gc>(12), 0x80000000));
+        Assert.Throws<InvalidOperationException>(() => Module1.bkb(Native.New<std.fn>(12), 0x80000000));
+        Assert.Throws<OutOfMemoryException>(() => Module1.bny(null, 0x40000000));
+    }
+
+    [Fact]
+    public void GrowthTakesHalfAgainOrTheRequest()
+    {
+        std.hq* words = Native.New<std.hq>(12);
+        Module1.bnh(words, 10);
+        Assert.Equal(15u, Module1.bni(words, 11));
+        Assert.Equal(20u, Module1.bni(words, 20));
+        Assert.Equal(12u, Module1.bpd(3));
+        Assert.Equal(uint.MaxValue, Module1.bpd(0x40000000));
+        Assert.Equal(uint.MaxValue, Module1.bpm(0x80000000));
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Runtime.InteropServices;
+using Xunit;
+
+public unsafe class InteropTests
+{
+    private static int Bstr(string text)
+    {
+        byte* block = Native.New<byte>((uint)(4 + text.Length * 2 + 2));
+        *(int*)block = text.Length * 2;
+        for (int i = 0; i < text.Length; i++)
+        {
+            ((char*)(block + 4))[i] = text[i];
+        }
+        return (int)(block + 4);
+    }
+
+    [Fact]
+    public void GuidsVariantsSectionsAndHeldPointersWork()
+    {
+        Guid expected = new Guid("0f1e2d3c-4b5a-6978-8796-a5b4c3d2e1f0");
+        byte* native = Native.New<byte>(16);
+        expected.TryWriteBytes(new Span<byte>(native, 16));
+        Assert.Equal(expected, Module1.caq((_GUID*)native));
+
+        byte* source = Native.New<byte>(16);
+        byte* copy = Native.New<byte>(16);
+        *(ushort*)source = 3;
+        *(int*)(source + 8) = 42;
+        Module1.bgp((_variant_t*)copy, (_variant_t*)source);
+        Assert.Equal(3, *(ushort*)copy);
+        Assert.Equal(42, *(int*)(copy + 8));
+        *(ushort*)source = 8;
+        *(int*)(source + 8) = Bstr("text");
+        Module1.bgp((_variant_t*)copy, (_variant_t*)source);
+        Assert.NotEqual(*(int*)(source + 8), *(int*)(copy + 8));
+        Assert.Equal("text", new string((char*)*(int*)(copy + 8)));
+        *(ushort*)source = 9;
+        Assert.Throws<COMException>(() => Module1.bgp((_variant_t*)copy, (_variant_t*)source));
+
+        krabs.critical_section* section = Native.New<krabs.critical_section>(24);
+        Module1.bhg(section);
+        Assert.Equal(-1, *(int*)((long)section + 4));
+        Module1.bhh(section);
+
+        int* counted = Native.New<int>(4);
+        *counted = 1;
+        std.exception_ptr* held = Native.New<std.exception_ptr>(8);
+        std.exception_ptr* other = Native.New<std.exception_ptr>(8);
+        *(int*)((long)held + 4) = (int)counted;
+        Module1.bfa(other, held);
+        Assert.Equal(2, *counted);
+        Module1.bez(held);
+        Module1.bez(other);
+        Assert.Equal(0, *(int*)((long)other + 4));
+        Assert.Throws<InvalidOperationException>(() => Module1.ftg(counted));
+
+        msclr.interop.details.aac* context = Native.New<msclr.interop.details.aac>(4);
+        Module1.cau(context, 10);
+        sbyte* text = Module1.cas(context);
+        Assert.Equal((long)text, (long)Module1.car(context));
+        Module1.cat(context);
+        Module1.ftg(text);
+
+        std.ir* task = Native.New<std.ir>(4);
+        *(int*)task = (int)Module1.@new(6);
+        void* block = Module1.cen(task);
+        Module1.ceo(task);
+        Assert.Throws<InvalidOperationException>(() => Module1.ftg(block));
+    }
+
+    [Fact]
+    public void RecordsCopyTheirBufferAndBuildersFreeTheirThunks()
+    {
+        krabs.testing.synth_record* record = Native.New<krabs.testing.synth_record>(120);
+        *(int*)((long)record + 8) = 1234;
+        Module1.bjr((std.gc*)((long)record + 0x68), 3);
+        byte* data = (byte*)Native.Ansi("xyz");
+        Module1.bok((std.gc*)((long)record + 0x68), data, data + 3, Module1.gbe((std.gc*)((long)record + 0x68), 0));
+        *(int*)((long)record + 0x6c) += 3;
+
+        krabs.testing.synth_record* copy = Native.New<krabs.testing.synth_record>(120);
+        Module1.bhj(copy, record);
+        Assert.Equal(1234, *(int*)((long)copy + 8));
+        Assert.Equal(3u, Module1.big((std.gc*)((long)copy + 0x68)));
+        Assert.NotEqual(*(int*)((long)record + 0x68), *(int*)((long)copy + 0x68));
+        Module1.bhk(record);
+        Assert.Equal("xyz", new string((sbyte*)Module1.gbe((std.gc*)((long)copy + 0x68), 0), 0, 3));
+        Module1.ScalarDeletingDestructor(copy, 1);
+
+        krabs.testing.record_builder* builder = Native.New<krabs.testing.record_builder>(112);
+        byte* thunks = Native.New<byte>(80);
+        int name = (int)Module1.@new(18);
+        *(int*)thunks = name;
+        *(int*)(thunks + 20) = 8;
+        Module1.bjr((std.gc*)(thunks + 64), 5);
+        *(int*)((long)builder + 96) = (int)thunks;
+        *(int*)((long)builder + 100) = (int)(thunks + 80);
+        *(int*)((long)builder + 104) = (int)(thunks + 80);
+        int buffer = *(int*)(thunks + 64);
+        Module1.Destruct(builder);
+        Assert.Equal(0, *(int*)((long)builder + 96));
+        Assert.Throws<InvalidOperationException>(() => Module1.ftg(thunks));
+        Assert.Throws<InvalidOperationException>(() => Module1.ftg(buffer));
+        Assert.Throws<InvalidOperationException>(() => Module1.ftg(name));
+    }
+
+    [Fact]
+    public void OnlyNegativeHresultsAreRaised()
+    {
+        Module1.bgl(0);
+        Module1.bgl(1);
+        COMException error = Assert.Throws<COMException>(() => Module1.bgl(-2147024809));
+        Assert.Equal(-2147024809, error.HResult);
+    }
+
+    [Fact]
+    public void DestructorsFreeTheObjectOnlyWithFlagBitZero()
+    {
+        krabs.property_iterator* kept = Native.New<krabs.property_iterator>(32);
+        Assert.Equal((long)kept, (long)Module1.ScalarDeletingDestructor(kept, 0));
+        Module1.ftg(kept);
+
+        krabs.kernel_provider* provider = Native.New<krabs.kernel_provider>(60);
+        Module1.cei((std.ip*)provider);
+        Module1.cdy((std.ik*)((long)provider + 20));
+        Module1.ScalarDeletingDestructor(provider, 1);
+        Assert.Throws<InvalidOperationException>(() => Module1.ftg(provider));
+    }
+}

@@ -1,0 +1,30 @@
+using System.Text;
+using Xunit;
+
+// The heap hands blocks back in order, and some tests look at which block comes back.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Objects for the tests, made on the library's own heap below 2 GiB.</summary>
+internal static unsafe class Native
+{
+    public static T* New<T>(uint size) where T : unmanaged
+    {
+        return (T*)Module1.calloc(size, 1);
+    }
+
+    public static sbyte* Ansi(string text)
+    {
+        byte[] bytes = Encoding.ASCII.GetBytes(text + "\0");
+        sbyte* block = New<sbyte>((uint)bytes.Length);
+        for (int i = 0; i < bytes.Length; i++)
+        {
+            block[i] = (sbyte)bytes[i];
+        }
+        return block;
+    }
+
+    public static string Read(sbyte* text)
+    {
+        return new string(text);
+    }
+}
