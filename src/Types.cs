@@ -1,6 +1,7 @@
 // The types the first commit names but does not hold. Each is the 32-bit layout's struct:
 // opaque, the code reaches its fields through raw offsets; a size is given where the code
 // allocates, frees or copies the whole object.
+#pragma warning disable CS8981 // the names are the native ones, lower case
 using System.Runtime.InteropServices;
 
 namespace boost.exception_detail

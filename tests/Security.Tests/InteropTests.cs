@@ -12,6 +12,7 @@ public unsafe class InteropTests
         {
             ((char*)(block + 4))[i] = text[i];
         }
+        ((char*)(block + 4))[text.Length] = '\0';
         return (int)(block + 4);
     }
 
@@ -90,6 +91,11 @@ public unsafe class InteropTests
 
         krabs.testing.record_builder* builder = Native.New<krabs.testing.record_builder>(112);
         byte* thunks = Native.New<byte>(80);
+        for (int p = 0; p < 80; p += 40)
+        {
+            Module1.TidyInit((std.fm*)(thunks + p));
+            Module1.bii((std.gc*)(thunks + p + 24));
+        }
         int name = (int)Module1.@new(18);
         *(int*)thunks = name;
         *(int*)(thunks + 20) = 8;
@@ -118,6 +124,7 @@ public unsafe class InteropTests
     public void DestructorsFreeTheObjectOnlyWithFlagBitZero()
     {
         krabs.property_iterator* kept = Native.New<krabs.property_iterator>(32);
+        Module1.cce((std.gl*)((long)kept + 8));
         Assert.Equal((long)kept, (long)Module1.ScalarDeletingDestructor(kept, 0));
         Module1.ftg(kept);
 

@@ -7,9 +7,12 @@ using Xunit;
 /// <summary>Objects for the tests, made on the library's own heap below 2 GiB.</summary>
 internal static unsafe class Native
 {
+    /// <summary>A block filled with 0xCD, so a field the code reads before it writes shows.</summary>
     public static T* New<T>(uint size) where T : unmanaged
     {
-        return (T*)Module1.calloc(size, 1);
+        T* block = (T*)Module1.@new(size);
+        new System.Span<byte>(block, (int)size).Fill(0xCD);
+        return block;
     }
 
     public static sbyte* Ansi(string text)

@@ -38,6 +38,17 @@ public unsafe class StringTests
         Module1.MoveChars(chars, (char*)Native.Ansi("h\0i\0\0\0"), 3);
         Assert.Equal(2u, Module1.GetLength(chars));
         Assert.Equal("hi", new string(Module1.GetStringPointer((std.ky*)wide)));
+        *(int*)((long)wide + 16) = 2;
+        std.bj* it = Native.New<std.bj>(4);
+        std.bj* end = Native.New<std.bj>(4);
+        Module1.cet(wide, it);
+        Module1.ces(wide, end);
+        string walked = "";
+        for (; Module1.IteratorNotEquals(it, end); Module1.Increment(it))
+        {
+            walked += *Module1.Dereference(it);
+        }
+        Assert.Equal("hi", walked);
     }
 
     [Fact]
