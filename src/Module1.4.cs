@@ -46,9 +46,7 @@ internal partial class Module1
         if (first != 0)
         {
             Deallocate((void*)first, (uint)(*(int*)((long)self + 8L) - first));
-            *(int*)self = 0;
-            *(int*)((long)self + 4L) = 0;
-            *(int*)((long)self + 8L) = 0;
+            bii((std.gc*)self);
         }
     }
 
@@ -232,17 +230,12 @@ internal partial class Module1
     /// </summary>
     private static unsafe void FreeWideString(std.fm* self)
     {
-        uint capacity = GetCapacity(self);
+        uint capacity = (uint)(*(int*)((long)self + 20L));
         if (capacity >= 8)
         {
             Deallocate((void*)(*(int*)self), (capacity + 1) << 1);
         }
         TidyInit(self);
-    }
-
-    private static unsafe uint GetCapacity(std.fm* self)
-    {
-        return (uint)(*(int*)((long)self + 20L));
     }
 
     /// <summary>
