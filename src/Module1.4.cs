@@ -329,7 +329,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Frees a list: every node after the sentinel at offset 0, then the sentinel itself.
+    /// Frees a list: every node after the sentinel at offset 0, with its value, then the sentinel
+    /// itself.
     /// </summary>
     internal static unsafe void bje(std.hs* self)
     {
@@ -338,7 +339,7 @@ internal partial class Module1
         while (node != head)
         {
             int next = *(int*)node;
-            bln((std.lo*)self, (std.nh*)node);
+            blo((std.km*)self, (std.nh*)node);
             node = next;
         }
         *(int*)((long)self + 4L) = 0;
@@ -472,7 +473,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies the 0x68-byte event-record header, then gives the copy its own byte buffer.
+    /// Copies the 0x68-byte event-record header, then gives the copy its own byte buffer, and
+    /// points the header's UserData (0x5C) and UserDataLength (0x56) at it.
     /// </summary>
     internal static unsafe void bhj(krabs.testing.synth_record* self, _EVENT_RECORD* _Record, std.gc* _Buffer)
     {
@@ -481,14 +483,21 @@ internal partial class Module1
         uint size = big(_Buffer);
         bjr(buffer, size);
         *(int*)((long)buffer + 4L) = (int)bok(buffer, (byte*)(*(int*)_Buffer), (byte*)(*(int*)_Buffer + (int)size), (byte*)(*(int*)buffer));
+        *(int*)((long)self + 0x5CL) = *(int*)buffer;
+        *(ushort*)((long)self + 0x56L) = (ushort)size;
     }
 
     /// <summary>
-    /// The holder takes the error-info container and a reference to it; the count sits after
-    /// the container's vtable pointer.
+    /// The holder drops its reference to the container it held, then takes the error-info
+    /// container and a reference to it; the count sits after the container's vtable pointer.
     /// </summary>
     internal static unsafe void biy(boost.exception_detail.hb* self, int _Px)
     {
+        int held = *(int*)self;
+        if (held != 0)
+        {
+            *(int*)(held + 4) -= 1;
+        }
         *(int*)self = _Px;
         if (_Px != 0)
         {

@@ -52,7 +52,8 @@ internal partial class Module1
     /// Clears _Dest, then copies _Src into it: the 8 value bytes for scalar and by-reference
     /// types, and a new copy of the string for VT_BSTR. A BSTR is the address of its characters,
     /// with the byte length in the 4 bytes before them. Interfaces, arrays and records are not
-    /// handled and give DISP_E_BADVARTYPE.
+    /// handled, and type 15 and base types above VT_UINT (23) are no variant types: these give
+    /// DISP_E_BADVARTYPE.
     /// </summary>
     internal static unsafe int VariantCopy(tagVARIANT* _Dest, tagVARIANT* _Src)
     {
@@ -70,7 +71,8 @@ internal partial class Module1
         }
         *(ushort*)_Dest = 0;
         ushort vt = *(ushort*)_Src;
-        if ((vt & 0x4000) == 0 && (vt & 0x2000) != 0 || vt == 9 || vt == 13 || vt == 36)
+        int baseType = vt & 0xFFF;
+        if ((vt & 0x4000) == 0 && (vt & 0x2000) != 0 || vt == 9 || vt == 13 || baseType == 15 || baseType > 23)
         {
             return DISP_E_BADVARTYPE;
         }

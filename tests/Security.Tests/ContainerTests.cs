@@ -15,7 +15,7 @@ public unsafe class ContainerTests
         std.hl** map = Module1.Allocate((std.nd*)null, 8);
         for (int i = 0; i < 8; i++)
         {
-            map[i] = null;
+            ((int*)map)[i] = 0;
         }
         *(int*)((long)map + 5 * 4) = (int)Module1.cgo(null, 1);
         *(int*)((long)deque + 4) = (int)map;
@@ -62,9 +62,12 @@ public unsafe class ContainerTests
         int node = Module1.bsd((std.lo*)list, sentinel, sentinel);
         *(int*)sentinel = node;
         *(int*)(sentinel + 4) = node;
+        void* element = Module1.calloc(4, 1);
+        *(int*)(node + 8 + 24) = (int)element;
         Module1.bjd(list);
         Assert.Throws<InvalidOperationException>(() => Module1.delete((void*)sentinel, 0x24));
         Assert.Throws<InvalidOperationException>(() => Module1.delete((void*)node, 0x24));
+        Assert.Throws<InvalidOperationException>(() => Module1.ftg(element));
     }
 
     [Fact]

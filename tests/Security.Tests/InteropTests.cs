@@ -36,8 +36,9 @@ public unsafe class InteropTests
         Module1.bgp((_variant_t*)copy, (_variant_t*)source);
         Assert.NotEqual(*(int*)(source + 8), *(int*)(copy + 8));
         Assert.Equal("text", new string((char*)*(int*)(copy + 8)));
-        *(ushort*)source = 9;
-        Assert.Throws<COMException>(() => Module1.bgp((_variant_t*)copy, (_variant_t*)source));
+        *(ushort*)source = 15;
+        COMException badType = Assert.Throws<COMException>(() => Module1.bgp((_variant_t*)copy, (_variant_t*)source));
+        Assert.Equal(unchecked((int)0x80020008), badType.HResult);
 
         krabs.critical_section* section = Native.New<krabs.critical_section>(24);
         Module1.bhg(section);
@@ -55,6 +56,19 @@ public unsafe class InteropTests
         Module1.bez(other);
         Assert.Equal(0, *(int*)((long)other + 4));
         Assert.Throws<InvalidOperationException>(() => Module1.ftg(counted));
+
+        int* container1 = Native.New<int>(8);
+        int* container2 = Native.New<int>(8);
+        container1[1] = 1;
+        container2[1] = 1;
+        boost.exception_detail.hb* holderA = Native.New<boost.exception_detail.hb>(4);
+        boost.exception_detail.hb* holderB = Native.New<boost.exception_detail.hb>(4);
+        *(int*)holderA = (int)container1;
+        *(int*)holderB = (int)container2;
+        Module1.bhy(holderA, holderB);
+        Assert.Equal((int)container2, *(int*)holderA);
+        Assert.Equal(0, container1[1]);
+        Assert.Equal(2, container2[1]);
 
         msclr.interop.details.aac* context = Native.New<msclr.interop.details.aac>(4);
         Module1.cau(context, 10);
@@ -85,6 +99,8 @@ public unsafe class InteropTests
         Assert.Equal(1234, *(int*)((long)copy + 8));
         Assert.Equal(3u, Module1.big((std.gc*)((long)copy + 0x68)));
         Assert.NotEqual(*(int*)((long)record + 0x68), *(int*)((long)copy + 0x68));
+        Assert.Equal(*(int*)((long)copy + 0x68), *(int*)((long)copy + 0x5c));
+        Assert.Equal(3, *(ushort*)((long)copy + 0x56));
         Module1.bhk(record);
         Assert.Equal("xyz", new string((sbyte*)Module1.gbe((std.gc*)((long)copy + 0x68), 0), 0, 3));
         Module1.ScalarDeletingDestructor(copy, 1);
