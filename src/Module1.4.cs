@@ -279,7 +279,7 @@ internal partial class Module1
         uint size = (uint)(*(int*)((long)self + 16L));
         for (uint i = off; _Destroy != null && i != off + size; i++)
         {
-            _Destroy((void*)(*(int*)(map + (int)(((mapsize - 1) & i) << 2))));
+            _Destroy((void*)(*(int*)(map + (int)(GetBlock((std.lh*)self, i) << 2))));
         }
         for (uint i = 0; i < mapsize; i++)
         {
