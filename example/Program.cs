@@ -7,9 +7,9 @@ internal static class Program
     private static unsafe void Main()
     {
         std.gc* buffer = (std.gc*)Module1.@new(12);
-        Module1.bjr(buffer, 100);
-        Console.WriteLine($"byte buffer: size {Module1.big(buffer)}, capacity {Module1.blz(buffer)}");
-        Module1.bih(buffer);
+        Module1.Buy(buffer, 100);
+        Console.WriteLine($"byte buffer: size {Module1.GetSize(buffer)}, capacity {Module1.GetCapacity(buffer)}");
+        Module1.Destruct(buffer);
 
         std.ez* text = (std.ez*)Module1.@new(24);
         Module1.TidyInit(text);

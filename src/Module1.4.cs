@@ -105,8 +105,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void bnm(std.hq* self, uint _Newcapacity)
     {
-        uint size = bnl(self);
-        std.eb* peb = bny((std.ng*)self, _Newcapacity);
+        uint size = GetSize(self);
+        std.eb* peb = Allocate((std.ng*)self, _Newcapacity);
         int first = *(int*)self;
         bpo((std.eb*)first, (std.eb*)(first + (int)(size << 2)), peb, (std.ng*)self);
         FreeVector(self);
@@ -181,7 +181,7 @@ internal partial class Module1
     /// </summary>
     private static unsafe std.ez* WriteTail(std.ez* _This, uint _Keep, sbyte* _Ptr, uint _Count, sbyte _Ch)
     {
-        uint max = bks(_This);
+        uint max = MaxSize(_This);
         if (_Count > max - _Keep)
         {
             blx();
@@ -201,7 +201,7 @@ internal partial class Module1
             {
                 newCap = oldCap + oldCap / 2;
             }
-            target = bku(null, newCap + 1);
+            target = Allocate((std.ke*)null, newCap + 1);
             memmove(target, text, _Keep);
             *(int*)((long)_This + 20L) = (int)newCap;
         }
@@ -339,11 +339,11 @@ internal partial class Module1
         while (node != head)
         {
             int next = *(int*)node;
-            blo((std.km*)self, (std.nh*)node);
+            FreeNode((std.km*)self, (std.nh*)node);
             node = next;
         }
         *(int*)((long)self + 4L) = 0;
-        bjc((std.lo*)self);
+        FreeHeadNode((std.lo*)self);
     }
 
     /// <summary>
@@ -476,13 +476,13 @@ internal partial class Module1
     /// Copies the 0x68-byte event-record header, then gives the copy its own byte buffer, and
     /// points the header's UserData (0x5C) and UserDataLength (0x56) at it.
     /// </summary>
-    internal static unsafe void bhj(krabs.testing.synth_record* self, _EVENT_RECORD* _Record, std.gc* _Buffer)
+    internal static unsafe void Construct(krabs.testing.synth_record* self, _EVENT_RECORD* _Record, std.gc* _Buffer)
     {
         memmove(self, _Record, 0x68);
         std.gc* buffer = (std.gc*)((long)self + 0x68L);
-        uint size = big(_Buffer);
-        bjr(buffer, size);
-        *(int*)((long)buffer + 4L) = (int)bok(buffer, (byte*)(*(int*)_Buffer), (byte*)(*(int*)_Buffer + (int)size), (byte*)(*(int*)buffer));
+        uint size = GetSize(_Buffer);
+        Buy(buffer, size);
+        *(int*)((long)buffer + 4L) = (int)UninitializedMove(buffer, (byte*)(*(int*)_Buffer), (byte*)(*(int*)_Buffer + (int)size), (byte*)(*(int*)buffer));
         *(int*)((long)self + 0x5CL) = *(int*)buffer;
         *(ushort*)((long)self + 0x56L) = (ushort)size;
     }

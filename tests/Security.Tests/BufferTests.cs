@@ -7,40 +7,40 @@ public unsafe class BufferTests
     public void BuffersAreSetUpIndexedGrownMovedAndFreed()
     {
         std.gc* bytes = Native.New<std.gc>(12);
-        Assert.False(Module1.bjr(bytes, 0));
-        Assert.True(Module1.bjr(bytes, 100));
-        Assert.Equal(0u, Module1.big(bytes));
-        Assert.Equal(100u, Module1.blz(bytes));
+        Assert.False(Module1.Buy(bytes, 0));
+        Assert.True(Module1.Buy(bytes, 100));
+        Assert.Equal(0u, Module1.GetSize(bytes));
+        Assert.Equal(100u, Module1.GetCapacity(bytes));
         byte* source = (byte*)Native.Ansi("wxyz");
-        byte* end = Module1.bok(bytes, source, source + 4, Module1.gbe(bytes, 0));
-        Assert.Equal((long)Module1.bif(bytes, 4), (long)end);
+        byte* end = Module1.UninitializedMove(bytes, source, source + 4, Module1.gbe(bytes, 0));
+        Assert.Equal((long)Module1.ElementAt(bytes, 4), (long)end);
         Assert.Equal((byte)'y', *Module1.gbe(bytes, 2));
-        Module1.bih(bytes);
-        Assert.Equal(0u, Module1.blz(bytes));
+        Module1.Destruct(bytes);
+        Assert.Equal(0u, Module1.GetCapacity(bytes));
 
         std.fn* shorts = Native.New<std.fn>(12);
-        Assert.True(Module1.bkb(shorts, 10));
-        Assert.Equal(10u, Module1.bmo(shorts));
+        Assert.True(Module1.Buy(shorts, 10));
+        Assert.Equal(10u, Module1.GetCapacity(shorts));
         *(int*)((long)shorts + 4) += 20;
-        Assert.Equal(10u, Module1.bkc(shorts));
+        Assert.Equal(10u, Module1.GetSize(shorts));
         Module1.cel(shorts);
-        Assert.Equal(0u, Module1.bmo(shorts));
+        Assert.Equal(0u, Module1.GetCapacity(shorts));
 
         std.hq* words = Native.New<std.hq>(12);
-        Assert.True(Module1.bnh(words, 2));
+        Assert.True(Module1.Buy(words, 2));
         int* first = (int*)*(int*)words;
         first[0] = 7;
         first[1] = 9;
         *(int*)((long)words + 4) += 8;
-        Module1.blh(words, 2000);
-        Assert.Equal(2000u, Module1.blg(words));
-        Assert.Equal(2u, Module1.bnl(words));
+        Module1.Reserve(words, 2000);
+        Assert.Equal(2000u, Module1.GetCapacity(words));
+        Assert.Equal(2u, Module1.GetSize(words));
         first = (int*)*(int*)words;
         Assert.Equal(new[] { 7, 9 }, new[] { first[0], first[1] });
-        Module1.blh(words, 5);
-        Assert.Equal(2000u, Module1.blg(words));
-        Module1.bib(words);
-        Assert.Equal(0u, Module1.blg(words));
+        Module1.Reserve(words, 5);
+        Assert.Equal(2000u, Module1.GetCapacity(words));
+        Module1.Destruct(words);
+        Assert.Equal(0u, Module1.GetCapacity(words));
     }
 
     [Fact]
@@ -49,12 +49,12 @@ public unsafe class BufferTests
         std.gc* buffer = Native.New<std.gc>(12);
         foreach (uint size in new uint[] { 100, 5000 })
         {
-            Module1.bjr(buffer, size);
+            Module1.Buy(buffer, size);
             int block = *(int*)buffer;
-            Module1.bih(buffer);
-            Module1.bjr(buffer, size);
+            Module1.Destruct(buffer);
+            Module1.Buy(buffer, size);
             Assert.Equal(block, *(int*)buffer);
-            Module1.bih(buffer);
+            Module1.Destruct(buffer);
         }
         Assert.Equal(0, (int)Module1.bqz(5000) & 31);
     }
@@ -63,25 +63,25 @@ public unsafe class BufferTests
     public void RequestsOverTheElementLimitRaiseTheLengthError()
     {
         std.hq* words = Native.New<std.hq>(12);
-        Assert.Throws<InvalidOperationException>(() => Module1.bnh(words, 0x40000000));
+        Assert.Throws<InvalidOperationException>(() => Module1.Buy(words, 0x40000000));
         Assert.Equal(0, *(int*)words);
-        Module1.bnh(words, 4);
-        Assert.Throws<InvalidOperationException>(() => Module1.blh(words, 0x40000000));
-        Assert.Equal(4u, Module1.blg(words));
-        Assert.Throws<InvalidOperationException>(() => Module1.bjr(Native.New<std.gc>(12), 0x80000000));
-        Assert.Throws<InvalidOperationException>(() => Module1.bkb(Native.New<std.fn>(12), 0x80000000));
-        Assert.Throws<OutOfMemoryException>(() => Module1.bny(null, 0x40000000));
+        Module1.Buy(words, 4);
+        Assert.Throws<InvalidOperationException>(() => Module1.Reserve(words, 0x40000000));
+        Assert.Equal(4u, Module1.GetCapacity(words));
+        Assert.Throws<InvalidOperationException>(() => Module1.Buy(Native.New<std.gc>(12), 0x80000000));
+        Assert.Throws<InvalidOperationException>(() => Module1.Buy(Native.New<std.fn>(12), 0x80000000));
+        Assert.Throws<OutOfMemoryException>(() => Module1.Allocate((std.ng*)null, 0x40000000));
     }
 
     [Fact]
     public void GrowthTakesHalfAgainOrTheRequest()
     {
         std.hq* words = Native.New<std.hq>(12);
-        Module1.bnh(words, 10);
-        Assert.Equal(15u, Module1.bni(words, 11));
-        Assert.Equal(20u, Module1.bni(words, 20));
-        Assert.Equal(12u, Module1.bpd(3));
-        Assert.Equal(uint.MaxValue, Module1.bpd(0x40000000));
-        Assert.Equal(uint.MaxValue, Module1.bpm(0x80000000));
+        Module1.Buy(words, 10);
+        Assert.Equal(15u, Module1.CalculateGrowth(words, 11));
+        Assert.Equal(20u, Module1.CalculateGrowth(words, 20));
+        Assert.Equal(12u, Module1.GetSizeOfFourByteElements(3));
+        Assert.Equal(uint.MaxValue, Module1.GetSizeOfFourByteElements(0x40000000));
+        Assert.Equal(uint.MaxValue, Module1.GetSizeOfTwoByteElements(0x80000000));
     }
 }

@@ -55,7 +55,7 @@ public unsafe class ContainerTests
         Assert.Equal((int)head, (int)Module1.Allocate((std.og*)null, 1));
 
         std.hs* list = Native.New<std.hs>(8);
-        Module1.blp(list, null);
+        Module1.Construct(list, null);
         int sentinel = *(int*)list;
         Assert.Equal(sentinel, *(int*)sentinel);
         Assert.Equal(sentinel, *(int*)(sentinel + 4));
@@ -64,7 +64,7 @@ public unsafe class ContainerTests
         *(int*)(sentinel + 4) = node;
         void* element = Module1.calloc(4, 1);
         *(int*)(node + 8 + 24) = (int)element;
-        Module1.bjd(list);
+        Module1.Destruct(list);
         Assert.Throws<InvalidOperationException>(() => Module1.delete((void*)sentinel, 0x24));
         Assert.Throws<InvalidOperationException>(() => Module1.delete((void*)node, 0x24));
         Assert.Throws<InvalidOperationException>(() => Module1.ftg(element));
@@ -106,17 +106,17 @@ public unsafe class ContainerTests
     public void FunctionSlotFreesOnlyACallableOutsideIt()
     {
         std.il* slot = Native.New<std.il>(40);
-        Module1.bjz(slot);
-        Assert.True(Module1.bml(slot));
+        Module1.Construct(slot);
+        Assert.True(Module1.IsEmpty(slot));
 
-        Module1.bmi(slot, (std.nu*)slot);
-        Assert.True(Module1.bmk(slot));
-        Module1.bij(slot);
-        Assert.True(Module1.bml(slot));
+        Module1.SetImpl(slot, (std.nu*)slot);
+        Assert.True(Module1.IsLocal(slot));
+        Module1.Destruct(slot);
+        Assert.True(Module1.IsEmpty(slot));
 
         std.nu* callable = (std.nu*)Module1.@new(40);
-        Module1.bmi(slot, callable);
-        Assert.False(Module1.bmk(slot));
+        Module1.SetImpl(slot, callable);
+        Assert.False(Module1.IsLocal(slot));
         Module1.cdz((std.im*)slot);
         Assert.True(Module1.IsEmpty((std.im*)slot));
         Assert.Throws<InvalidOperationException>(() => Module1.delete(callable, 40));

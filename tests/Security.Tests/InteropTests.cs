@@ -28,32 +28,32 @@ public unsafe class InteropTests
         byte* copy = Native.New<byte>(16);
         *(ushort*)source = 3;
         *(int*)(source + 8) = 42;
-        Module1.bgp((_variant_t*)copy, (_variant_t*)source);
+        Module1.CopyConstruct((_variant_t*)copy, (_variant_t*)source);
         Assert.Equal(3, *(ushort*)copy);
         Assert.Equal(42, *(int*)(copy + 8));
         *(ushort*)source = 8;
         *(int*)(source + 8) = Bstr("text");
-        Module1.bgp((_variant_t*)copy, (_variant_t*)source);
+        Module1.CopyConstruct((_variant_t*)copy, (_variant_t*)source);
         Assert.NotEqual(*(int*)(source + 8), *(int*)(copy + 8));
         Assert.Equal("text", new string((char*)*(int*)(copy + 8)));
         *(ushort*)source = 15;
-        COMException badType = Assert.Throws<COMException>(() => Module1.bgp((_variant_t*)copy, (_variant_t*)source));
+        COMException badType = Assert.Throws<COMException>(() => Module1.CopyConstruct((_variant_t*)copy, (_variant_t*)source));
         Assert.Equal(unchecked((int)0x80020008), badType.HResult);
 
         krabs.critical_section* section = Native.New<krabs.critical_section>(24);
-        Module1.bhg(section);
+        Module1.Construct(section);
         Assert.Equal(-1, *(int*)((long)section + 4));
-        Module1.bhh(section);
+        Module1.Destruct(section);
 
         int* counted = Native.New<int>(4);
         *counted = 1;
         std.exception_ptr* held = Native.New<std.exception_ptr>(8);
         std.exception_ptr* other = Native.New<std.exception_ptr>(8);
         *(int*)((long)held + 4) = (int)counted;
-        Module1.bfa(other, held);
+        Module1.CopyConstruct(other, held);
         Assert.Equal(2, *counted);
-        Module1.bez(held);
-        Module1.bez(other);
+        Module1.Destruct(held);
+        Module1.Destruct(other);
         Assert.Equal(0, *(int*)((long)other + 4));
         Assert.Throws<InvalidOperationException>(() => Module1.ftg(counted));
 
@@ -65,7 +65,7 @@ public unsafe class InteropTests
         boost.exception_detail.hb* holderB = Native.New<boost.exception_detail.hb>(4);
         *(int*)holderA = (int)container1;
         *(int*)holderB = (int)container2;
-        Module1.bhy(holderA, holderB);
+        Module1.Assign(holderA, holderB);
         Assert.Equal((int)container2, *(int*)holderA);
         Assert.Equal(0, container1[1]);
         Assert.Equal(2, container2[1]);
@@ -89,19 +89,19 @@ public unsafe class InteropTests
     {
         krabs.testing.synth_record* record = Native.New<krabs.testing.synth_record>(120);
         *(int*)((long)record + 8) = 1234;
-        Module1.bjr((std.gc*)((long)record + 0x68), 3);
+        Module1.Buy((std.gc*)((long)record + 0x68), 3);
         byte* data = (byte*)Native.Ansi("xyz");
-        Module1.bok((std.gc*)((long)record + 0x68), data, data + 3, Module1.gbe((std.gc*)((long)record + 0x68), 0));
+        Module1.UninitializedMove((std.gc*)((long)record + 0x68), data, data + 3, Module1.gbe((std.gc*)((long)record + 0x68), 0));
         *(int*)((long)record + 0x6c) += 3;
 
         krabs.testing.synth_record* copy = Native.New<krabs.testing.synth_record>(120);
-        Module1.bhj(copy, record);
+        Module1.CopyConstruct(copy, record);
         Assert.Equal(1234, *(int*)((long)copy + 8));
-        Assert.Equal(3u, Module1.big((std.gc*)((long)copy + 0x68)));
+        Assert.Equal(3u, Module1.GetSize((std.gc*)((long)copy + 0x68)));
         Assert.NotEqual(*(int*)((long)record + 0x68), *(int*)((long)copy + 0x68));
         Assert.Equal(*(int*)((long)copy + 0x68), *(int*)((long)copy + 0x5c));
         Assert.Equal(3, *(ushort*)((long)copy + 0x56));
-        Module1.bhk(record);
+        Module1.Destruct(record);
         Assert.Equal("xyz", new string((sbyte*)Module1.gbe((std.gc*)((long)copy + 0x68), 0), 0, 3));
         Module1.ScalarDeletingDestructor(copy, 1);
 
@@ -115,7 +115,7 @@ public unsafe class InteropTests
         int name = (int)Module1.@new(18);
         *(int*)thunks = name;
         *(int*)(thunks + 20) = 8;
-        Module1.bjr((std.gc*)(thunks + 64), 5);
+        Module1.Buy((std.gc*)(thunks + 64), 5);
         *(int*)((long)builder + 96) = (int)thunks;
         *(int*)((long)builder + 100) = (int)(thunks + 80);
         *(int*)((long)builder + 104) = (int)(thunks + 80);
@@ -130,9 +130,9 @@ public unsafe class InteropTests
     [Fact]
     public void OnlyNegativeHresultsAreRaised()
     {
-        Module1.bgl(0);
-        Module1.bgl(1);
-        COMException error = Assert.Throws<COMException>(() => Module1.bgl(-2147024809));
+        Module1.CheckHResult(0);
+        Module1.CheckHResult(1);
+        COMException error = Assert.Throws<COMException>(() => Module1.CheckHResult(-2147024809));
         Assert.Equal(-2147024809, error.HResult);
     }
 

@@ -28,7 +28,7 @@ public unsafe class StringTests
         Module1.cey(s, s);
         Assert.Equal("abcdexxxabcdexxx", Native.Read(Module1.cev(s)));
 
-        sbyte* copy = Module1.bql(Native.Ansi("ab"), null, null);
+        sbyte* copy = Module1.MakeLocaleString(Native.Ansi("ab"), null, null);
         Assert.Equal("ab", Native.Read(copy));
         Assert.Equal(0, copy[2]);
 
@@ -56,10 +56,10 @@ public unsafe class StringTests
     {
         std.ez* inline = NewString("abcdefghijklmno");
         Assert.Equal((long)inline, (long)Module1.cev(inline));
-        Assert.False(Module1.bkj((std.kz*)inline));
+        Assert.False(Module1.LargeStringEngaged((std.kz*)inline));
 
         std.ez* heap = NewString("abcdefghijklmnop");
-        Assert.True(Module1.bkj((std.kz*)heap));
+        Assert.True(Module1.LargeStringEngaged((std.kz*)heap));
         Assert.NotEqual((long)heap, (long)Module1.cev(heap));
         Assert.Equal(31, *(int*)((long)heap + 20));
         Assert.Equal("abcdefghijklmnop", Native.Read(Module1.cev(heap)));
