@@ -16,12 +16,12 @@ internal static class Program
         sbyte* abc = (sbyte*)Marshal.StringToCoTaskMemAnsi("abc");
         sbyte* tail = (sbyte*)Marshal.StringToCoTaskMemAnsi("defghijklmnopqrs");
         Module1.Assign(text, abc);
-        Module1.cex(text, tail);
+        Module1.Append(text, tail);
         Console.WriteLine($"string: \"{new string(Module1.GetStringPointer((std.kz*)text))}\", size {Module1.GetSize(text)}");
 
         byte* native = (byte*)Module1.@new(16);
         Guid expected = Guid.NewGuid();
         expected.TryWriteBytes(new Span<byte>(native, 16));
-        Console.WriteLine($"GUID: {Module1.caq((_GUID*)native)}, equal: {Module1.caq((_GUID*)native) == expected}");
+        Console.WriteLine($"GUID: {Module1.ToGuid((_GUID*)native)}, equal: {Module1.ToGuid((_GUID*)native) == expected}");
     }
 }

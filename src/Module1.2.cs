@@ -2,7 +2,7 @@ using System;
 
 partial class Module1
 {
-    internal static unsafe Guid caq(_GUID* guid)
+    internal static unsafe Guid ToGuid(_GUID* guid)
     {
         // Reads the native GUID field by field: one 4-byte value, two 2-byte values, then the
         // eight single bytes at offsets 8 to 15. They are passed in the order the Guid constructor
@@ -11,7 +11,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe sbyte* car(msclr.interop.details.aac* aac_marshaling_ret)
+    internal static unsafe sbyte* Release(msclr.interop.details.aac* aac_marshaling_ret)
     {
         // The holder is cleared after the read, so the pointer leaves with the caller.
         var __retval = (sbyte*)(*(int*)aac_marshaling_ret);
@@ -22,92 +22,92 @@ partial class Module1
     /// <summary>
     /// Reads without clearing, so the holder keeps the pointer.
     /// </summary>
-    internal static unsafe sbyte* cas(msclr.interop.details.aac* aac_marshaling_val)
+    internal static unsafe sbyte* Get(msclr.interop.details.aac* aac_marshaling_val)
     {
         var __retval = (sbyte*)(*(int*)aac_marshaling_val);
         return __retval;
     }
 
-    internal static unsafe void cat(msclr.interop.details.aac* ___that)
+    internal static unsafe void Destruct(msclr.interop.details.aac* ___that)
     {
-        // Passes the held pointer to ftg. After car has run, this pointer is null.
+        // Passes the held pointer to ftg. After Release has run, this pointer is null.
         ftg((sbyte*)(*(int*)___that));
     }
 
-    internal static unsafe msclr.interop.details.aac* cau(msclr.interop.details.aac* __retval, uint _size)
+    internal static unsafe msclr.interop.details.aac* Construct(msclr.interop.details.aac* __retval, uint _size)
     {
         *(int*)__retval = (int)fuk(_size);
         return __retval;
     }
 
-    internal static unsafe std.fm** cav(std.hg* _This)
+    internal static unsafe std.fm** GetMylast(std.hg* _This)
     {
         // Offset 4 is the second pointer field. All offsets in this file assume 4-byte pointers,
         // so the layout matches only a 32-bit process.
         return (std.fm**)((nint)_This + 4);
     }
 
-    internal static unsafe std.hh* caw(std.hg* _This)
+    internal static unsafe std.hh* GetVectorVal(std.hg* _This)
     {
         return (std.hh*)_This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cax(std.cd* _This, std.cd* _Right)
+    internal static unsafe bool IteratorNotEquals(std.cd* _This, std.cd* _Right)
     {
         var __retval = (krabs.testing.record_property_thunk*)(*(int*)_This) != (krabs.testing.record_property_thunk*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe krabs.testing.record_property_thunk* cay(std.cd* _This)
+    internal static unsafe krabs.testing.record_property_thunk* Dereference(std.cd* _This)
     {
         var __retval = (krabs.testing.record_property_thunk*)(*(int*)_This);
         return __retval;
     }
 
-    internal static unsafe void caz(std.gn* ___that, std.fm* __formal, std.fm* __formal_1)
+    internal static unsafe void OrphanRange(std.gn* ___that, std.fm* __formal, std.fm* __formal_1)
     {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cba(std.gn* _This)
+    internal static unsafe bool HasUnusedCapacity(std.gn* _This)
     {
-        // Compares the pointers at offsets 8 and 4, whereas cbb compares those at offsets 0 and 4.
+        // Compares the pointers at offsets 8 and 4, whereas IsEmpty(std.gn*) compares those at offsets 0 and 4.
         var __retval = (std.fm*)(*(int*)((nint)_This + 8)) != (std.fm*)(*(int*)((nint)_This + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cbb(std.gn* _This)
+    internal static unsafe bool IsEmpty(std.gn* _This)
     {
         // True when the pointers at offsets 0 and 4 are equal, which the all-null state after
-        // cfw's source clear satisfies.
+        // the source clear in MoveFrom(std.gn*) satisfies.
         var __retval = (std.fm*)(*(int*)_This) == (std.fm*)(*(int*)((nint)_This + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.fm* cbc(std.gn* _This)
+    internal static unsafe std.fm* UncheckedEnd(std.gn* _This)
     {
         var __retval = (std.fm*)(*(int*)((nint)_This + 4));
         return __retval;
     }
 
-    internal static unsafe std.fm* cbd(std.gn* _This)
+    internal static unsafe std.fm* UncheckedBegin(std.gn* _This)
     {
         var __retval = (std.fm*)(*(int*)_This);
         return __retval;
     }
 
-    internal static unsafe void cbe(std.gn* ___that)
+    internal static unsafe void Destruct(std.gn* ___that)
     {
         cfv(___that);
     }
 
     /// <summary>
     /// Moves the three words of _Right into __retval and then zeroes _Right. Only __retval still
-    /// refers to the buffer, and _Right is left in the same empty state cbj produces.
+    /// refers to the buffer, and _Right is left in the same empty state Construct(std.hi*) produces.
     /// </summary>
-    internal static unsafe std.gn* cbf(std.gn* __retval, std.gn* _Right)
+    internal static unsafe std.gn* MoveConstruct(std.gn* __retval, std.gn* _Right)
     {
         *(int*)__retval = 0;
         *(uint*)((nint)__retval + 4) = 0;
@@ -121,19 +121,19 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe std.cd* cbg(std.hi* _This, std.cd* __retval)
+    internal static unsafe std.cd* End(std.hi* _This, std.cd* __retval)
     {
         *(uint*)__retval = *(uint*)((nint)_This + 4);
         return __retval;
     }
 
-    internal static unsafe std.cd* cbh(std.hi* _This, std.cd* __retval)
+    internal static unsafe std.cd* Begin(std.hi* _This, std.cd* __retval)
     {
         *(int*)__retval = *(int*)_This;
         return __retval;
     }
 
-    internal static unsafe void cbi(std.hi* ___that)
+    internal static unsafe void Destruct(std.hi* ___that)
     {
         cfx(___that);
     }
@@ -141,7 +141,7 @@ partial class Module1
     /// <summary>
     /// Three null pointers form the empty state that the moves above also leave behind.
     /// </summary>
-    internal static unsafe std.hi* cbj(std.hi* ___that)
+    internal static unsafe std.hi* Construct(std.hi* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -150,7 +150,7 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cbk(std.hj* _This, std.hj* _Right)
+    internal static unsafe bool IteratorNotEquals(std.hj* _This, std.hj* _Right)
     {
         var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
@@ -159,13 +159,13 @@ partial class Module1
     /// <summary>
     /// Advances by one offset; no wrap happens here, so the value can pass the map size.
     /// </summary>
-    internal static unsafe std.hk* cbl(std.hk* _This)
+    internal static unsafe std.hk* Increment(std.hk* _This)
     {
         *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
         return _This;
     }
 
-    internal static unsafe std.hl* cbm(std.hk* _This)
+    internal static unsafe std.hl* Dereference(std.hk* _This)
     {
         var __retval = cga((std.hj*)_This);
         return __retval;
@@ -173,10 +173,10 @@ partial class Module1
 
     /// <summary>
     /// The end position is the start offset at 12 plus the count at 16, and it is not wrapped here.
-    /// With offset 6 and count 5 it is 11. A mask such as the one cgl applies later reduces it to a
+    /// With offset 6 and count 5 it is 11. A mask such as the one GetBlock(std.lg*) applies later reduces it to a
     /// slot.
     /// </summary>
-    internal static unsafe std.hk* cbn(std.hm* _This, std.hk* _Position)
+    internal static unsafe std.hk* End(std.hm* _This, std.hk* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
@@ -186,7 +186,7 @@ partial class Module1
     /// <summary>
     /// The begin position is the raw start offset at 12. It is also unwrapped.
     /// </summary>
-    internal static unsafe std.hk* cbo(std.hm* _This, std.hk* _Position)
+    internal static unsafe std.hk* Begin(std.hm* _This, std.hk* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
@@ -197,7 +197,7 @@ partial class Module1
     /// All five words are cleared before cmb runs, so cmb sees no map, a map size of zero, and a
     /// zero offset and count.
     /// </summary>
-    internal static unsafe std.hm* cbr(std.hm* ___that)
+    internal static unsafe std.hm* Construct(std.hm* ___that)
     {
         *(uint*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -209,7 +209,7 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cbs(std.hn* _This, std.hn* _Right)
+    internal static unsafe bool IteratorNotEquals(std.hn* _This, std.hn* _Right)
     {
         var __retval = (krabs.property*)(*(int*)_This) != (krabs.property*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
@@ -219,73 +219,73 @@ partial class Module1
     /// Steps one krabs.property forward. Elements sit 28 bytes apart, so this stride must follow
     /// any change in that native struct's size.
     /// </summary>
-    internal static unsafe std.gk* cbt(std.gk* _This)
+    internal static unsafe std.gk* Increment(std.gk* _This)
     {
         *(uint*)_This = *(uint*)_This + 28;
         return _This;
     }
 
-    internal static unsafe krabs.property* cbu(std.gk* _This)
+    internal static unsafe krabs.property* Dereference(std.gk* _This)
     {
         var __retval = (krabs.property*)(*(int*)_This);
         return __retval;
     }
 
-    internal static unsafe krabs.property* cbv(krabs.property* _Ptr)
+    internal static unsafe krabs.property* Unfancy(krabs.property* _Ptr)
     {
         var __retval = _Ptr;
         return __retval;
     }
 
-    internal static unsafe krabs.property* cbw(std.gk* _This)
+    internal static unsafe krabs.property* MemberAccess(std.gk* _This)
     {
         var __retval = (krabs.property*)(*(int*)_This);
         return __retval;
     }
 
-    internal static unsafe krabs.property** cbx(std.ho* _This)
+    internal static unsafe krabs.property** GetMylast(std.ho* _This)
     {
         return (krabs.property**)((nint)_This + 4);
     }
 
-    internal static unsafe std.hp* cby(std.ho* _This)
+    internal static unsafe std.hp* GetVectorVal(std.ho* _This)
     {
         return (std.hp*)_This;
     }
 
-    internal static unsafe void cbz(std.gl* ___that, krabs.property* __formal, krabs.property* __formal_1)
+    internal static unsafe void OrphanRange(std.gl* ___that, krabs.property* __formal, krabs.property* __formal_1)
     {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cca(std.gl* _This)
+    internal static unsafe bool HasUnusedCapacity(std.gl* _This)
     {
-        // Compares offsets 8 and 4, like cba does for std.gn.
+        // Compares offsets 8 and 4, like HasUnusedCapacity does for std.gn.
         var __retval = (krabs.property*)(*(int*)((nint)_This + 8)) != (krabs.property*)(*(int*)((nint)_This + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.gk* ccb(std.gl* _This, std.gk* __retval)
+    internal static unsafe std.gk* End(std.gl* _This, std.gk* __retval)
     {
         *(int*)__retval = *(int*)((nint)_This + 4);
         return __retval;
     }
 
-    internal static unsafe std.gk* ccc(std.gl* _This, std.gk* __retval)
+    internal static unsafe std.gk* Begin(std.gl* _This, std.gk* __retval)
     {
         *(int*)__retval = *(int*)_This;
         return __retval;
     }
 
-    internal static unsafe void ccd(std.gl* ___that)
+    internal static unsafe void Destruct(std.gl* ___that)
     {
         cgz(___that);
     }
 
     /// <summary>
-    /// Same move as cbf for krabs.property pointers; _Right ends up empty.
+    /// Same move as MoveConstruct(std.gn*) for krabs.property pointers; _Right ends up empty.
     /// </summary>
-    internal static unsafe std.gl* cce(std.gl* __retval, std.gl* _Right)
+    internal static unsafe std.gl* MoveConstruct(std.gl* __retval, std.gl* _Right)
     {
         *(int*)__retval = 0;
         *(uint*)((nint)__retval + 4) = 0;
@@ -299,7 +299,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe std.gl* cce(std.gl* ___that)
+    internal static unsafe std.gl* Construct(std.gl* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -308,13 +308,13 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ccg(std.ga* _This)
+    internal static unsafe bool HasPointer(std.ga* _This)
     {
         var __retval = (ushort*)(*(int*)_This) != null ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe sbyte* cch(std.ga* _This, uint _Idx)
+    internal static unsafe sbyte* ElementAt(std.ga* _This, uint _Idx)
     {
         // There is no bounds check; _Idx must lie within the buffer held at offset 0.
         var __retval = (sbyte*)(*(int*)_This) + (int)_Idx;
@@ -324,14 +324,14 @@ partial class Module1
     /// <summary>
     /// Only the held pointers are exchanged; neither buffer is copied or freed.
     /// </summary>
-    internal static unsafe void cci(std.ga* _This, std.ga* _Right)
+    internal static unsafe void Swap(std.ga* _This, std.ga* _Right)
     {
         var _Ptr = (sbyte*)(*(int*)_This);
         *(int*)_This = *(int*)_Right;
         *(int*)_Right = (int)_Ptr;
     }
 
-    internal static unsafe std.ga* ccj(std.ga* _This, std.ga* _Right)
+    internal static unsafe std.ga* MoveConstruct(std.ga* _This, std.ga* _Right)
     {
         // _Right is read and nulled before the store. This keeps a self-move intact: when _This
         // and _Right are the same holder, the pointer is written back rather than lost.
@@ -342,51 +342,51 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cck(std.ht* _This, std.ht* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ht* _This, std.ht* _Right)
     {
         var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.ht* ccl(std.ht* _This)
+    internal static unsafe std.ht* Increment(std.ht* _This)
     {
         *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
         return _This;
     }
 
-    internal static unsafe std.ht* ccn(std.hv* _This, std.ht* _Position)
+    internal static unsafe std.ht* End(std.hv* _This, std.ht* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
 
-    internal static unsafe std.ht* cco(std.hv* _This, std.ht* _Position)
+    internal static unsafe std.ht* Begin(std.hv* _This, std.ht* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
         return _Position;
     }
 
-    internal static unsafe krabs.kernel_provider* ccp(std.hu* _This)
+    internal static unsafe krabs.kernel_provider* Dereference(std.hu* _This)
     {
         var __retval = (krabs.kernel_provider*)(*(int*)_This);
         return __retval;
     }
 
-    internal static unsafe byte* gbe(std.gc* _This, uint _Pos)
+    internal static unsafe byte* ElementAtConst(std.gc* _This, uint _Pos)
     {
         var __retval = (byte*)(*(int*)_This) + (int)_Pos;
         return __retval;
     }
 
-    internal static unsafe std.cg* ccq(std.gc* _This, std.cg* __retval)
+    internal static unsafe std.cg* End(std.gc* _This, std.cg* __retval)
     {
         *(int*)__retval = *(int*)((nint)_This + 4);
         return __retval;
     }
 
-    internal static unsafe std.cg* ccr(std.gc* _This, std.cg* __retval)
+    internal static unsafe std.cg* Begin(std.gc* _This, std.cg* __retval)
     {
         *(int*)__retval = *(int*)_This;
         return __retval;
@@ -395,23 +395,23 @@ partial class Module1
     /// <summary>
     /// _Parg is stored as a 32-bit value, which keeps the whole address only with 4-byte pointers.
     /// </summary>
-    internal static unsafe std.af.__l2.cm* ccu(std.af.__l2.cm* _Idl, std.gc* _This, byte* _Parg)
+    internal static unsafe std.af.__l2.cm* Construct(std.af.__l2.cm* _Idl, std.gc* _This, byte* _Parg)
     {
         *(int*)_Idl = (int)_This;
         *(uint*)((nint)_Idl + 4) = (uint)_Parg;
         return _Idl;
     }
 
-    internal static unsafe std.ae.__l2.cn* ccw(std.ae.__l2.cn* _Idl, std.gc* _This)
+    internal static unsafe std.ae.__l2.cn* Construct(std.ae.__l2.cn* _Idl, std.gc* _This)
     {
         *(int*)_Idl = (int)_This;
         return _Idl;
     }
 
     /// <summary>
-    /// Same move as cbf; _Right is left holding null and zero counts.
+    /// Same move as MoveConstruct(std.gn*); _Right is left holding null and zero counts.
     /// </summary>
-    internal static unsafe std.gc* gbf(std.gc* __retval, std.gc* _Right)
+    internal static unsafe std.gc* MoveConstruct(std.gc* __retval, std.gc* _Right)
     {
         *(int*)__retval = 0;
         *(uint*)((nint)__retval + 4) = 0;
@@ -425,7 +425,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe std.gc* bii(std.gc* ___that)
+    internal static unsafe std.gc* Construct(std.gc* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -433,64 +433,64 @@ partial class Module1
         return ___that;
     }
 
-    internal static unsafe std.hw* ccx(std.hw* __retval)
+    internal static unsafe std.hw* Construct(std.hw* __retval)
     {
         return __retval;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ccy(std.hx* _This, std.hx* _Right)
+    internal static unsafe bool IteratorNotEquals(std.hx* _This, std.hx* _Right)
     {
         var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.hx* ccz(std.hx* _This)
+    internal static unsafe std.hx* Increment(std.hx* _This)
     {
         *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
         return _This;
     }
 
-    internal static unsafe std.hx* cdb(std.hz* _This, std.hx* _Position)
+    internal static unsafe std.hx* End(std.hz* _This, std.hx* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
 
-    internal static unsafe std.hx* cdc(std.hz* _This, std.hx* _Position)
+    internal static unsafe std.hx* Begin(std.hz* _This, std.hx* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
         return _Position;
     }
 
-    internal static unsafe krabs.ia* cdd(std.hy* _This)
+    internal static unsafe krabs.ia* Dereference(std.hy* _This)
     {
         var __retval = (krabs.ia*)(*(int*)_This);
         return __retval;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cde(std.ib* _This, std.ib* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ib* _This, std.ib* _Right)
     {
         var __retval = (krabs.v1.lttng_kernel_provider*)(*(int*)_This) != (krabs.v1.lttng_kernel_provider*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.ic* cdf(std.ic* _This)
+    internal static unsafe std.ic* Increment(std.ic* _This)
     {
         chv((std.ib*)_This);
         return _This;
     }
 
-    internal static unsafe std.ie* cdg(std.ic* _This)
+    internal static unsafe std.ie* Dereference(std.ic* _This)
     {
         var __retval = (std.ie*)(*(int*)_This + 16);
         return __retval;
     }
 
-    internal static unsafe std.ic* cdh(std.ig* _This, std.ic* __retval)
+    internal static unsafe std.ic* Begin(std.ig* _This, std.ic* __retval)
     {
         *(int*)__retval = *(int*)_This;
         return __retval;
@@ -500,7 +500,7 @@ partial class Module1
     /// Both words are zeroed first, and then the pointer at offset 0 is replaced by whatever cqa
     /// returns for this object.
     /// </summary>
-    internal static unsafe std.fv* cdl(std.fv* ___that)
+    internal static unsafe std.fv* Construct(std.fv* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -509,51 +509,51 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cdm(std.ih* _This, std.ih* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ih* _This, std.ih* _Right)
     {
         var __retval = (std.hy*)(*(int*)_This) != (std.hy*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe ushort* cdo(std.ih* _This)
+    internal static unsafe ushort* Dereference(std.ih* _This)
     {
         var __retval = (ushort*)(*(int*)_This + 14);
         return __retval;
     }
 
-    internal static unsafe uint cdp(std.ii* _This)
+    internal static unsafe uint GetSize(std.ii* _This)
     {
         var __retval = (uint)((krabs.ia*)(*(int*)((nint)_This + 4)));
         return __retval;
     }
 
-    internal static unsafe std.ih* cdq(std.ii* _This, std.ih* __retval)
+    internal static unsafe std.ih* Begin(std.ii* _This, std.ih* __retval)
     {
         *(int*)__retval = *(int*)_This;
         return __retval;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cds(std.ij* _This, std.ij* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ij* _This, std.ij* _Right)
     {
         var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.ij* cdt(std.ij* _This)
+    internal static unsafe std.ij* Increment(std.ij* _This)
     {
         *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
         return _This;
     }
 
-    internal static unsafe std.ij* cdv(std.ik* _This, std.ij* _Position)
+    internal static unsafe std.ij* End(std.ik* _This, std.ij* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
 
-    internal static unsafe std.ij* cdw(std.ik* _This, std.ij* _Position)
+    internal static unsafe std.ij* Begin(std.ik* _This, std.ij* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
@@ -561,9 +561,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same empty state as cbr, here before cnl runs.
+    /// Same empty state as Construct(std.hm*), here before cnl runs.
     /// </summary>
-    internal static unsafe std.ik* cdy(std.ik* ___that)
+    internal static unsafe std.ik* Construct(std.ik* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -574,41 +574,41 @@ partial class Module1
         return ___that;
     }
 
-    internal static unsafe void cdz(std.im* ___that)
+    internal static unsafe void Destruct(std.im* ___that)
     {
         ciu(___that);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cea(std.io* _This, std.io* _Right)
+    internal static unsafe bool IteratorNotEquals(std.io* _This, std.io* _Right)
     {
         var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.io* ceb(std.io* _This)
+    internal static unsafe std.io* Increment(std.io* _This)
     {
         *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
         return _This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ced(std.ip* _This)
+    internal static unsafe bool IsEmpty(std.ip* _This)
     {
-        // The word at offset 16, the same one cee adds as a count, is read as a pointer here. Null
+        // The word at offset 16, the same one End(std.ip*) adds as a count, is read as a pointer here. Null
         // means a count of zero, so this reports an empty container.
         var __retval = (krabs.property**)(*(int*)((nint)_This + 16)) == null ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.io* cee(std.ip* _This, std.io* _Position)
+    internal static unsafe std.io* End(std.ip* _This, std.io* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
 
-    internal static unsafe std.io* cef(std.ip* _This, std.io* _Position)
+    internal static unsafe std.io* Begin(std.ip* _This, std.io* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
@@ -616,9 +616,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same empty state as cbr, here before cny runs.
+    /// Same empty state as Construct(std.hm*), here before cny runs.
     /// </summary>
-    internal static unsafe std.ip* cei(std.ip* ___that)
+    internal static unsafe std.ip* Construct(std.ip* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -629,24 +629,24 @@ partial class Module1
         return ___that;
     }
 
-    internal static unsafe std.bt* cej(std.fn* _This, std.bt* __retval)
+    internal static unsafe std.bt* End(std.fn* _This, std.bt* __retval)
     {
         *(uint*)__retval = *(uint*)((nint)_This + 4);
         return __retval;
     }
 
-    internal static unsafe std.bt* cek(std.fn* _This, std.bt* __retval)
+    internal static unsafe std.bt* Begin(std.fn* _This, std.bt* __retval)
     {
         *(uint*)__retval = *(uint*)_This;
         return __retval;
     }
 
-    internal static unsafe void cel(std.fn* ___that)
+    internal static unsafe void Destruct(std.fn* ___that)
     {
         bka(___that);
     }
 
-    internal static unsafe std.fn* bik(std.fn* ___that)
+    internal static unsafe std.fn* Construct(std.fn* ___that)
     {
         *(uint*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -654,18 +654,18 @@ partial class Module1
         return ___that;
     }
 
-    internal static unsafe std.iq* cem(std.iq* __retval)
+    internal static unsafe std.iq* Construct(std.iq* __retval)
     {
         return __retval;
     }
 
-    internal static unsafe char* cen(std.ir* _Ownership_helper)
+    internal static unsafe char* Get(std.ir* _Ownership_helper)
     {
         var __retval = (char*)(*(int*)_Ownership_helper);
         return __retval;
     }
 
-    internal static unsafe void ceo(std.ir* _Ownership_helper)
+    internal static unsafe void Destruct(std.ir* _Ownership_helper)
     {
         var _Ptr = (void*)(*(int*)_Ownership_helper);
         // Only a non-null pointer reaches CoTaskMemFree, and the field itself is left as it was.
@@ -673,20 +673,20 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cep(std.fm* _This)
+    internal static unsafe bool IsEmpty(std.fm* _This)
     {
         // Offset 16 holds the length, so null here means an empty string regardless of capacity.
         var __retval = (std.cd*)(*(int*)((nint)_This + 16)) == null ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe uint ceq(std.fm* _This)
+    internal static unsafe uint GetSizeConst(std.fm* _This)
     {
         var __retval = (uint)((std.cd*)(*(int*)((nint)_This + 16)));
         return __retval;
     }
 
-    internal static unsafe char* cer(std.fm* _This)
+    internal static unsafe char* GetStringPointer(std.fm* _This)
     {
         var _Result = (char*)_This;
         // The capacity word at offset 20 decides where the characters live. Below 8, they fill the
@@ -700,7 +700,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe std.bj* ces(std.fm* _This, std.bj* __retval)
+    internal static unsafe std.bj* End(std.fm* _This, std.bj* __retval)
     {
         var _Result = (char*)_This;
         if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
@@ -711,7 +711,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe std.cb* ces(std.fm* _This, std.cb* __retval)
+    internal static unsafe std.cb* End(std.fm* _This, std.cb* __retval)
     {
         var _Result = (char*)_This;
         if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
@@ -722,7 +722,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe std.bj* cet(std.fm* _This, std.bj* __retval)
+    internal static unsafe std.bj* Begin(std.fm* _This, std.bj* __retval)
     {
         var _Result = (char*)_This;
         if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
@@ -733,7 +733,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe std.cb* cet(std.fm* _This, std.cb* __retval)
+    internal static unsafe std.cb* Begin(std.fm* _This, std.cb* __retval)
     {
         var _Result = (char*)_This;
         if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
@@ -744,7 +744,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe void ceu(std.ez* _This, uint _Newsize, sbyte _Ch)
+    internal static unsafe void Resize(std.ez* _This, uint _Newsize, sbyte _Ch)
     {
         var _Size = *(uint*)((nint)_This + 16);
         // An equal size takes the trim branch, so the pad count _Newsize - _Size is always at
@@ -757,11 +757,11 @@ partial class Module1
         else
         {
             // pad
-            cex(_This, _Newsize - _Size, _Ch);
+            Append(_This, _Newsize - _Size, _Ch);
         }
     }
 
-    internal static unsafe sbyte* cev(std.ez* _This)
+    internal static unsafe sbyte* GetStringPointer(std.ez* _This)
     {
         var _Result = (sbyte*)_This;
         // Same layout with one-byte characters, so the inline buffer holds up to 15. The switch to
@@ -774,7 +774,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe sbyte* cew(std.ez* _This, uint _Off)
+    internal static unsafe sbyte* CharAtConst(std.ez* _This, uint _Off)
     {
         var _Result = (sbyte*)_This;
         if (16u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
@@ -786,18 +786,18 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe std.ez* cex(std.ez* _This, sbyte* _Ptr)
+    internal static unsafe std.ez* Append(std.ez* _This, sbyte* _Ptr)
     {
         // Counts bytes up to the first zero, so _Ptr must be zero-terminated. An empty text leads
         // to a count of 0.
         var _Ptr_end = _Ptr;
         while (*_Ptr_end != 0) ++_Ptr_end;
         var _Count = (uint)(_Ptr_end - _Ptr);
-        var __retval = cex(_This, _Ptr, _Count);
+        var __retval = Append(_This, _Ptr, _Count);
         return __retval;
     }
 
-    internal static unsafe std.ez* cex(std.ez* _This, std.ez* _Right)
+    internal static unsafe std.ez* Append(std.ez* _This, std.ez* _Right)
     {
         // Uses the length stored in _Right rather than scanning for a zero, so zero bytes inside
         // _Right are appended too.
@@ -807,13 +807,13 @@ partial class Module1
         {
             _Right_ptr = (sbyte*)(*(int*)_Right);
         }
-        var __retval = cex(_This, _Right_ptr, _Roff);
+        var __retval = Append(_This, _Right_ptr, _Roff);
         return __retval;
     }
 
-    internal static unsafe std.ez* cey(std.ez* _This, std.ez* _Right)
+    internal static unsafe std.ez* AddAssign(std.ez* _This, std.ez* _Right)
     {
-        var __retval = cex(_This, _Right);
+        var __retval = Append(_This, _Right);
         return __retval;
     }
 
@@ -821,7 +821,7 @@ partial class Module1
     /// Returns -1 when nothing was done. With _Meta of -1 it calls ftu but writes no byte, and it
     /// returns 0 so that success is never confused with the -1 failure value.
     /// </summary>
-    internal static unsafe int cff(std.kc* _This, int _Meta)
+    internal static unsafe int Pbackfail(std.kc* _This, int _Meta)
     {
         var _Pnext = ftx((std.ki*)_This);
         // The byte at _Pnext - 1 is read only after _Pnext is found non-null and above the pointer
@@ -847,70 +847,70 @@ partial class Module1
         return -1;
     }
 
-    internal static unsafe std.ke* cfi(std.ke* __retval)
+    internal static unsafe std.ke* Construct(std.ke* __retval)
     {
         return __retval;
     }
 
-    internal static unsafe std.hh* cfl(std.lc* _This)
+    internal static unsafe std.hh* GetVectorVal(std.lc* _This)
     {
         return (std.hh*)_This;
     }
 
-    internal static unsafe std.fm** cfm(std.hg* _This)
+    internal static unsafe std.fm** GetMyendConst(std.hg* _This)
     {
         return (std.fm**)((nint)_This + 8);
     }
 
-    internal static unsafe std.fm** gda(std.hg* _This)
+    internal static unsafe std.fm** GetMylastConst(std.hg* _This)
     {
         return (std.fm**)((nint)_This + 4);
     }
 
-    internal static unsafe std.fm** cfn(std.hg* _This)
+    internal static unsafe std.fm** GetMyfirst(std.hg* _This)
     {
         return (std.fm**)_This;
     }
 
-    internal static unsafe std.fm** gdh(std.hg* _This)
+    internal static unsafe std.fm** GetMyfirstConst(std.hg* _This)
     {
         return (std.fm**)_This;
     }
 
-    internal static unsafe std.ld* cfo(std.hg* _This)
+    internal static unsafe std.ld* GetAllocatorConst(std.hg* _This)
     {
         return (std.ld*)_This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cfp(std.cd* _This, std.cd* _Right)
+    internal static unsafe bool IteratorEquals(std.cd* _This, std.cd* _Right)
     {
         var __retval = (krabs.testing.record_property_thunk*)(*(int*)_This) == (krabs.testing.record_property_thunk*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.cd* cfq(std.cd* __retval, krabs.testing.record_property_thunk* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.cd* InitPointerIterator(std.cd* __retval, krabs.testing.record_property_thunk* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)__retval = (int)_Parg;
         return __retval;
     }
 
-    internal static unsafe krabs.testing.record_property_thunk** cfr(std.le* _This)
+    internal static unsafe krabs.testing.record_property_thunk** GetMylastConst(std.le* _This)
     {
         return (krabs.testing.record_property_thunk**)((nint)_This + 4);
     }
 
-    internal static unsafe krabs.testing.record_property_thunk** cfs(std.le* _This)
+    internal static unsafe krabs.testing.record_property_thunk** GetMyfirstConst(std.le* _This)
     {
         return (krabs.testing.record_property_thunk**)_This;
     }
 
-    internal static unsafe std.lf* cft(std.le* _This)
+    internal static unsafe std.lf* GetBaseAllocatorConst(std.le* _This)
     {
         return (std.lf*)_This;
     }
 
-    internal static unsafe std.le* cfu(std.le* ___that)
+    internal static unsafe std.le* Construct(std.le* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -922,7 +922,7 @@ partial class Module1
     /// Copies the three pointers without releasing anything ___that held before, so ___that should
     /// be empty or freshly built. __formal is never read. _Right is left all null.
     /// </summary>
-    internal static unsafe void cfw(std.gn* ___that, std.gn* _Right, std.cj __formal)
+    internal static unsafe void MoveFrom(std.gn* ___that, std.gn* _Right, std.cj __formal)
     {
         *(int*)___that = *(int*)_Right;
         *(int*)((nint)___that + 4) = *(int*)((nint)_Right + 4);
@@ -933,71 +933,71 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cfy(std.hj* _This, std.hj* _Right)
+    internal static unsafe bool IteratorEquals(std.hj* _This, std.hj* _Right)
     {
         var __retval = (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
-    internal static unsafe std.hj* cfz(std.hj* _This)
+    internal static unsafe std.hj* Increment(std.hj* _This)
     {
         *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
         return _This;
     }
 
     /// <summary>
-    /// Stores the unwrapped offset at word 4, the only word the comparisons such as cfy look at.
+    /// Stores the unwrapped offset at word 4, the only word the comparisons such as IteratorEquals(std.hj*) look at.
     /// </summary>
-    internal static unsafe std.hk* cgb(std.hk* _This, uint _Off, std._Container_base12* _Pdeque)
+    internal static unsafe std.hk* InitDequeIterator(std.hk* _This, uint _Off, std._Container_base12* _Pdeque)
     {
         *(int*)_This = (int)_Pdeque;
         *(uint*)((nint)_This + 4) = _Off;
         return _This;
     }
 
-    internal static unsafe uint* cgc(std.lg* _This)
+    internal static unsafe uint* GetMysizeConst(std.lg* _This)
     {
         return (uint*)((nint)_This + 16);
     }
 
-    internal static unsafe uint* cgd(std.lg* _This)
+    internal static unsafe uint* GetMyoff(std.lg* _This)
     {
         return (uint*)((nint)_This + 12);
     }
 
-    internal static unsafe uint* cge(std.lg* _This)
+    internal static unsafe uint* GetMapsize(std.lg* _This)
     {
         return (uint*)((nint)_This + 8);
     }
 
-    internal static unsafe std.hl*** cgf(std.lg* _This)
+    internal static unsafe std.hl*** GetMap(std.lg* _This)
     {
         return (std.hl***)((nint)_This + 4);
     }
 
-    internal static unsafe std.lh* cgg(std.lg* _This)
+    internal static unsafe std.lh* GetDequeValConst(std.lg* _This)
     {
         return (std.lh*)_This;
     }
 
-    internal static unsafe std.li* cgh(std.lg* _This)
+    internal static unsafe std.li* GetAllocatorConst(std.lg* _This)
     {
         return (std.li*)_This;
     }
 
-    internal static unsafe void cgi(std.lg* ___that)
+    internal static unsafe void OrphanAll(std.lg* ___that)
     {
     }
 
-    internal static unsafe void cgj(std.lg* ___that)
+    internal static unsafe void Destruct(std.lg* ___that)
     {
         cma(___that);
     }
 
     /// <summary>
-    /// Same empty state as cbr before cmb runs.
+    /// Same empty state as Construct(std.hm*) before cmb runs.
     /// </summary>
-    internal static unsafe std.lg* cgk(std.lg* ___that)
+    internal static unsafe std.lg* Construct(std.lg* ___that)
     {
         *(uint*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -1008,7 +1008,7 @@ partial class Module1
         return ___that;
     }
 
-    internal static unsafe uint cgl(std.lg* _This, uint _Off)
+    internal static unsafe uint GetBlock(std.lg* _This, uint _Off)
     {
         // Wraps an absolute offset into a map slot by masking, so the map size at offset 8 must be
         // a power of two. With size 8, offset 13 maps to slot 5. A zero map size turns the mask
@@ -1017,7 +1017,7 @@ partial class Module1
         return __retval;
     }
 
-    internal static unsafe std.hl* cgo(std.li* _This, uint _Count)
+    internal static unsafe std.hl* Allocate(std.li* _This, uint _Count)
     {
         // Each element takes 16 bytes, and the product is a 32-bit multiply. Any count above
         // 268435455 would wrap; for example, 268435456 × 16 gives 0. Such counts therefore ask for
@@ -1045,66 +1045,66 @@ partial class Module1
         return (std.hl*)_Ptr;
     }
 
-    internal static unsafe std.hp* cgp(std.lj* _This)
+    internal static unsafe std.hp* GetVectorVal(std.lj* _This)
     {
         return (std.hp*)_This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cgq(std.hn* _This, std.hn* _Right)
+    internal static unsafe bool IteratorEquals(std.hn* _This, std.hn* _Right)
     {
         var __retval = (krabs.property*)(*(int*)_This) == (krabs.property*)(*(int*)_Right) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     /// <summary>
-    /// Same 28-byte step as cbt.
+    /// Same 28-byte step as Increment(std.gk*).
     /// </summary>
-    internal static unsafe std.hn* cgr(std.hn* _This)
+    internal static unsafe std.hn* Increment(std.hn* _This)
     {
         *(uint*)_This = *(uint*)_This + 28;
         return _This;
     }
 
-    internal static unsafe krabs.property* cgs(std.hn* _This)
+    internal static unsafe krabs.property* Dereference(std.hn* _This)
     {
         var __retval = (krabs.property*)(*(int*)_This);
         return __retval;
     }
 
-    internal static unsafe krabs.property* cgt(std.hn* _This)
+    internal static unsafe krabs.property* MemberAccess(std.hn* _This)
     {
         var __retval = (krabs.property*)(*(int*)_This);
         return __retval;
     }
 
-    internal static unsafe std.gk* cgu(std.gk* __retval, krabs.property* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.gk* InitPointerIterator(std.gk* __retval, krabs.property* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)__retval = (int)_Parg;
         return __retval;
     }
 
-    internal static unsafe krabs.property** cgv(std.ho* _This)
+    internal static unsafe krabs.property** GetMyendConst(std.ho* _This)
     {
         return (krabs.property**)((nint)_This + 8);
     }
 
-    internal static unsafe krabs.property** gdc(std.ho* _This)
+    internal static unsafe krabs.property** GetMylastConst(std.ho* _This)
     {
         return (krabs.property**)((nint)_This + 4);
     }
 
-    internal static unsafe krabs.property** cgw(std.ho* _This)
+    internal static unsafe krabs.property** GetMyfirstConst(std.ho* _This)
     {
         return (krabs.property**)_This;
     }
 
-    internal static unsafe std.lk* cgx(std.ho* _This)
+    internal static unsafe std.lk* GetAllocatorConst(std.ho* _This)
     {
         return (std.lk*)_This;
     }
 
-    internal static unsafe std.ho* cgy(std.ho* ___that)
+    internal static unsafe std.ho* Construct(std.ho* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -1113,9 +1113,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same move as cfw, for krabs.property pointers.
+    /// Same move as MoveFrom(std.gn*), for krabs.property pointers.
     /// </summary>
-    internal static unsafe void cha(std.gl* ___that, std.gl* _Right, std.cj __formal)
+    internal static unsafe void MoveFrom(std.gl* ___that, std.gl* _Right, std.cj __formal)
     {
         *(int*)___that = *(int*)_Right;
         *(int*)((nint)___that + 4) = *(int*)((nint)_Right + 4);
@@ -1125,12 +1125,12 @@ partial class Module1
         *(int*)((nint)_Right + 8) = 0;
     }
 
-    internal static unsafe sbyte** gbw(std.ll* _This)
+    internal static unsafe sbyte** GetPointerConst(std.ll* _This)
     {
         return (sbyte**)_This;
     }
 
-    internal static unsafe std.ln* chb(std.ec* _This)
+    internal static unsafe std.ln* GetNodeValueConst(std.ec* _This)
     {
         return (std.ln*)((sbyte*)(*(int*)_This) + 8);
     }
@@ -1139,7 +1139,7 @@ partial class Module1
     /// Returns the held pointer and leaves the holder null, so the returned value is the only
     /// remaining copy.
     /// </summary>
-    internal static unsafe sbyte* chc(std.ga* _This)
+    internal static unsafe sbyte* Release(std.ga* _This)
     {
         var __retval = (sbyte*)(*(int*)_This);
         *(int*)_This = 0;
@@ -1147,53 +1147,53 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool chd(std.ht* _This, std.ht* _Right)
+    internal static unsafe bool IteratorEquals(std.ht* _This, std.ht* _Right)
     {
         var __retval = (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
         return __retval != 0;
     }
 
     /// <summary>
-    /// Same as cgb for std.ht positions.
+    /// Same as InitDequeIterator(std.hk*) for std.ht positions.
     /// </summary>
-    internal static unsafe std.ht* che(std.ht* _This, uint _Off, std._Container_base12* _Pdeque)
+    internal static unsafe std.ht* InitDequeIterator(std.ht* _This, uint _Off, std._Container_base12* _Pdeque)
     {
         *(int*)_This = (int)_Pdeque;
         *(uint*)((nint)_This + 4) = _Off;
         return _This;
     }
 
-    internal static unsafe uint chf(std.lr* _This, uint _Off)
+    internal static unsafe uint GetBlock(std.lr* _This, uint _Off)
     {
-        // This is the same wrap as cgl, except the offset is first divided by 4, so four
+        // This is the same wrap as GetBlock(std.lg*), except the offset is first divided by 4, so four
         // consecutive offsets share one map slot. With map size 8, offset 13 gives 13 >> 2 = 3,
         // which is slot 3. Offset 35 gives 8, which is slot 0.
         var __retval = ((uint)(*(int*)((nint)_This + 8) - 1)) & (_Off >> 2);
         return __retval;
     }
 
-    internal static unsafe uint* chg(std.ls* _This)
+    internal static unsafe uint* GetMysize(std.ls* _This)
     {
         return (uint*)((nint)_This + 16);
     }
 
-    internal static unsafe uint* chh(std.ls* _This)
+    internal static unsafe uint* GetMyoff(std.ls* _This)
     {
         return (uint*)((nint)_This + 12);
     }
 
-    internal static unsafe std.lr* chi(std.ls* _This)
+    internal static unsafe std.lr* GetDequeVal(std.ls* _This)
     {
         return (std.lr*)_This;
     }
 
-    internal static unsafe std.cg* chj(std.cg* __retval, byte* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.cg* InitPointerIterator(std.cg* __retval, byte* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)__retval = (int)(char*)_Parg;
         return __retval;
     }
 
-    internal static unsafe std.lu* chk(std.lu* ___that)
+    internal static unsafe std.lu* Construct(std.lu* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
@@ -1202,9 +1202,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same move as cfw, for std.cg pointers.
+    /// Same move as MoveFrom(std.gn*), for std.cg pointers.
     /// </summary>
-    internal static unsafe void chn(std.gc* ___that, std.gc* _Right, std.cj __formal)
+    internal static unsafe void MoveFrom(std.gc* ___that, std.gc* _Right, std.cj __formal)
     {
         *(int*)___that = *(int*)_Right;
         *(int*)((nint)___that + 4) = *(int*)((nint)_Right + 4);

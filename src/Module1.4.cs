@@ -46,7 +46,7 @@ internal partial class Module1
         if (first != 0)
         {
             Deallocate((void*)first, (uint)(*(int*)((long)self + 8L) - first));
-            bii((std.gc*)self);
+            Construct((std.gc*)self);
         }
     }
 
@@ -151,7 +151,7 @@ internal partial class Module1
     /// <summary>
     /// Appends _Count bytes from _Ptr.
     /// </summary>
-    internal static unsafe std.ez* cex(std.ez* _This, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.ez* Append(std.ez* _This, sbyte* _Ptr, uint _Count)
     {
         return WriteTail(_This, GetSize(_This), _Ptr, _Count, 0);
     }
@@ -159,7 +159,7 @@ internal partial class Module1
     /// <summary>
     /// Appends _Count copies of _Ch.
     /// </summary>
-    internal static unsafe std.ez* cex(std.ez* _This, uint _Count, sbyte _Ch)
+    internal static unsafe std.ez* Append(std.ez* _This, uint _Count, sbyte _Ch)
     {
         return WriteTail(_This, GetSize(_This), null, _Count, _Ch);
     }
@@ -188,7 +188,7 @@ internal partial class Module1
         }
         uint newSize = _Keep + _Count;
         uint oldCap = (uint)(*(int*)((long)_This + 20L));
-        sbyte* text = cev(_This);
+        sbyte* text = GetStringPointer(_This);
         sbyte* target = text;
         if (newSize > oldCap)
         {

@@ -107,7 +107,7 @@ internal partial class Module1
 
     /// <summary>
     /// The critical section must be initialized before any thread enters it, and must be paired
-    /// with exactly one Destruct.
+    /// with exactly one Destruct(krabs.critical_section*).
     /// </summary>
     internal static unsafe krabs.critical_section* Construct(krabs.critical_section* self)
     {
@@ -178,7 +178,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// There is no range check, so _Pos must be less than the size from GetSize.
+    /// There is no range check, so _Pos must be less than the size from GetSize(std.gc*).
     /// </summary>
     internal static unsafe byte* ElementAt(std.gc* self, uint _Pos)
     {
@@ -399,7 +399,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same setup as Buy, but for 16-bit elements. Capacity is counted in elements, so storage ends
+    /// Same setup as Buy(std.gc*), but for 16-bit elements. Capacity is counted in elements, so storage ends
     /// at twice that many bytes past first.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
@@ -488,7 +488,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Narrow-character version of GetMyptr. The inline buffer holds the text while the capacity is
+    /// Narrow-character version of GetMyptr(std.ky*). The inline buffer holds the text while the capacity is
     /// below 16; otherwise offset 0 is the pointer.
     /// </summary>
     internal static unsafe sbyte* GetMyptr(std.kz* self)
@@ -1324,7 +1324,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same release of the offset-24 pointer as ScalarDeletingDestructor, without freeing the object.
+    /// Same release of the offset-24 pointer as ScalarDeletingDestructor(std.ln*), without freeing the object.
     /// </summary>
     internal static unsafe void Destruct(std.ln* self)
     {

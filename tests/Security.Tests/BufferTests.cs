@@ -12,9 +12,9 @@ public unsafe class BufferTests
         Assert.Equal(0u, Module1.GetSize(bytes));
         Assert.Equal(100u, Module1.GetCapacity(bytes));
         byte* source = (byte*)Native.Ansi("wxyz");
-        byte* end = Module1.UninitializedMove(bytes, source, source + 4, Module1.gbe(bytes, 0));
+        byte* end = Module1.UninitializedMove(bytes, source, source + 4, Module1.ElementAtConst(bytes, 0));
         Assert.Equal((long)Module1.ElementAt(bytes, 4), (long)end);
-        Assert.Equal((byte)'y', *Module1.gbe(bytes, 2));
+        Assert.Equal((byte)'y', *Module1.ElementAtConst(bytes, 2));
         Module1.Destruct(bytes);
         Assert.Equal(0u, Module1.GetCapacity(bytes));
 
@@ -23,7 +23,7 @@ public unsafe class BufferTests
         Assert.Equal(10u, Module1.GetCapacity(shorts));
         *(int*)((long)shorts + 4) += 20;
         Assert.Equal(10u, Module1.GetSize(shorts));
-        Module1.cel(shorts);
+        Module1.Destruct(shorts);
         Assert.Equal(0u, Module1.GetCapacity(shorts));
 
         std.hq* words = Native.New<std.hq>(12);

@@ -7,7 +7,7 @@ public unsafe class ContainerTests
     public void DequeIsMadeFilledByHandEmptiedAndDestroyed()
     {
         std.hm* deque = Native.New<std.hm>(20);
-        Module1.cbr(deque);
+        Module1.Construct(deque);
         int proxy = *(int*)deque;
         Assert.Equal((int)deque, *(int*)proxy);
         Assert.True(Module1.IsEmpty(deque));
@@ -17,7 +17,7 @@ public unsafe class ContainerTests
         {
             ((int*)map)[i] = 0;
         }
-        *(int*)((long)map + 5 * 4) = (int)Module1.cgo(null, 1);
+        *(int*)((long)map + 5 * 4) = (int)Module1.Allocate((std.li*)null, 1);
         *(int*)((long)deque + 4) = (int)map;
         *(int*)((long)deque + 8) = 8;
         *(int*)((long)deque + 12) = 13;
@@ -25,18 +25,18 @@ public unsafe class ContainerTests
         Assert.False(Module1.IsEmpty(deque));
 
         std.hk* it = Native.New<std.hk>(8);
-        Module1.cbo(deque, it);
-        Assert.Equal(*(int*)((long)map + 5 * 4), (int)Module1.cbm(it));
+        Module1.Begin(deque, it);
+        Assert.Equal(*(int*)((long)map + 5 * 4), (int)Module1.Dereference(it));
 
         Module1.PopBack(deque);
         Assert.True(Module1.IsEmpty(deque));
-        Module1.cgj((std.lg*)deque);
+        Module1.Destruct((std.lg*)deque);
         Assert.Equal(0, *(int*)deque);
         Assert.Equal(proxy, (int)Module1.@new(8));
 
         std.ip* callbacks = Native.New<std.ip>(20);
-        Module1.cei(callbacks);
-        Assert.True(Module1.ced(callbacks));
+        Module1.Construct(callbacks);
+        Assert.True(Module1.IsEmpty(callbacks));
         Module1.DestroyDequeAlloc((std.mm*)callbacks);
         Assert.Equal(0, *(int*)callbacks);
     }
@@ -117,7 +117,7 @@ public unsafe class ContainerTests
         std.nu* callable = (std.nu*)Module1.@new(40);
         Module1.SetImpl(slot, callable);
         Assert.False(Module1.IsLocal(slot));
-        Module1.cdz((std.im*)slot);
+        Module1.Destruct((std.im*)slot);
         Assert.True(Module1.IsEmpty((std.im*)slot));
         Assert.Throws<InvalidOperationException>(() => Module1.delete(callable, 40));
     }
@@ -128,9 +128,9 @@ public unsafe class ContainerTests
         int* deque = Native.New<int>(20);
         deque[2] = 8;
         Assert.Equal(3u, Module1.GetBlock((std.lw*)deque, 13));
-        Assert.Equal(5u, Module1.cgl((std.lg*)deque, 13));
-        Assert.Equal(0u, Module1.chf((std.lr*)deque, 35));
+        Assert.Equal(5u, Module1.GetBlock((std.lg*)deque, 13));
+        Assert.Equal(0u, Module1.GetBlock((std.lr*)deque, 35));
         deque[2] = 0;
-        Assert.Equal(13u, Module1.cgl((std.lg*)deque, 13));
+        Assert.Equal(13u, Module1.GetBlock((std.lg*)deque, 13));
     }
 }

@@ -22,7 +22,7 @@ public unsafe class InteropTests
         Guid expected = new Guid("0f1e2d3c-4b5a-6978-8796-a5b4c3d2e1f0");
         byte* native = Native.New<byte>(16);
         expected.TryWriteBytes(new Span<byte>(native, 16));
-        Assert.Equal(expected, Module1.caq((_GUID*)native));
+        Assert.Equal(expected, Module1.ToGuid((_GUID*)native));
 
         byte* source = Native.New<byte>(16);
         byte* copy = Native.New<byte>(16);
@@ -71,16 +71,16 @@ public unsafe class InteropTests
         Assert.Equal(2, container2[1]);
 
         msclr.interop.details.aac* context = Native.New<msclr.interop.details.aac>(4);
-        Module1.cau(context, 10);
-        sbyte* text = Module1.cas(context);
-        Assert.Equal((long)text, (long)Module1.car(context));
-        Module1.cat(context);
+        Module1.Construct(context, 10);
+        sbyte* text = Module1.Get(context);
+        Assert.Equal((long)text, (long)Module1.Release(context));
+        Module1.Destruct(context);
         Module1.ftg(text);
 
         std.ir* task = Native.New<std.ir>(4);
         *(int*)task = (int)Module1.@new(6);
-        void* block = Module1.cen(task);
-        Module1.ceo(task);
+        void* block = Module1.Get(task);
+        Module1.Destruct(task);
         Assert.Throws<InvalidOperationException>(() => Module1.ftg(block));
     }
 
@@ -91,7 +91,7 @@ public unsafe class InteropTests
         *(int*)((long)record + 8) = 1234;
         Module1.Buy((std.gc*)((long)record + 0x68), 3);
         byte* data = (byte*)Native.Ansi("xyz");
-        Module1.UninitializedMove((std.gc*)((long)record + 0x68), data, data + 3, Module1.gbe((std.gc*)((long)record + 0x68), 0));
+        Module1.UninitializedMove((std.gc*)((long)record + 0x68), data, data + 3, Module1.ElementAtConst((std.gc*)((long)record + 0x68), 0));
         *(int*)((long)record + 0x6c) += 3;
 
         krabs.testing.synth_record* copy = Native.New<krabs.testing.synth_record>(120);
@@ -102,7 +102,7 @@ public unsafe class InteropTests
         Assert.Equal(*(int*)((long)copy + 0x68), *(int*)((long)copy + 0x5c));
         Assert.Equal(3, *(ushort*)((long)copy + 0x56));
         Module1.Destruct(record);
-        Assert.Equal("xyz", new string((sbyte*)Module1.gbe((std.gc*)((long)copy + 0x68), 0), 0, 3));
+        Assert.Equal("xyz", new string((sbyte*)Module1.ElementAtConst((std.gc*)((long)copy + 0x68), 0), 0, 3));
         Module1.ScalarDeletingDestructor(copy, 1);
 
         krabs.testing.record_builder* builder = Native.New<krabs.testing.record_builder>(112);
@@ -110,7 +110,7 @@ public unsafe class InteropTests
         for (int p = 0; p < 80; p += 40)
         {
             Module1.TidyInit((std.fm*)(thunks + p));
-            Module1.bii((std.gc*)(thunks + p + 24));
+            Module1.Construct((std.gc*)(thunks + p + 24));
         }
         int name = (int)Module1.@new(18);
         *(int*)thunks = name;
@@ -140,13 +140,13 @@ public unsafe class InteropTests
     public void DestructorsFreeTheObjectOnlyWithFlagBitZero()
     {
         krabs.property_iterator* kept = Native.New<krabs.property_iterator>(32);
-        Module1.cce((std.gl*)((long)kept + 8));
+        Module1.Construct((std.gl*)((long)kept + 8));
         Assert.Equal((long)kept, (long)Module1.ScalarDeletingDestructor(kept, 0));
         Module1.ftg(kept);
 
         krabs.kernel_provider* provider = Native.New<krabs.kernel_provider>(60);
-        Module1.cei((std.ip*)provider);
-        Module1.cdy((std.ik*)((long)provider + 20));
+        Module1.Construct((std.ip*)provider);
+        Module1.Construct((std.ik*)((long)provider + 20));
         Module1.ScalarDeletingDestructor(provider, 1);
         Assert.Throws<InvalidOperationException>(() => Module1.ftg(provider));
     }

@@ -21,11 +21,11 @@ public unsafe class StreamTests
     public void CharactersArePutBack()
     {
         std.kc* buffer = Buffer(2);
-        Assert.Equal('b', Module1.cff(buffer, 'b'));
+        Assert.Equal('b', Module1.Pbackfail(buffer, 'b'));
         Assert.Equal(*(int*)((long)buffer + 4) + 1, *(int*)((long)buffer + 20));
         Assert.Equal(2, *(int*)((long)buffer + 36));
-        Assert.Equal(0, Module1.cff(buffer, -1));
-        Assert.Equal(-1, Module1.cff(buffer, 'a'));
+        Assert.Equal(0, Module1.Pbackfail(buffer, -1));
+        Assert.Equal(-1, Module1.Pbackfail(buffer, 'a'));
 
         byte* sentry = Native.New<byte>(8);
         sentry[4] = 1;
@@ -39,9 +39,9 @@ public unsafe class StreamTests
     [Fact]
     public void AnotherCharacterIsPutBackOnlyWhenTheBufferIsWritable()
     {
-        Assert.Equal(-1, Module1.cff(Buffer(2), 'z'));
+        Assert.Equal(-1, Module1.Pbackfail(Buffer(2), 'z'));
         std.kc* writable = Buffer(0);
-        Assert.Equal('z', Module1.cff(writable, 'z'));
+        Assert.Equal('z', Module1.Pbackfail(writable, 'z'));
         Assert.Equal("azc", Native.Read((sbyte*)*(int*)((long)writable + 4)));
     }
 

@@ -16,17 +16,17 @@ public unsafe class StringTests
     {
         std.ez* s = NewString("abc");
         Assert.Equal(3u, Module1.GetSize(s));
-        Assert.Equal("abc", Native.Read(Module1.cev(s)));
-        Module1.cex(s, Native.Ansi("defghijklmnopqrs"));
+        Assert.Equal("abc", Native.Read(Module1.GetStringPointer(s)));
+        Module1.Append(s, Native.Ansi("defghijklmnopqrs"));
         Assert.Equal(19u, Module1.GetSize(s));
         Assert.Equal("abcdefghijklmnopqrs", Native.Read(Module1.GetStringPointer((std.kz*)s)));
         Assert.Equal((sbyte)'d', *Module1.CharAt(s, 3));
-        Module1.ceu(s, 5, (sbyte)'x');
-        Assert.Equal("abcde", Native.Read(Module1.cev(s)));
-        Module1.ceu(s, 8, (sbyte)'x');
-        Assert.Equal("abcdexxx", Native.Read(Module1.cev(s)));
-        Module1.cey(s, s);
-        Assert.Equal("abcdexxxabcdexxx", Native.Read(Module1.cev(s)));
+        Module1.Resize(s, 5, (sbyte)'x');
+        Assert.Equal("abcde", Native.Read(Module1.GetStringPointer(s)));
+        Module1.Resize(s, 8, (sbyte)'x');
+        Assert.Equal("abcdexxx", Native.Read(Module1.GetStringPointer(s)));
+        Module1.AddAssign(s, s);
+        Assert.Equal("abcdexxxabcdexxx", Native.Read(Module1.GetStringPointer(s)));
 
         sbyte* copy = Module1.MakeLocaleString(Native.Ansi("ab"), null, null);
         Assert.Equal("ab", Native.Read(copy));
@@ -34,15 +34,15 @@ public unsafe class StringTests
 
         std.fm* wide = Native.New<std.fm>(24);
         Module1.TidyInit(wide);
-        char* chars = Module1.cer(wide);
+        char* chars = Module1.GetStringPointer(wide);
         Module1.MoveChars(chars, (char*)Native.Ansi("h\0i\0\0\0"), 3);
         Assert.Equal(2u, Module1.GetLength(chars));
         Assert.Equal("hi", new string(Module1.GetStringPointer((std.ky*)wide)));
         *(int*)((long)wide + 16) = 2;
         std.bj* it = Native.New<std.bj>(4);
         std.bj* end = Native.New<std.bj>(4);
-        Module1.cet(wide, it);
-        Module1.ces(wide, end);
+        Module1.Begin(wide, it);
+        Module1.End(wide, end);
         string walked = "";
         for (; Module1.IteratorNotEquals(it, end); Module1.Increment(it))
         {
@@ -55,17 +55,17 @@ public unsafe class StringTests
     public void TextMovesToTheHeapAtCapacitySixteen()
     {
         std.ez* inline = NewString("abcdefghijklmno");
-        Assert.Equal((long)inline, (long)Module1.cev(inline));
+        Assert.Equal((long)inline, (long)Module1.GetStringPointer(inline));
         Assert.False(Module1.LargeStringEngaged((std.kz*)inline));
 
         std.ez* heap = NewString("abcdefghijklmnop");
         Assert.True(Module1.LargeStringEngaged((std.kz*)heap));
-        Assert.NotEqual((long)heap, (long)Module1.cev(heap));
+        Assert.NotEqual((long)heap, (long)Module1.GetStringPointer(heap));
         Assert.Equal(31, *(int*)((long)heap + 20));
-        Assert.Equal("abcdefghijklmnop", Native.Read(Module1.cev(heap)));
+        Assert.Equal("abcdefghijklmnop", Native.Read(Module1.GetStringPointer(heap)));
 
         Module1.ckh(heap, Native.Ansi("xy"), 2);
-        Assert.Equal("xy", Native.Read(Module1.cev(heap)));
+        Assert.Equal("xy", Native.Read(Module1.GetStringPointer(heap)));
         Assert.Equal(31, *(int*)((long)heap + 20));
     }
 
