@@ -30,13 +30,13 @@ partial class Module1
 
     internal static unsafe void Destruct(msclr.interop.details.aac* ___that)
     {
-        // Passes the held pointer to ftg. After Release has run, this pointer is null.
-        ftg((sbyte*)(*(int*)___that));
+        // Passes the held pointer to free. After Release has run, this pointer is null.
+        free((sbyte*)(*(int*)___that));
     }
 
     internal static unsafe msclr.interop.details.aac* Construct(msclr.interop.details.aac* __retval, uint _size)
     {
-        *(int*)__retval = (int)fuk(_size);
+        *(int*)__retval = (int)malloc(_size);
         return __retval;
     }
 
@@ -100,7 +100,7 @@ partial class Module1
 
     internal static unsafe void Destruct(std.gn* ___that)
     {
-        cfv(___that);
+        Tidy(___that);
     }
 
     /// <summary>
@@ -135,7 +135,7 @@ partial class Module1
 
     internal static unsafe void Destruct(std.hi* ___that)
     {
-        cfx(___that);
+        Tidy(___that);
     }
 
     /// <summary>
@@ -167,7 +167,7 @@ partial class Module1
 
     internal static unsafe std.hl* Dereference(std.hk* _This)
     {
-        var __retval = cga((std.hj*)_This);
+        var __retval = Dereference((std.hj*)_This);
         return __retval;
     }
 
@@ -194,7 +194,7 @@ partial class Module1
     }
 
     /// <summary>
-    /// All five words are cleared before cmb runs, so cmb sees no map, a map size of zero, and a
+    /// All five words are cleared before AllocateProxy runs, so AllocateProxy sees no map, a map size of zero, and a
     /// zero offset and count.
     /// </summary>
     internal static unsafe std.hm* Construct(std.hm* ___that)
@@ -204,7 +204,7 @@ partial class Module1
         *(int*)((nint)___that + 8) = 0;
         *(uint*)((nint)___that + 12) = 0;
         *(uint*)((nint)___that + 16) = 0;
-        cmb((std.lg*)___that);
+        AllocateProxy((std.lg*)___that);
         return ___that;
     }
 
@@ -279,7 +279,7 @@ partial class Module1
 
     internal static unsafe void Destruct(std.gl* ___that)
     {
-        cgz(___that);
+        Tidy(___that);
     }
 
     /// <summary>
@@ -480,7 +480,7 @@ partial class Module1
 
     internal static unsafe std.ic* Increment(std.ic* _This)
     {
-        chv((std.ib*)_This);
+        Increment((std.ib*)_This);
         return _This;
     }
 
@@ -497,14 +497,14 @@ partial class Module1
     }
 
     /// <summary>
-    /// Both words are zeroed first, and then the pointer at offset 0 is replaced by whatever cqa
+    /// Both words are zeroed first, and then the pointer at offset 0 is replaced by whatever BuyHeadNode
     /// returns for this object.
     /// </summary>
     internal static unsafe std.fv* Construct(std.fv* ___that)
     {
         *(int*)___that = 0;
         *(int*)((nint)___that + 4) = 0;
-        *(int*)___that = (int)cqa((std.mb*)___that);
+        *(int*)___that = (int)BuyHeadNode((std.mb*)___that);
         return ___that;
     }
 
@@ -561,7 +561,7 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same empty state as Construct(std.hm*), here before cnl runs.
+    /// Same empty state as Construct(std.hm*), here before AllocateProxy runs.
     /// </summary>
     internal static unsafe std.ik* Construct(std.ik* ___that)
     {
@@ -570,13 +570,13 @@ partial class Module1
         *(int*)((nint)___that + 8) = 0;
         *(uint*)((nint)___that + 12) = 0;
         *(uint*)((nint)___that + 16) = 0;
-        cnl((std.mh*)___that);
+        AllocateProxy((std.mh*)___that);
         return ___that;
     }
 
     internal static unsafe void Destruct(std.im* ___that)
     {
-        ciu(___that);
+        Tidy(___that);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -616,7 +616,7 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same empty state as Construct(std.hm*), here before cny runs.
+    /// Same empty state as Construct(std.hm*), here before AllocateProxy runs.
     /// </summary>
     internal static unsafe std.ip* Construct(std.ip* ___that)
     {
@@ -625,7 +625,7 @@ partial class Module1
         *(int*)((nint)___that + 8) = 0;
         *(uint*)((nint)___that + 12) = 0;
         *(uint*)((nint)___that + 16) = 0;
-        cny((std.mm*)___that);
+        AllocateProxy((std.mm*)___that);
         return ___that;
     }
 
@@ -643,7 +643,7 @@ partial class Module1
 
     internal static unsafe void Destruct(std.fn* ___that)
     {
-        bka(___that);
+        Tidy(___that);
     }
 
     internal static unsafe std.fn* Construct(std.fn* ___that)
@@ -752,7 +752,7 @@ partial class Module1
         if (_Newsize <= _Size)
         {
             // trim
-            ckc(_This, _Newsize);
+            EraseTail(_This, _Newsize);
         }
         else
         {
@@ -818,27 +818,27 @@ partial class Module1
     }
 
     /// <summary>
-    /// Returns -1 when nothing was done. With _Meta of -1 it calls ftu but writes no byte, and it
+    /// Returns -1 when nothing was done. With _Meta of -1 it calls Gbump but writes no byte, and it
     /// returns 0 so that success is never confused with the -1 failure value.
     /// </summary>
     internal static unsafe int Pbackfail(std.kc* _This, int _Meta)
     {
-        var _Pnext = ftx((std.ki*)_This);
+        var _Pnext = Gptr((std.ki*)_This);
         // The byte at _Pnext - 1 is read only after _Pnext is found non-null and above the pointer
-        // fty returns.
-        if (_Pnext != null && (nuint)(nint)_Pnext > (nuint)(nint)fty((std.ki*)_This))
+        // Eback returns.
+        if (_Pnext != null && (nuint)(nint)_Pnext > (nuint)(nint)Eback((std.ki*)_This))
         {
             // Only the low byte of _Meta is compared, so 0x141 matches a stored 0x41. When the bit
             // with value 2 at offset 60 is clear, any value is accepted even if it differs from
             // the stored byte.
             if (-1 == _Meta || (sbyte)_Meta == *(sbyte*)((nint)_Pnext - 1) || (*(int*)((nint)_This + 60) & 2) == 0)
             {
-                ftu((std.ki*)_This, -1);
-                // The new byte goes to the position ftx reports after ftu has run, so these two
+                Gbump((std.ki*)_This, -1);
+                // The new byte goes to the position Gptr reports after Gbump has run, so these two
                 // calls must stay in this order.
                 if (-1 != _Meta)
                 {
-                    *ftx((std.ki*)_This) = (sbyte)_Meta;
+                    *Gptr((std.ki*)_This) = (sbyte)_Meta;
                 }
                 var __retval = _Meta != -1 ? _Meta : 0;
                 return __retval;
@@ -991,11 +991,11 @@ partial class Module1
 
     internal static unsafe void Destruct(std.lg* ___that)
     {
-        cma(___that);
+        Tidy(___that);
     }
 
     /// <summary>
-    /// Same empty state as Construct(std.hm*) before cmb runs.
+    /// Same empty state as Construct(std.hm*) before AllocateProxy runs.
     /// </summary>
     internal static unsafe std.lg* Construct(std.lg* ___that)
     {
@@ -1004,7 +1004,7 @@ partial class Module1
         *(int*)((nint)___that + 8) = 0;
         *(uint*)((nint)___that + 12) = 0;
         *(uint*)((nint)___that + 16) = 0;
-        cmb(___that);
+        AllocateProxy(___that);
         return ___that;
     }
 
@@ -1028,11 +1028,11 @@ partial class Module1
             _Nbytes = uint.MaxValue;
         }
         void* _Ptr;
-        // Requests of 4096 bytes or more go through bqz, and smaller nonzero ones go through @new.
+        // Requests of 4096 bytes or more go through AllocateManuallyVectorAligned, and smaller nonzero ones go through @new.
         // A zero count allocates nothing and returns null.
         if (_Nbytes >= 4096u)
         {
-            _Ptr = bqz(_Nbytes);
+            _Ptr = AllocateManuallyVectorAligned(_Nbytes);
         }
         else if (_Nbytes != 0)
         {

@@ -79,18 +79,18 @@ internal partial class Module1
 
 	internal static unsafe void FreeHeadNode(std.mb* _This)
 	{
-		Module1.cxk((std.og*)_This, (std.ly*)(*(int*)_This));
+		Module1.FreeNode((std.og*)_This, (std.ly*)(*(int*)_This));
 	}
 
 	/// <summary>
-	/// The head is allocated by cqa only after both fields are zeroed, and it becomes the end
+	/// The head is allocated by BuyHeadNode only after both fields are zeroed, and it becomes the end
 	/// position.
 	/// </summary>
 	internal static unsafe std.ig* ConstructTree(std.ig* _This, std.mc* _Parg)
 	{
 		*(int*)_This = 0;
 		*(int*)((byte*)_This + 4) = 0;
-		*(int*)_This = (int)Module1.cqa((std.mb*)_This);
+		*(int*)_This = (int)Module1.BuyHeadNode((std.mb*)_This);
 		return _This;
 	}
 
@@ -162,7 +162,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// All five fields are zeroed before cnl runs: proxy (+0), map (+4), map size (+8), start
+	/// All five fields are zeroed before AllocateProxy runs: proxy (+0), map (+4), map size (+8), start
 	/// offset (+12) and size (+16).
 	/// </summary>
 	internal static unsafe std.mh* ConstructDequeAlloc(std.mh* _This)
@@ -172,7 +172,7 @@ internal partial class Module1
 		*(int*)((byte*)_This + 8) = 0;
 		*(int*)((byte*)_This + 12) = 0;
 		*(int*)((byte*)_This + 16) = 0;
-		Module1.cnl((std.mh*)_This);
+		Module1.AllocateProxy((std.mh*)_This);
 		return _This;
 	}
 
@@ -264,7 +264,7 @@ internal partial class Module1
 		*(int*)((byte*)_This + 8) = 0;
 		*(int*)((byte*)_This + 12) = 0;
 		*(int*)((byte*)_This + 16) = 0;
-		Module1.cny((std.mm*)_This);
+		Module1.AllocateProxy((std.mm*)_This);
 		return _This;
 	}
 
@@ -284,11 +284,11 @@ internal partial class Module1
 			size = uint.MaxValue;
 		}
 		void* memory;
-		// Requests of 4096 bytes or more go through bqz and smaller ones through plain new. The
+		// Requests of 4096 bytes or more go through AllocateManuallyVectorAligned and smaller ones through plain new. The
 		// release side has to use the matching path for the same size.
 		if (size >= 4096u)
 		{
-			memory = Module1.bqz(size);
+			memory = Module1.AllocateManuallyVectorAligned(size);
 		}
 		else if (size != 0u)
 		{
@@ -428,7 +428,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// The length is counted up to the first zero byte, without the terminator. An empty input
-	/// passes length 0 to ckh.
+	/// passes length 0 to Assign.
 	/// </summary>
 	internal static unsafe std.ez* Assign(std.ez* _This, sbyte* _Ptr)
 	{
@@ -442,7 +442,7 @@ internal partial class Module1
 			while (*end != 0);
 		}
 		int length = (int)(end - _Ptr);
-		return Module1.ckh((std.ez*)_This, _Ptr, (uint)length);
+		return Module1.Assign((std.ez*)_This, _Ptr, (uint)length);
 	}
 
 	internal static unsafe long ToStreamOffset(std.kd* _This)
@@ -455,7 +455,7 @@ internal partial class Module1
 	{
 		// The member at +96 is always cleaned up. Bit 0 of flags additionally frees the object
 		// itself. The size passed to delete must equal the object size, 112 here.
-		Module1.cfx((std.hi*)((byte*)_This + 96));
+		Module1.Tidy((std.hi*)((byte*)_This + 96));
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 112u);
@@ -467,7 +467,7 @@ internal partial class Module1
 	{
 		// Same pattern as the other scalar-deleting destructors: cleanup first, then free 80 bytes
 		// only when bit 0 is set.
-		Module1.crk(_This);
+		Module1.Destruct(_This);
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 80u);
@@ -477,7 +477,7 @@ internal partial class Module1
 
 	internal static unsafe void* ScalarDeletingDestructor(krabs.sd* _This, uint flags)
 	{
-		Module1.crc(_This);
+		Module1.Destruct(_This);
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 80u);
@@ -487,7 +487,7 @@ internal partial class Module1
 
 	internal static unsafe void* ScalarDeletingDestructor(krabs.ia* _This, uint flags)
 	{
-		Module1.bvh((krabs.details.fu*)_This);
+		Module1.Destruct((krabs.details.fu*)_This);
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 88u);
@@ -497,7 +497,7 @@ internal partial class Module1
 
 	internal static unsafe void* ScalarDeletingDestructor(krabs.kernel_provider* _This, uint flags)
 	{
-		Module1.bvh((krabs.details.fu*)_This);
+		Module1.Destruct((krabs.details.fu*)_This);
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 60u);
@@ -507,7 +507,7 @@ internal partial class Module1
 
 	internal static unsafe void* ScalarDeletingDestructor(krabs.event_filter* _This, uint flags)
 	{
-		Module1.cld(_This);
+		Module1.Destruct(_This);
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 80u);
@@ -517,7 +517,7 @@ internal partial class Module1
 
 	internal static unsafe void* ScalarDeletingDestructor(std.fo* _This, uint flags)
 	{
-		Module1.bjx((std.il*)_This);
+		Module1.Tidy((std.il*)_This);
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 40u);
@@ -527,7 +527,7 @@ internal partial class Module1
 
 	internal static unsafe void* ScalarDeletingDestructor(krabs.testing.synth_record* _This, uint flags)
 	{
-		Module1.bjq((std.gc*)((byte*)_This + 104));
+		Module1.Tidy((std.gc*)((byte*)_This + 104));
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 120u);
@@ -537,7 +537,7 @@ internal partial class Module1
 
 	internal static unsafe void* ScalarDeletingDestructor(krabs.property_iterator* _This, uint flags)
 	{
-		Module1.cgz((std.gl*)((byte*)_This + 8));
+		Module1.Tidy((std.gl*)((byte*)_This + 8));
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 32u);
@@ -547,12 +547,12 @@ internal partial class Module1
 
 	internal static unsafe void Destruct(krabs.testing.record_builder* _This)
 	{
-		Module1.cfx((std.hi*)((byte*)_This + 96));
+		Module1.Tidy((std.hi*)((byte*)_This + 96));
 	}
 
 	internal static unsafe void Destruct(krabs.ia* _This)
 	{
-		Module1.bvh((krabs.details.fu*)_This);
+		Module1.Destruct((krabs.details.fu*)_This);
 	}
 
 	internal static unsafe std.ie* Forward(std.ie* _Val)
@@ -630,7 +630,7 @@ internal partial class Module1
 
 	internal static unsafe void UninitializedMove(std.hi* _This, krabs.testing.record_property_thunk* _First, krabs.testing.record_property_thunk* _Last)
 	{
-		Module1.cxc(_First, _Last, (std.nb*)_This);
+		Module1.DestroyRange(_First, _Last, (std.nb*)_This);
 	}
 
 	internal static unsafe uint GetSize(std.hi* _This)
@@ -673,7 +673,7 @@ internal partial class Module1
 		void* memory;
 		if (size >= 4096u)
 		{
-			memory = Module1.bqz(size);
+			memory = Module1.AllocateManuallyVectorAligned(size);
 		}
 		else if (size != 0u)
 		{
@@ -811,14 +811,14 @@ internal partial class Module1
 
 	internal static unsafe void FreeNode(std.mb* _This, std.ly* _Pnode)
 	{
-		Module1.cxk((std.og*)_This, _Pnode);
+		Module1.FreeNode((std.og*)_This, _Pnode);
 	}
 
 	internal static unsafe std.mb* ConstructTree(std.mb* _This, std.mc* _Parg)
 	{
 		*(int*)_This = 0;
 		*(int*)((byte*)_This + 4) = 0;
-		*(int*)_This = (int)Module1.cqa((std.mb*)_This);
+		*(int*)_This = (int)Module1.BuyHeadNode((std.mb*)_This);
 		return _This;
 	}
 
@@ -927,7 +927,7 @@ internal partial class Module1
 		void* memory;
 		if (size >= 4096u)
 		{
-			memory = Module1.bqz(size);
+			memory = Module1.AllocateManuallyVectorAligned(size);
 		}
 		else if (size != 0u)
 		{
@@ -1142,7 +1142,7 @@ internal partial class Module1
 
 	internal static unsafe void InitHead(std.mb* _This)
 	{
-		*(int*)_This = (int)Module1.cqa((std.mb*)_This);
+		*(int*)_This = (int)Module1.BuyHeadNode((std.mb*)_This);
 	}
 
 	internal static unsafe std.ns* GetAllocator(std.nq* _This)
@@ -1213,10 +1213,10 @@ internal partial class Module1
 	internal static unsafe void CheckOffset(std.ky* _This, uint _Off)
 	{
 		// An offset equal to the size at +16 is accepted (the one-past-end position). Only larger
-		// offsets call cqd.
+		// offsets call ThrowWideStringOutOfRange.
 		if ((uint)(*(int*)((byte*)_This + 16)) < _Off)
 		{
-			Module1.cqd();
+			Module1.ThrowWideStringOutOfRange();
 		}
 	}
 
@@ -1238,10 +1238,10 @@ internal partial class Module1
 
 	internal static unsafe void CheckOffset(std.kz* _This, uint _Off)
 	{
-		// An offset equal to the size is accepted here too. Larger ones call cqf.
+		// An offset equal to the size is accepted here too. Larger ones call ThrowStringOutOfRange.
 		if ((uint)(*(int*)((byte*)_This + 16)) < _Off)
 		{
-			Module1.cqf();
+			Module1.ThrowStringOutOfRange();
 		}
 	}
 
@@ -1257,7 +1257,7 @@ internal partial class Module1
 		void* memory;
 		if (size >= 4096u)
 		{
-			memory = Module1.bqz(size);
+			memory = Module1.AllocateManuallyVectorAligned(size);
 		}
 		else if (size != 0u)
 		{
@@ -1291,7 +1291,7 @@ internal partial class Module1
 
 	internal static unsafe std.cu* Increment(std.cu* _This)
 	{
-		Module1.chv((std.ib*)_This);
+		Module1.Increment((std.ib*)_This);
 		return _This;
 	}
 
@@ -1327,8 +1327,8 @@ internal partial class Module1
 				next = (std.ly*)(*(int*)next);
 				// The stored value at +16 is torn down before its node's memory goes back to the
 				// allocator.
-				Module1.cyk((std.ie*)((byte*)_Rootnode + 16), 0u);
-				Module1.cxk((std.og*)_This, _Rootnode);
+				Module1.ScalarDeletingDestructor((std.ie*)((byte*)_Rootnode + 16), 0u);
+				Module1.FreeNode((std.og*)_This, _Rootnode);
 				_Rootnode = next;
 			}
 			while (*((byte*)next + 13) == 0);
@@ -1365,7 +1365,7 @@ internal partial class Module1
 		void* memory;
 		if (size >= 4096u)
 		{
-			memory = Module1.bqz(size);
+			memory = Module1.AllocateManuallyVectorAligned(size);
 		}
 		else if (size != 0u)
 		{

@@ -10,12 +10,12 @@ internal partial class Module1
     /// Allocates a block of 4096 bytes or more, aligned to 32 bytes. The address new gave is kept
     /// in the 4 bytes before the block, so Deallocate can give the whole request back.
     /// </summary>
-    internal static unsafe void* bqz(uint _Bytes)
+    internal static unsafe void* AllocateManuallyVectorAligned(uint _Bytes)
     {
         uint total = _Bytes + 35;
         if (total <= _Bytes)
         {
-            ftf();
+            ThrowBadAlloc();
         }
         int raw = (int)@new(total);
         int aligned = (raw + 35) & ~31;
@@ -24,7 +24,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The free path that matches the allocators: blocks of 4096 bytes or more came from bqz.
+    /// The free path that matches the allocators: blocks of 4096 bytes or more came from AllocateManuallyVectorAligned.
     /// </summary>
     internal static unsafe void Deallocate(void* _Ptr, uint _Bytes)
     {
@@ -50,17 +50,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bjq(std.gc* self)
+    internal static unsafe void Tidy(std.gc* self)
     {
         FreeVector(self);
     }
 
-    internal static unsafe void bjb(std.hq* self)
+    internal static unsafe void Tidy(std.hq* self)
     {
         FreeVector(self);
     }
 
-    internal static unsafe void bka(std.fn* self)
+    internal static unsafe void Tidy(std.fn* self)
     {
         FreeVector(self);
     }
@@ -68,34 +68,34 @@ internal partial class Module1
     /// <summary>
     /// The length error: a request over the element limit. It throws, so no allocation follows.
     /// </summary>
-    internal static void blx()
+    internal static void ThrowLengthError()
     {
         throw new InvalidOperationException("vector too long");
     }
 
-    internal static void bmm()
+    internal static void ThrowShortVectorLengthError()
     {
-        blx();
+        ThrowLengthError();
     }
 
-    internal static void bng()
+    internal static void ThrowWordVectorLengthError()
     {
-        blx();
+        ThrowLengthError();
     }
 
     /// <summary>The out-of-range error of a string offset.</summary>
-    internal static void cqd()
+    internal static void ThrowWideStringOutOfRange()
     {
         throw new ArgumentOutOfRangeException("_Off", "invalid string position");
     }
 
-    internal static void cqf()
+    internal static void ThrowStringOutOfRange()
     {
-        cqd();
+        ThrowWideStringOutOfRange();
     }
 
     /// <summary>The out-of-memory error.</summary>
-    internal static void ftf()
+    internal static void ThrowBadAlloc()
     {
         throw new OutOfMemoryException("bad allocation");
     }
@@ -103,12 +103,12 @@ internal partial class Module1
     /// <summary>
     /// Moves the 4-byte buffer to a block of exactly _Newcapacity elements, keeping its elements.
     /// </summary>
-    internal static unsafe void bnm(std.hq* self, uint _Newcapacity)
+    internal static unsafe void Reallocate(std.hq* self, uint _Newcapacity)
     {
         uint size = GetSize(self);
         std.eb* peb = Allocate((std.ng*)self, _Newcapacity);
         int first = *(int*)self;
-        bpo((std.eb*)first, (std.eb*)(first + (int)(size << 2)), peb, (std.ng*)self);
+        UninitializedMove((std.eb*)first, (std.eb*)(first + (int)(size << 2)), peb, (std.ng*)self);
         FreeVector(self);
         *(int*)self = (int)peb;
         *(int*)((long)self + 4L) = (int)peb + (int)(size << 2);
@@ -118,17 +118,17 @@ internal partial class Module1
     /// <summary>
     /// Moves [_First, _Last) to _Dest and returns the end of what was written.
     /// </summary>
-    internal static unsafe std.eb* bpo(std.eb* _First, std.eb* _Last, std.eb* _Dest, std.ng* _Al)
+    internal static unsafe std.eb* UninitializedMove(std.eb* _First, std.eb* _Last, std.eb* _Dest, std.ng* _Al)
     {
         return (std.eb*)MoveRange(_First, _Last, _Dest);
     }
 
-    internal static unsafe byte* bqo(byte* _First, byte* _Last, byte* _Dest, std.hw* _Al)
+    internal static unsafe byte* UninitializedMove(byte* _First, byte* _Last, byte* _Dest, std.hw* _Al)
     {
         return (byte*)MoveRange(_First, _Last, _Dest);
     }
 
-    internal static unsafe ushort* bqs(ushort* _First, ushort* _Last, ushort* _Dest, std.iq* _Al)
+    internal static unsafe ushort* UninitializedMove(ushort* _First, ushort* _Last, ushort* _Dest, std.iq* _Al)
     {
         return (ushort*)MoveRange(_First, _Last, _Dest);
     }
@@ -143,7 +143,7 @@ internal partial class Module1
     /// <summary>
     /// Assigns _Count bytes from _Ptr, moving to the heap when they do not fit.
     /// </summary>
-    internal static unsafe std.ez* ckh(std.ez* _This, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.ez* Assign(std.ez* _This, sbyte* _Ptr, uint _Count)
     {
         return WriteTail(_This, 0, _Ptr, _Count, 0);
     }
@@ -167,7 +167,7 @@ internal partial class Module1
     /// <summary>
     /// Cuts the size to _Newsize and ends the text there.
     /// </summary>
-    internal static unsafe void ckc(std.ez* _This, uint _Newsize)
+    internal static unsafe void EraseTail(std.ez* _This, uint _Newsize)
     {
         EndString(_This, _Newsize);
     }
@@ -184,7 +184,7 @@ internal partial class Module1
         uint max = MaxSize(_This);
         if (_Count > max - _Keep)
         {
-            blx();
+            ThrowLengthError();
         }
         uint newSize = _Keep + _Count;
         uint oldCap = (uint)(*(int*)((long)_This + 20L));
@@ -241,7 +241,7 @@ internal partial class Module1
     /// <summary>
     /// Gives an empty deque its 8-byte container proxy, which points back at the deque.
     /// </summary>
-    internal static unsafe void cmb(std.lg* self)
+    internal static unsafe void AllocateProxy(std.lg* self)
     {
         std._Container_proxy* proxy = Allocate((std.oi*)self, 1);
         *(int*)proxy = (int)self;
@@ -249,20 +249,20 @@ internal partial class Module1
         *(int*)self = (int)proxy;
     }
 
-    internal static unsafe void cnl(std.mh* self)
+    internal static unsafe void AllocateProxy(std.mh* self)
     {
-        cmb((std.lg*)self);
+        AllocateProxy((std.lg*)self);
     }
 
-    internal static unsafe void cny(std.mm* self)
+    internal static unsafe void AllocateProxy(std.mm* self)
     {
-        cmb((std.lg*)self);
+        AllocateProxy((std.lg*)self);
     }
 
     /// <summary>
     /// Destroys a deque of 16-byte elements: frees its blocks, its map and its proxy.
     /// </summary>
-    internal static unsafe void cma(std.lg* self)
+    internal static unsafe void Tidy(std.lg* self)
     {
         DestroyDeque(self, 16, null);
     }
@@ -304,7 +304,7 @@ internal partial class Module1
     /// The element a deque iterator points at: its deque is at offset 0 and its offset at 4. The
     /// 16-byte elements sit one to a block, so the block holds the element itself.
     /// </summary>
-    internal static unsafe std.hl* cga(std.hj* _This)
+    internal static unsafe std.hl* Dereference(std.hj* _This)
     {
         int deque = *(int*)_This;
         uint block = GetBlock((std.lh*)deque, (uint)(*(int*)((long)_This + 4L)));
@@ -315,7 +315,7 @@ internal partial class Module1
     /// Makes a 0x24-byte list node linked to _Next and _Prev. With a null _Next it is the
     /// sentinel, linked to itself both ways.
     /// </summary>
-    internal static unsafe int bsd(std.lo* self, int _Next, int _Prev)
+    internal static unsafe int BuyNode(std.lo* self, int _Next, int _Prev)
     {
         int node = (int)@new(0x24);
         if (_Next == 0)
@@ -332,7 +332,7 @@ internal partial class Module1
     /// Frees a list: every node after the sentinel at offset 0, with its value, then the sentinel
     /// itself.
     /// </summary>
-    internal static unsafe void bje(std.hs* self)
+    internal static unsafe void Tidy(std.hs* self)
     {
         int head = *(int*)self;
         int node = *(int*)head;
@@ -350,7 +350,7 @@ internal partial class Module1
     /// Makes a tree's 72-byte head node: its three links point at itself, and it is black (+12)
     /// and the nil node (+13).
     /// </summary>
-    internal static unsafe std.ly* cqa(std.mb* self)
+    internal static unsafe std.ly* BuyHeadNode(std.mb* self)
     {
         std.ly* head = Allocate((std.og*)self, 1);
         *(int*)head = (int)head;
@@ -361,7 +361,7 @@ internal partial class Module1
         return head;
     }
 
-    internal static unsafe void cxk(std.og* self, std.ly* _Pnode)
+    internal static unsafe void FreeNode(std.og* self, std.ly* _Pnode)
     {
         Deallocate(_Pnode, 72);
     }
@@ -370,7 +370,7 @@ internal partial class Module1
     /// Tears down a tree node's value in place. No member of the value type that owns a block
     /// is known, so nothing is released, and flags 0 leaves the memory with its node.
     /// </summary>
-    internal static unsafe void* cyk(std.ie* self, uint flags)
+    internal static unsafe void* ScalarDeletingDestructor(std.ie* self, uint flags)
     {
         return self;
     }
@@ -379,7 +379,7 @@ internal partial class Module1
     /// Steps a tree iterator to the next node in order: the leftmost node of the right subtree,
     /// or else the first parent reached from a left child. The nil node (+13) does not move.
     /// </summary>
-    internal static unsafe void chv(std.ib* _This)
+    internal static unsafe void Increment(std.ib* _This)
     {
         byte* node = (byte*)(*(int*)_This);
         if (node[13] != 0)
@@ -408,7 +408,7 @@ internal partial class Module1
     /// Destroys the function slot: drops the callable at offset 0x24, freeing it unless it lives
     /// inside the object, and leaves the slot empty.
     /// </summary>
-    internal static unsafe void ciu(std.im* ___that)
+    internal static unsafe void Tidy(std.im* ___that)
     {
         if (!IsEmpty(___that))
         {
@@ -420,37 +420,37 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bjx(std.il* self)
+    internal static unsafe void Tidy(std.il* self)
     {
-        ciu((std.im*)self);
+        Tidy((std.im*)self);
     }
 
     /// <summary>
     /// Destroys a range of 40-byte property thunks: each holds its wide name at 0 and its byte
     /// buffer at 24.
     /// </summary>
-    internal static unsafe void cxc(krabs.testing.record_property_thunk* _First, krabs.testing.record_property_thunk* _Last, std.nb* _Al)
+    internal static unsafe void DestroyRange(krabs.testing.record_property_thunk* _First, krabs.testing.record_property_thunk* _Last, std.nb* _Al)
     {
         for (long p = (long)_First; p != (long)_Last; p += 40)
         {
             FreeWideString((std.fm*)p);
-            bjq((std.gc*)(p + 24));
+            Tidy((std.gc*)(p + 24));
         }
     }
 
     /// <summary>
     /// Destroys a record_builder's vector of property thunks.
     /// </summary>
-    internal static unsafe void cfx(std.hi* ___that)
+    internal static unsafe void Tidy(std.hi* ___that)
     {
-        cxc((krabs.testing.record_property_thunk*)(*(int*)___that), (krabs.testing.record_property_thunk*)(*(int*)((long)___that + 4L)), null);
+        DestroyRange((krabs.testing.record_property_thunk*)(*(int*)___that), (krabs.testing.record_property_thunk*)(*(int*)((long)___that + 4L)), null);
         FreeVector(___that);
     }
 
     /// <summary>
     /// Destroys a vector of 28-byte properties, each with its wide name at 0.
     /// </summary>
-    internal static unsafe void cgz(std.gl* ___that)
+    internal static unsafe void Tidy(std.gl* ___that)
     {
         DestroyWideStrings(___that, 28);
     }
@@ -458,7 +458,7 @@ internal partial class Module1
     /// <summary>
     /// Destroys a vector of 24-byte wide strings.
     /// </summary>
-    internal static unsafe void cfv(std.gn* ___that)
+    internal static unsafe void Tidy(std.gn* ___that)
     {
         DestroyWideStrings(___that, 24);
     }
@@ -491,7 +491,7 @@ internal partial class Module1
     /// The holder drops its reference to the container it held, then takes the error-info
     /// container and a reference to it; the count sits after the container's vtable pointer.
     /// </summary>
-    internal static unsafe void biy(boost.exception_detail.hb* self, int _Px)
+    internal static unsafe void Adopt(boost.exception_detail.hb* self, int _Px)
     {
         int held = *(int*)self;
         if (held != 0)
@@ -509,7 +509,7 @@ internal partial class Module1
     /// Tears down a provider's base: its deque of 40-byte callbacks at 0 and its deque of
     /// event filters at 20.
     /// </summary>
-    internal static unsafe void bvh(krabs.details.fu* self)
+    internal static unsafe void Destruct(krabs.details.fu* self)
     {
         DestroyDeque(self, 40, &DestroyCallback);
         DestroyDeque((byte*)self + 20, 80, &DestroyFilter);
@@ -518,31 +518,31 @@ internal partial class Module1
     /// <summary>
     /// Tears down an event filter: its deque of callbacks at 0 and its predicate slot at 20.
     /// </summary>
-    internal static unsafe void cld(krabs.event_filter* self)
+    internal static unsafe void Destruct(krabs.event_filter* self)
     {
-        ciu((std.im*)((byte*)self + 20));
+        Tidy((std.im*)((byte*)self + 20));
         DestroyDeque(self, 40, &DestroyCallback);
     }
 
     private static unsafe void DestroyCallback(void* _Elem)
     {
-        ciu((std.im*)_Elem);
+        Tidy((std.im*)_Elem);
     }
 
     private static unsafe void DestroyFilter(void* _Elem)
     {
-        cld((krabs.event_filter*)_Elem);
+        Destruct((krabs.event_filter*)_Elem);
     }
 
     /// <summary>
     /// The first commit names no member of krabs.sm or krabs.sd that owns a block, so tearing
     /// one down releases nothing.
     /// </summary>
-    internal static unsafe void crk(krabs.sm* self)
+    internal static unsafe void Destruct(krabs.sm* self)
     {
     }
 
-    internal static unsafe void crc(krabs.sd* self)
+    internal static unsafe void Destruct(krabs.sd* self)
     {
     }
 
@@ -550,12 +550,12 @@ internal partial class Module1
     /// The get position of a stream buffer. The buffer keeps the addresses of its get-area
     /// pointers: of the start at offset 12, of the position at 28 and of the count at 44.
     /// </summary>
-    internal static unsafe sbyte* ftx(std.ki* _This)
+    internal static unsafe sbyte* Gptr(std.ki* _This)
     {
         return (sbyte*)(*(int*)(*(int*)((long)_This + 28L)));
     }
 
-    internal static unsafe sbyte* fty(std.ki* _This)
+    internal static unsafe sbyte* Eback(std.ki* _This)
     {
         return (sbyte*)(*(int*)(*(int*)((long)_This + 12L)));
     }
@@ -563,7 +563,7 @@ internal partial class Module1
     /// <summary>
     /// Moves the get position by _Off and the count left by the opposite.
     /// </summary>
-    internal static unsafe void ftu(std.ki* _This, int _Off)
+    internal static unsafe void Gbump(std.ki* _This, int _Off)
     {
         *(int*)(*(int*)((long)_This + 44L)) -= _Off;
         *(int*)(*(int*)((long)_This + 28L)) += _Off;

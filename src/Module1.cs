@@ -139,7 +139,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destruct(krabs.testing.synth_record* self)
     {
-        bjq((std.gc*)((long)self + 0x68L));
+        Tidy((std.gc*)((long)self + 0x68L));
     }
 
     internal static unsafe boost.exception_detail.error_info_container* Get(boost.exception_detail.hb* self)
@@ -149,7 +149,7 @@ internal partial class Module1
 
     internal static unsafe boost.exception_detail.hb* Assign(boost.exception_detail.hb* self, boost.exception_detail.hb* x)
     {
-        biy(self, *(int*)x);
+        Adopt(self, *(int*)x);
         return self;
     }
 
@@ -161,7 +161,7 @@ internal partial class Module1
 
     internal static unsafe void Destruct(std.hq* self)
     {
-        bjb(self);
+        Tidy(self);
     }
 
     /// <summary>
@@ -173,7 +173,7 @@ internal partial class Module1
         int num = *numPtr;
         if (num != 0)
         {
-            ftg(num);
+            free(num);
         }
     }
 
@@ -195,12 +195,12 @@ internal partial class Module1
 
     internal static unsafe void Destruct(std.gc* self)
     {
-        bjq(self);
+        Tidy(self);
     }
 
     internal static unsafe void Destruct(std.il* self)
     {
-        bjx(self);
+        Tidy(self);
     }
 
     internal static unsafe void Destruct(std.km* self)
@@ -255,7 +255,7 @@ internal partial class Module1
 
     internal static unsafe void Destruct(std.hs* self)
     {
-        bje(self);
+        Tidy(self);
     }
 
     /// <summary>
@@ -278,7 +278,7 @@ internal partial class Module1
         int num = *numPtr;
         if (num != 0)
         {
-            ftg(num);
+            free(num);
         }
     }
 
@@ -343,14 +343,14 @@ internal partial class Module1
         {
             return false;
         }
-        // Requests above 0x7fffffff go to blx before any allocation is tried.
+        // Requests above 0x7fffffff go to ThrowLengthError before any allocation is tried.
         if (_Newcapacity > 0x7fffffff)
         {
-            blx();
+            ThrowLengthError();
         }
-        // Blocks under 0x1000 bytes come from @new and larger ones from bqz. Release must use the
+        // Blocks under 0x1000 bytes come from @new and larger ones from AllocateManuallyVectorAligned. Release must use the
         // matching path for the size.
-        void* numPtr = (_Newcapacity < 0x1000) ? @new(_Newcapacity) : bqz(_Newcapacity);
+        void* numPtr = (_Newcapacity < 0x1000) ? @new(_Newcapacity) : AllocateManuallyVectorAligned(_Newcapacity);
         *(int*)self = (int)numPtr;
         *(int*)((long)self + 4L) = (int)numPtr;
         *(int*)((long)self + 8L) = (int)((long)numPtr + _Newcapacity);
@@ -415,7 +415,7 @@ internal partial class Module1
         // The element limit here is 0x7fffffff, checked before Allocate doubles the count into bytes.
         if (_Newcapacity > 0x7fffffff)
         {
-            bmm();
+            ThrowShortVectorLengthError();
         }
         ushort* numPtr = Allocate((std.iq*)self, _Newcapacity);
         *(int*)self = (int)numPtr;
@@ -537,7 +537,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* Allocate(std.ke* self, uint _Count)
     {
-        return (sbyte*)((_Count < 0x1000) ? ((_Count != 0) ? @new(_Count) : null) : bqz(_Count));
+        return (sbyte*)((_Count < 0x1000) ? ((_Count != 0) ? @new(_Count) : null) : AllocateManuallyVectorAligned(_Count));
     }
 
     internal static unsafe std.lm* GetDeleter(std.ne* self)
@@ -593,13 +593,13 @@ internal partial class Module1
     {
         if (_Newcapacity > (uint)((int)(*(int*)((long)self + 8L) - *(int*)self) >> 2))
         {
-            // Above 0x3fffffff elements the byte count no longer fits in 32 bits, so bng is called
-            // before bnm.
+            // Above 0x3fffffff elements the byte count no longer fits in 32 bits, so ThrowWordVectorLengthError is called
+            // before Reallocate.
             if (_Newcapacity > 0x3fffffff)
             {
-                bng();
+                ThrowWordVectorLengthError();
             }
-            bnm(self, _Newcapacity);
+            Reallocate(self, _Newcapacity);
         }
     }
 
@@ -637,14 +637,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The list needs a sentinel node from bsd before it is usable. The fields are zeroed first so
+    /// The list needs a sentinel node from BuyNode before it is usable. The fields are zeroed first so
     /// a failed allocation never leaves stale pointers behind.
     /// </summary>
     internal static unsafe std.hs* Construct(std.hs* self, std.lq* _Al)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
-        *(int*)self = bsd((std.lo*)self, 0, 0);
+        *(int*)self = BuyNode((std.lo*)self, 0, 0);
         return self;
     }
 
@@ -704,7 +704,7 @@ internal partial class Module1
 
     internal static unsafe byte* Allocate(std.hw* self, uint _Count)
     {
-        return (byte*)((_Count < 0x1000) ? ((_Count != 0) ? @new(_Count) : null) : bqz(_Count));
+        return (byte*)((_Count < 0x1000) ? ((_Count != 0) ? @new(_Count) : null) : AllocateManuallyVectorAligned(_Count));
     }
 
     internal static unsafe std.mk* GetVectorVal(std.nt* self)
@@ -805,7 +805,7 @@ internal partial class Module1
         {
             return (ushort*)((num != 0) ? @new(num) : null);
         }
-        return (ushort*)bqz(num);
+        return (ushort*)AllocateManuallyVectorAligned(num);
     }
 
     internal static unsafe std.ky* GetStringVal(std.ku* self)
@@ -883,7 +883,7 @@ internal partial class Module1
         {
             return (char*)((num != 0) ? @new(num) : null);
         }
-        return (char*)bqz(num);
+        return (char*)AllocateManuallyVectorAligned(num);
     }
 
     internal static unsafe void AssignChar(char* _Left, char* _Right)
@@ -932,7 +932,7 @@ internal partial class Module1
         }
         if (_Newcapacity > 0x3fffffff)
         {
-            bng();
+            ThrowWordVectorLengthError();
         }
         std.eb* peb = Allocate((std.ng*)self, _Newcapacity);
         *(int*)self = (int)peb;
@@ -1070,7 +1070,7 @@ internal partial class Module1
 
     internal static unsafe void UninitializedMove(std.hq* self, std.eb* _First, std.eb* _Last, std.eb* _Dest)
     {
-        bpo(_First, _Last, _Dest, (std.ng*)self);
+        UninitializedMove(_First, _Last, _Dest, (std.ng*)self);
     }
 
     /// <summary>
@@ -1088,7 +1088,7 @@ internal partial class Module1
         {
             return (std.eb*)((num != 0) ? @new(num) : null);
         }
-        return (std.eb*)bqz(num);
+        return (std.eb*)AllocateManuallyVectorAligned(num);
     }
 
     internal static unsafe std.oe* GetListVal(std.ok* self)
@@ -1129,7 +1129,7 @@ internal partial class Module1
 
     internal static unsafe void UninitializedMove(std.hq* self, std.eb* _First, std.eb* _Last, std.eb* _Dest, std.cj __unnamed003)
     {
-        bpo(_First, _Last, _Dest, (std.ng*)self);
+        UninitializedMove(_First, _Last, _Dest, (std.ng*)self);
     }
 
     internal static unsafe std.ea* InitNodeIterator(std.ea* self, std.nh* _Pnode, std.oe* _Plist)
@@ -1156,7 +1156,7 @@ internal partial class Module1
 
     internal static unsafe byte* UninitializedMove(std.gc* self, byte* _First, byte* _Last, byte* _Dest)
     {
-        return bqo(_First, _Last, _Dest, (std.hw*)self);
+        return UninitializedMove(_First, _Last, _Dest, (std.hw*)self);
     }
 
     internal static unsafe std.mj* Construct(std.mj* self, std.iq* _Al)
@@ -1169,7 +1169,7 @@ internal partial class Module1
 
     internal static unsafe ushort* UninitializedMove(std.fn* self, ushort* _First, ushort* _Last, ushort* _Dest)
     {
-        return bqs(_First, _Last, _Dest, (std.iq*)self);
+        return UninitializedMove(_First, _Last, _Dest, (std.iq*)self);
     }
 
     internal static unsafe sbyte* Unfancy(sbyte* _Ptr)
@@ -1179,7 +1179,7 @@ internal partial class Module1
 
     internal static unsafe void* AllocateBytes(uint _Bytes)
     {
-        return (void*)((_Bytes < 0x1000) ? ((_Bytes != 0) ? @new(_Bytes) : null) : bqz(_Bytes));
+        return (void*)((_Bytes < 0x1000) ? ((_Bytes != 0) ? @new(_Bytes) : null) : AllocateManuallyVectorAligned(_Bytes));
     }
 
     internal static unsafe std.ng* Construct(std.ng* self, std.lq* allocator)
@@ -1198,7 +1198,7 @@ internal partial class Module1
 
     internal static unsafe void Invoke(std.lm* self, sbyte* _Ptr)
     {
-        ftg(_Ptr);
+        free(_Ptr);
     }
 
     internal static unsafe char* Unfancy(char* _Ptr)
@@ -1274,7 +1274,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
-        *(int*)self = bsd((std.lo*)self, 0, 0);
+        *(int*)self = BuyNode((std.lo*)self, 0, 0);
         return self;
     }
 
@@ -1312,7 +1312,7 @@ internal partial class Module1
         int num = *(int*)((long)self + 24L);
         if (num != 0)
         {
-            ftg(num);
+            free(num);
         }
         // With flags 0 only the contents are released, so the object's memory stays with its
         // owner.
@@ -1331,7 +1331,7 @@ internal partial class Module1
         int num = *(int*)((long)self + 24L);
         if (num != 0)
         {
-            ftg(num);
+            free(num);
         }
     }
 
@@ -1379,10 +1379,10 @@ internal partial class Module1
         }
         _Count = (uint)((long)ptr - (long)_Ptr + 1L);
         sbyte* result = (sbyte*)calloc(_Count, 1U);
-        // A null from calloc goes to ftf before any byte is written.
+        // A null from calloc goes to ThrowBadAlloc before any byte is written.
         if (result == null)
         {
-            ftf();
+            ThrowBadAlloc();
         }
         if (0U < _Count)
         {

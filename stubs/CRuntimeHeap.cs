@@ -126,19 +126,19 @@ internal partial class Module1
     }
 
     /// <summary>malloc, as the marshalling context uses it: a block of _Size bytes, or null.</summary>
-    internal static unsafe sbyte* fuk(uint _Size)
+    internal static unsafe sbyte* malloc(uint _Size)
     {
         return (sbyte*)HeapAlloc(_Size);
     }
 
     /// <summary>free.</summary>
-    internal static unsafe void ftg(void* _Block)
+    internal static unsafe void free(void* _Block)
     {
         HeapFree(_Block);
     }
 
     /// <summary>free, for callers that hold the address as a 4-byte int.</summary>
-    internal static unsafe void ftg(int _Block)
+    internal static unsafe void free(int _Block)
     {
         HeapFree((void*)_Block);
     }

@@ -23,7 +23,7 @@ internal partial class Module1
         int counter = *(int*)((byte*)_Ptr + 4);
         if (counter != 0 && System.Threading.Interlocked.Decrement(ref *(int*)counter) == 0)
         {
-            ftg(counter);
+            free(counter);
         }
         *(int*)_Ptr = 0;
         *(int*)((byte*)_Ptr + 4) = 0;

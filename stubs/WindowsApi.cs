@@ -66,7 +66,7 @@ internal partial class Module1
             int old = *(int*)((byte*)_Dest + 8);
             if (old != 0)
             {
-                ftg(old - 4);
+                free(old - 4);
             }
         }
         *(ushort*)_Dest = 0;
@@ -81,7 +81,7 @@ internal partial class Module1
         {
             byte* text = (byte*)(*(int*)((byte*)_Src + 8));
             uint bytes = *(uint*)(text - 4);
-            byte* copy = (byte*)fuk(bytes + 6);
+            byte* copy = (byte*)malloc(bytes + 6);
             if (copy == null)
             {
                 return E_OUTOFMEMORY;
@@ -96,6 +96,6 @@ internal partial class Module1
     /// <summary>Gives back a task-memory block; null is ignored.</summary>
     internal static unsafe void CoTaskMemFree(void* _Block)
     {
-        ftg(_Block);
+        free(_Block);
     }
 }

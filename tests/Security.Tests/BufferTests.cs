@@ -56,7 +56,7 @@ public unsafe class BufferTests
             Assert.Equal(block, *(int*)buffer);
             Module1.Destruct(buffer);
         }
-        Assert.Equal(0, (int)Module1.bqz(5000) & 31);
+        Assert.Equal(0, (int)Module1.AllocateManuallyVectorAligned(5000) & 31);
     }
 
     [Fact]

@@ -59,7 +59,7 @@ public unsafe class ContainerTests
         int sentinel = *(int*)list;
         Assert.Equal(sentinel, *(int*)sentinel);
         Assert.Equal(sentinel, *(int*)(sentinel + 4));
-        int node = Module1.bsd((std.lo*)list, sentinel, sentinel);
+        int node = Module1.BuyNode((std.lo*)list, sentinel, sentinel);
         *(int*)sentinel = node;
         *(int*)(sentinel + 4) = node;
         void* element = Module1.calloc(4, 1);
@@ -67,7 +67,7 @@ public unsafe class ContainerTests
         Module1.Destruct(list);
         Assert.Throws<InvalidOperationException>(() => Module1.delete((void*)sentinel, 0x24));
         Assert.Throws<InvalidOperationException>(() => Module1.delete((void*)node, 0x24));
-        Assert.Throws<InvalidOperationException>(() => Module1.ftg(element));
+        Assert.Throws<InvalidOperationException>(() => Module1.free(element));
     }
 
     [Fact]

@@ -55,7 +55,7 @@ public unsafe class InteropTests
         Module1.Destruct(held);
         Module1.Destruct(other);
         Assert.Equal(0, *(int*)((long)other + 4));
-        Assert.Throws<InvalidOperationException>(() => Module1.ftg(counted));
+        Assert.Throws<InvalidOperationException>(() => Module1.free(counted));
 
         int* container1 = Native.New<int>(8);
         int* container2 = Native.New<int>(8);
@@ -75,13 +75,13 @@ public unsafe class InteropTests
         sbyte* text = Module1.Get(context);
         Assert.Equal((long)text, (long)Module1.Release(context));
         Module1.Destruct(context);
-        Module1.ftg(text);
+        Module1.free(text);
 
         std.ir* task = Native.New<std.ir>(4);
         *(int*)task = (int)Module1.@new(6);
         void* block = Module1.Get(task);
         Module1.Destruct(task);
-        Assert.Throws<InvalidOperationException>(() => Module1.ftg(block));
+        Assert.Throws<InvalidOperationException>(() => Module1.free(block));
     }
 
     [Fact]
@@ -122,9 +122,9 @@ public unsafe class InteropTests
         int buffer = *(int*)(thunks + 64);
         Module1.Destruct(builder);
         Assert.Equal(0, *(int*)((long)builder + 96));
-        Assert.Throws<InvalidOperationException>(() => Module1.ftg(thunks));
-        Assert.Throws<InvalidOperationException>(() => Module1.ftg(buffer));
-        Assert.Throws<InvalidOperationException>(() => Module1.ftg(name));
+        Assert.Throws<InvalidOperationException>(() => Module1.free(thunks));
+        Assert.Throws<InvalidOperationException>(() => Module1.free(buffer));
+        Assert.Throws<InvalidOperationException>(() => Module1.free(name));
     }
 
     [Fact]
@@ -142,12 +142,12 @@ public unsafe class InteropTests
         krabs.property_iterator* kept = Native.New<krabs.property_iterator>(32);
         Module1.Construct((std.gl*)((long)kept + 8));
         Assert.Equal((long)kept, (long)Module1.ScalarDeletingDestructor(kept, 0));
-        Module1.ftg(kept);
+        Module1.free(kept);
 
         krabs.kernel_provider* provider = Native.New<krabs.kernel_provider>(60);
         Module1.Construct((std.ip*)provider);
         Module1.Construct((std.ik*)((long)provider + 20));
         Module1.ScalarDeletingDestructor(provider, 1);
-        Assert.Throws<InvalidOperationException>(() => Module1.ftg(provider));
+        Assert.Throws<InvalidOperationException>(() => Module1.free(provider));
     }
 }

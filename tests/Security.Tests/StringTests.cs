@@ -64,7 +64,7 @@ public unsafe class StringTests
         Assert.Equal(31, *(int*)((long)heap + 20));
         Assert.Equal("abcdefghijklmnop", Native.Read(Module1.GetStringPointer(heap)));
 
-        Module1.ckh(heap, Native.Ansi("xy"), 2);
+        Module1.Assign(heap, Native.Ansi("xy"), 2);
         Assert.Equal("xy", Native.Read(Module1.GetStringPointer(heap)));
         Assert.Equal(31, *(int*)((long)heap + 20));
     }
