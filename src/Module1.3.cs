@@ -621,7 +621,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe uint GetSize(std.gn* _This)
+	internal static unsafe uint GetCapacity(std.gn* _This)
 	{
 		// Byte distance between the pointer at +8 and the first pointer at +0, divided by the
 		// 24-byte element size. Example: 72 bytes apart gives 3.
@@ -633,7 +633,7 @@ internal partial class Module1
 		Module1.DestroyRange(_First, _Last, (std.nb*)_This);
 	}
 
-	internal static unsafe uint GetSize(std.hi* _This)
+	internal static unsafe uint GetCapacity(std.hi* _This)
 	{
 		// Same computation with 40-byte elements. Example: 120 bytes gives 3.
 		return (uint)((*(int*)((byte*)_This + 8) - *(int*)_This) / 40);
@@ -757,7 +757,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe uint GetSize(std.gl* _This)
+	internal static unsafe uint GetCapacity(std.gl* _This)
 	{
 		// Same computation with 28-byte elements.
 		return (uint)((*(int*)((byte*)_This + 8) - *(int*)_This) / 28);
