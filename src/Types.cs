@@ -1,4 +1,4 @@
-// The types the first commit names but does not hold. Each is the 32-bit layout's struct:
+// The native types Module1 works on. Each is the 32-bit layout's struct:
 // opaque, the code reaches its fields through raw offsets; a size is given where the code
 // allocates, frees or copies the whole object.
 #pragma warning disable CS8981 // the names are the native ones, lower case

@@ -1,8 +1,9 @@
 using System;
 
 /// <summary>
-/// The members the other parts of Module1 call and did not hold, on the same 32-bit layout: an
-/// address is a 4-byte int at a fixed offset.
+/// Aligned allocation, the length and range errors, buffer and string growth, container and
+/// record teardown, and the stream get area, on the same 32-bit layout: an address is a 4-byte
+/// int at a fixed offset.
 /// </summary>
 internal partial class Module1
 {
@@ -535,7 +536,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The first commit names no member of krabs.sm or krabs.sd that owns a block, so tearing
+    /// No member of krabs.sm or krabs.sd that owns a block is known, so tearing
     /// one down releases nothing.
     /// </summary>
     internal static unsafe void Destruct(krabs.sm* self)
