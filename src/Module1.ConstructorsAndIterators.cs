@@ -7,16 +7,15 @@ partial class Module1
         // Reads the native GUID field by field: one 4-byte value, two 2-byte values, then the
         // eight single bytes at offsets 8 to 15. They are passed in the order the Guid constructor
         // takes them, so the managed value equals the native one.
-        var __retval = new Guid(*(uint*)guid, *(ushort*)((nint)guid + 4), *(ushort*)((nint)guid + 6), *(byte*)((nint)guid + 8), *(byte*)((nint)guid + 9), *(byte*)((nint)guid + 10), *(byte*)((nint)guid + 11), *(byte*)((nint)guid + 12), *(byte*)((nint)guid + 13), *(byte*)((nint)guid + 14), *(byte*)((nint)guid + 15));
-        return __retval;
+        return new Guid(*(uint*)guid, *(ushort*)((nint)guid + 4), *(ushort*)((nint)guid + 6), *(byte*)((nint)guid + 8), *(byte*)((nint)guid + 9), *(byte*)((nint)guid + 10), *(byte*)((nint)guid + 11), *(byte*)((nint)guid + 12), *(byte*)((nint)guid + 13), *(byte*)((nint)guid + 14), *(byte*)((nint)guid + 15));
     }
 
     internal static unsafe sbyte* Release(msclr.interop.details.aac* aac_marshaling_ret)
     {
         // The holder is cleared after the read, so the pointer leaves with the caller.
-        var __retval = (sbyte*)(*(int*)aac_marshaling_ret);
+        var _Ptr = (sbyte*)(*(int*)aac_marshaling_ret);
         *(int*)aac_marshaling_ret = 0;
-        return __retval;
+        return _Ptr;
     }
 
     /// <summary>
@@ -24,20 +23,19 @@ partial class Module1
     /// </summary>
     internal static unsafe sbyte* Get(msclr.interop.details.aac* aac_marshaling_val)
     {
-        var __retval = (sbyte*)(*(int*)aac_marshaling_val);
-        return __retval;
+        return (sbyte*)(*(int*)aac_marshaling_val);
     }
 
-    internal static unsafe void Destruct(msclr.interop.details.aac* ___that)
+    internal static unsafe void Destruct(msclr.interop.details.aac* _This)
     {
         // Passes the held pointer to free. After Release has run, this pointer is null.
-        free((sbyte*)(*(int*)___that));
+        free((sbyte*)(*(int*)_This));
     }
 
-    internal static unsafe msclr.interop.details.aac* Construct(msclr.interop.details.aac* __retval, uint _size)
+    internal static unsafe msclr.interop.details.aac* Construct(msclr.interop.details.aac* _This, uint _size)
     {
-        *(int*)__retval = (int)malloc(_size);
-        return __retval;
+        *(int*)_This = (int)malloc(_size);
+        return _This;
     }
 
     internal static unsafe std.fm** GetMylast(std.hg* _This)
@@ -55,17 +53,15 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.cd* _This, std.cd* _Right)
     {
-        var __retval = (krabs.testing.record_property_thunk*)(*(int*)_This) != (krabs.testing.record_property_thunk*)(*(int*)_Right) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (krabs.testing.record_property_thunk*)(*(int*)_This) != (krabs.testing.record_property_thunk*)(*(int*)_Right);
     }
 
     internal static unsafe krabs.testing.record_property_thunk* Dereference(std.cd* _This)
     {
-        var __retval = (krabs.testing.record_property_thunk*)(*(int*)_This);
-        return __retval;
+        return (krabs.testing.record_property_thunk*)(*(int*)_This);
     }
 
-    internal static unsafe void OrphanRange(std.gn* ___that, std.fm* __formal, std.fm* __formal_1)
+    internal static unsafe void OrphanRange(std.gn* _This, std.fm* __formal, std.fm* __formal_1)
     {
     }
 
@@ -73,8 +69,7 @@ partial class Module1
     internal static unsafe bool HasUnusedCapacity(std.gn* _This)
     {
         // Compares the pointers at offsets 8 and 4, whereas IsEmpty(std.gn*) compares those at offsets 0 and 4.
-        var __retval = (std.fm*)(*(int*)((nint)_This + 8)) != (std.fm*)(*(int*)((nint)_This + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.fm*)(*(int*)((nint)_This + 8)) != (std.fm*)(*(int*)((nint)_This + 4));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -82,78 +77,74 @@ partial class Module1
     {
         // True when the pointers at offsets 0 and 4 are equal, which the all-null state after
         // the source clear in MoveFrom(std.gn*) satisfies.
-        var __retval = (std.fm*)(*(int*)_This) == (std.fm*)(*(int*)((nint)_This + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.fm*)(*(int*)_This) == (std.fm*)(*(int*)((nint)_This + 4));
     }
 
     internal static unsafe std.fm* UncheckedEnd(std.gn* _This)
     {
-        var __retval = (std.fm*)(*(int*)((nint)_This + 4));
-        return __retval;
+        return (std.fm*)(*(int*)((nint)_This + 4));
     }
 
     internal static unsafe std.fm* UncheckedBegin(std.gn* _This)
     {
-        var __retval = (std.fm*)(*(int*)_This);
-        return __retval;
+        return (std.fm*)(*(int*)_This);
     }
 
-    internal static unsafe void Destruct(std.gn* ___that)
+    internal static unsafe void Destruct(std.gn* _This)
     {
-        Tidy(___that);
+        Tidy(_This);
     }
 
     /// <summary>
-    /// Moves the three words of _Right into __retval and then zeroes _Right. Only __retval still
+    /// Moves the three words of _Right into _This and then zeroes _Right. Only _This still
     /// refers to the buffer, and _Right is left in the same empty state Construct(std.hi*) produces.
     /// </summary>
-    internal static unsafe std.gn* MoveConstruct(std.gn* __retval, std.gn* _Right)
+    internal static unsafe std.gn* MoveConstruct(std.gn* _This, std.gn* _Right)
     {
-        *(int*)__retval = 0;
-        *(uint*)((nint)__retval + 4) = 0;
-        *(uint*)((nint)__retval + 8) = 0;
-        *(int*)__retval = *(int*)_Right;
-        *(uint*)((nint)__retval + 4) = *(uint*)((nint)_Right + 4);
-        *(uint*)((nint)__retval + 8) = *(uint*)((nint)_Right + 8);
+        *(int*)_This = 0;
+        *(uint*)((nint)_This + 4) = 0;
+        *(uint*)((nint)_This + 8) = 0;
+        *(int*)_This = *(int*)_Right;
+        *(uint*)((nint)_This + 4) = *(uint*)((nint)_Right + 4);
+        *(uint*)((nint)_This + 8) = *(uint*)((nint)_Right + 8);
         *(int*)_Right = 0;
         *(uint*)((nint)_Right + 4) = 0;
         *(uint*)((nint)_Right + 8) = 0;
-        return __retval;
+        return _This;
     }
 
-    internal static unsafe std.cd* End(std.hi* _This, std.cd* __retval)
+    internal static unsafe std.cd* End(std.hi* _This, std.cd* _Result)
     {
-        *(uint*)__retval = *(uint*)((nint)_This + 4);
-        return __retval;
+        *(uint*)_Result = *(uint*)((nint)_This + 4);
+        return _Result;
     }
 
-    internal static unsafe std.cd* Begin(std.hi* _This, std.cd* __retval)
+    internal static unsafe std.cd* Begin(std.hi* _This, std.cd* _Result)
     {
-        *(int*)__retval = *(int*)_This;
-        return __retval;
+        *(int*)_Result = *(int*)_This;
+        return _Result;
     }
 
-    internal static unsafe void Destruct(std.hi* ___that)
+    internal static unsafe void Destruct(std.hi* _This)
     {
-        Tidy(___that);
+        Tidy(_This);
     }
 
     /// <summary>
     /// Three null pointers form the empty state that the moves above also leave behind.
     /// </summary>
-    internal static unsafe std.hi* Construct(std.hi* ___that)
+    internal static unsafe std.hi* Construct(std.hi* _This)
     {
-        *(int*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        return ___that;
+        *(int*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        return _This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.hj* _This, std.hj* _Right)
     {
-        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
     }
 
     /// <summary>
@@ -167,8 +158,7 @@ partial class Module1
 
     internal static unsafe std.hl* Dereference(std.hk* _This)
     {
-        var __retval = Dereference((std.hj*)_This);
-        return __retval;
+        return Dereference((std.hj*)_This);
     }
 
     /// <summary>
@@ -197,22 +187,21 @@ partial class Module1
     /// All five words are cleared before AllocateProxy runs, so AllocateProxy sees no map, a map size of zero, and a
     /// zero offset and count.
     /// </summary>
-    internal static unsafe std.hm* Construct(std.hm* ___that)
+    internal static unsafe std.hm* Construct(std.hm* _This)
     {
-        *(uint*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        *(uint*)((nint)___that + 12) = 0;
-        *(uint*)((nint)___that + 16) = 0;
-        AllocateProxy((std.lg*)___that);
-        return ___that;
+        *(uint*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        *(uint*)((nint)_This + 12) = 0;
+        *(uint*)((nint)_This + 16) = 0;
+        AllocateProxy((std.lg*)_This);
+        return _This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.hn* _This, std.hn* _Right)
     {
-        var __retval = (krabs.property*)(*(int*)_This) != (krabs.property*)(*(int*)_Right) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (krabs.property*)(*(int*)_This) != (krabs.property*)(*(int*)_Right);
     }
 
     /// <summary>
@@ -227,20 +216,17 @@ partial class Module1
 
     internal static unsafe krabs.property* Dereference(std.gk* _This)
     {
-        var __retval = (krabs.property*)(*(int*)_This);
-        return __retval;
+        return (krabs.property*)(*(int*)_This);
     }
 
     internal static unsafe krabs.property* Unfancy(krabs.property* _Ptr)
     {
-        var __retval = _Ptr;
-        return __retval;
+        return _Ptr;
     }
 
     internal static unsafe krabs.property* MemberAccess(std.gk* _This)
     {
-        var __retval = (krabs.property*)(*(int*)_This);
-        return __retval;
+        return (krabs.property*)(*(int*)_This);
     }
 
     internal static unsafe krabs.property** GetMylast(std.ho* _This)
@@ -253,7 +239,7 @@ partial class Module1
         return (std.hp*)_This;
     }
 
-    internal static unsafe void OrphanRange(std.gl* ___that, krabs.property* __formal, krabs.property* __formal_1)
+    internal static unsafe void OrphanRange(std.gl* _This, krabs.property* __formal, krabs.property* __formal_1)
     {
     }
 
@@ -261,64 +247,61 @@ partial class Module1
     internal static unsafe bool HasUnusedCapacity(std.gl* _This)
     {
         // Compares offsets 8 and 4, like HasUnusedCapacity does for std.gn.
-        var __retval = (krabs.property*)(*(int*)((nint)_This + 8)) != (krabs.property*)(*(int*)((nint)_This + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (krabs.property*)(*(int*)((nint)_This + 8)) != (krabs.property*)(*(int*)((nint)_This + 4));
     }
 
-    internal static unsafe std.gk* End(std.gl* _This, std.gk* __retval)
+    internal static unsafe std.gk* End(std.gl* _This, std.gk* _Result)
     {
-        *(int*)__retval = *(int*)((nint)_This + 4);
-        return __retval;
+        *(int*)_Result = *(int*)((nint)_This + 4);
+        return _Result;
     }
 
-    internal static unsafe std.gk* Begin(std.gl* _This, std.gk* __retval)
+    internal static unsafe std.gk* Begin(std.gl* _This, std.gk* _Result)
     {
-        *(int*)__retval = *(int*)_This;
-        return __retval;
+        *(int*)_Result = *(int*)_This;
+        return _Result;
     }
 
-    internal static unsafe void Destruct(std.gl* ___that)
+    internal static unsafe void Destruct(std.gl* _This)
     {
-        Tidy(___that);
+        Tidy(_This);
     }
 
     /// <summary>
     /// Same move as MoveConstruct(std.gn*) for krabs.property pointers; _Right ends up empty.
     /// </summary>
-    internal static unsafe std.gl* MoveConstruct(std.gl* __retval, std.gl* _Right)
+    internal static unsafe std.gl* MoveConstruct(std.gl* _This, std.gl* _Right)
     {
-        *(int*)__retval = 0;
-        *(uint*)((nint)__retval + 4) = 0;
-        *(uint*)((nint)__retval + 8) = 0;
-        *(int*)__retval = *(int*)_Right;
-        *(uint*)((nint)__retval + 4) = *(uint*)((nint)_Right + 4);
-        *(uint*)((nint)__retval + 8) = *(uint*)((nint)_Right + 8);
+        *(int*)_This = 0;
+        *(uint*)((nint)_This + 4) = 0;
+        *(uint*)((nint)_This + 8) = 0;
+        *(int*)_This = *(int*)_Right;
+        *(uint*)((nint)_This + 4) = *(uint*)((nint)_Right + 4);
+        *(uint*)((nint)_This + 8) = *(uint*)((nint)_Right + 8);
         *(int*)_Right = 0;
         *(uint*)((nint)_Right + 4) = 0;
         *(uint*)((nint)_Right + 8) = 0;
-        return __retval;
+        return _This;
     }
 
-    internal static unsafe std.gl* Construct(std.gl* ___that)
+    internal static unsafe std.gl* Construct(std.gl* _This)
     {
-        *(int*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        return ___that;
+        *(int*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        return _This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasPointer(std.ga* _This)
     {
-        var __retval = (ushort*)(*(int*)_This) != null ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (ushort*)(*(int*)_This) != null;
     }
 
     internal static unsafe sbyte* ElementAt(std.ga* _This, uint _Idx)
     {
         // There is no bounds check; _Idx must lie within the buffer held at offset 0.
-        var __retval = (sbyte*)(*(int*)_This) + (int)_Idx;
-        return __retval;
+        return (sbyte*)(*(int*)_This) + (int)_Idx;
     }
 
     /// <summary>
@@ -344,8 +327,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.ht* _This, std.ht* _Right)
     {
-        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.ht* Increment(std.ht* _This)
@@ -370,26 +352,24 @@ partial class Module1
 
     internal static unsafe krabs.kernel_provider* Dereference(std.hu* _This)
     {
-        var __retval = (krabs.kernel_provider*)(*(int*)_This);
-        return __retval;
+        return (krabs.kernel_provider*)(*(int*)_This);
     }
 
     internal static unsafe byte* ElementAtConst(std.gc* _This, uint _Pos)
     {
-        var __retval = (byte*)(*(int*)_This) + (int)_Pos;
-        return __retval;
+        return (byte*)(*(int*)_This) + (int)_Pos;
     }
 
-    internal static unsafe std.cg* End(std.gc* _This, std.cg* __retval)
+    internal static unsafe std.cg* End(std.gc* _This, std.cg* _Result)
     {
-        *(int*)__retval = *(int*)((nint)_This + 4);
-        return __retval;
+        *(int*)_Result = *(int*)((nint)_This + 4);
+        return _Result;
     }
 
-    internal static unsafe std.cg* Begin(std.gc* _This, std.cg* __retval)
+    internal static unsafe std.cg* Begin(std.gc* _This, std.cg* _Result)
     {
-        *(int*)__retval = *(int*)_This;
-        return __retval;
+        *(int*)_Result = *(int*)_This;
+        return _Result;
     }
 
     /// <summary>
@@ -411,38 +391,37 @@ partial class Module1
     /// <summary>
     /// Same move as MoveConstruct(std.gn*); _Right is left holding null and zero counts.
     /// </summary>
-    internal static unsafe std.gc* MoveConstruct(std.gc* __retval, std.gc* _Right)
+    internal static unsafe std.gc* MoveConstruct(std.gc* _This, std.gc* _Right)
     {
-        *(int*)__retval = 0;
-        *(uint*)((nint)__retval + 4) = 0;
-        *(uint*)((nint)__retval + 8) = 0;
-        *(int*)__retval = *(int*)_Right;
-        *(uint*)((nint)__retval + 4) = *(uint*)((nint)_Right + 4);
-        *(uint*)((nint)__retval + 8) = *(uint*)((nint)_Right + 8);
+        *(int*)_This = 0;
+        *(uint*)((nint)_This + 4) = 0;
+        *(uint*)((nint)_This + 8) = 0;
+        *(int*)_This = *(int*)_Right;
+        *(uint*)((nint)_This + 4) = *(uint*)((nint)_Right + 4);
+        *(uint*)((nint)_This + 8) = *(uint*)((nint)_Right + 8);
         *(int*)_Right = 0;
         *(uint*)((nint)_Right + 4) = 0;
         *(uint*)((nint)_Right + 8) = 0;
-        return __retval;
+        return _This;
     }
 
-    internal static unsafe std.gc* Construct(std.gc* ___that)
+    internal static unsafe std.gc* Construct(std.gc* _This)
     {
-        *(int*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        return ___that;
+        *(int*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        return _This;
     }
 
-    internal static unsafe std.hw* Construct(std.hw* __retval)
+    internal static unsafe std.hw* Construct(std.hw* _This)
     {
-        return __retval;
+        return _This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.hx* _This, std.hx* _Right)
     {
-        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.hx* Increment(std.hx* _This)
@@ -467,15 +446,13 @@ partial class Module1
 
     internal static unsafe krabs.ia* Dereference(std.hy* _This)
     {
-        var __retval = (krabs.ia*)(*(int*)_This);
-        return __retval;
+        return (krabs.ia*)(*(int*)_This);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.ib* _This, std.ib* _Right)
     {
-        var __retval = (krabs.v1.lttng_kernel_provider*)(*(int*)_This) != (krabs.v1.lttng_kernel_provider*)(*(int*)_Right) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (krabs.v1.lttng_kernel_provider*)(*(int*)_This) != (krabs.v1.lttng_kernel_provider*)(*(int*)_Right);
     }
 
     internal static unsafe std.ic* Increment(std.ic* _This)
@@ -486,58 +463,53 @@ partial class Module1
 
     internal static unsafe std.ie* Dereference(std.ic* _This)
     {
-        var __retval = (std.ie*)(*(int*)_This + 16);
-        return __retval;
+        return (std.ie*)(*(int*)_This + 16);
     }
 
-    internal static unsafe std.ic* Begin(std.ig* _This, std.ic* __retval)
+    internal static unsafe std.ic* Begin(std.ig* _This, std.ic* _Result)
     {
-        *(int*)__retval = *(int*)_This;
-        return __retval;
+        *(int*)_Result = *(int*)_This;
+        return _Result;
     }
 
     /// <summary>
     /// Both words are zeroed first, and then the pointer at offset 0 is replaced by whatever BuyHeadNode
     /// returns for this object.
     /// </summary>
-    internal static unsafe std.fv* Construct(std.fv* ___that)
+    internal static unsafe std.fv* Construct(std.fv* _This)
     {
-        *(int*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)___that = (int)BuyHeadNode((std.mb*)___that);
-        return ___that;
+        *(int*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)_This = (int)BuyHeadNode((std.mb*)_This);
+        return _This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.ih* _This, std.ih* _Right)
     {
-        var __retval = (std.hy*)(*(int*)_This) != (std.hy*)(*(int*)_Right) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.hy*)(*(int*)_This) != (std.hy*)(*(int*)_Right);
     }
 
     internal static unsafe ushort* Dereference(std.ih* _This)
     {
-        var __retval = (ushort*)(*(int*)_This + 14);
-        return __retval;
+        return (ushort*)(*(int*)_This + 14);
     }
 
     internal static unsafe uint GetSize(std.ii* _This)
     {
-        var __retval = (uint)((krabs.ia*)(*(int*)((nint)_This + 4)));
-        return __retval;
+        return (uint)((krabs.ia*)(*(int*)((nint)_This + 4)));
     }
 
-    internal static unsafe std.ih* Begin(std.ii* _This, std.ih* __retval)
+    internal static unsafe std.ih* Begin(std.ii* _This, std.ih* _Result)
     {
-        *(int*)__retval = *(int*)_This;
-        return __retval;
+        *(int*)_Result = *(int*)_This;
+        return _Result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.ij* _This, std.ij* _Right)
     {
-        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.ij* Increment(std.ij* _This)
@@ -563,27 +535,26 @@ partial class Module1
     /// <summary>
     /// Same empty state as Construct(std.hm*), here before AllocateProxy runs.
     /// </summary>
-    internal static unsafe std.ik* Construct(std.ik* ___that)
+    internal static unsafe std.ik* Construct(std.ik* _This)
     {
-        *(int*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        *(uint*)((nint)___that + 12) = 0;
-        *(uint*)((nint)___that + 16) = 0;
-        AllocateProxy((std.mh*)___that);
-        return ___that;
+        *(int*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        *(uint*)((nint)_This + 12) = 0;
+        *(uint*)((nint)_This + 16) = 0;
+        AllocateProxy((std.mh*)_This);
+        return _This;
     }
 
-    internal static unsafe void Destruct(std.im* ___that)
+    internal static unsafe void Destruct(std.im* _This)
     {
-        Tidy(___that);
+        Tidy(_This);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.io* _This, std.io* _Right)
     {
-        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.io* Increment(std.io* _This)
@@ -597,8 +568,7 @@ partial class Module1
     {
         // The word at offset 16, the same one End(std.ip*) adds as a count, is read as a pointer here. Null
         // means a count of zero, so this reports an empty container.
-        var __retval = (krabs.property**)(*(int*)((nint)_This + 16)) == null ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (krabs.property**)(*(int*)((nint)_This + 16)) == null;
     }
 
     internal static unsafe std.io* End(std.ip* _This, std.io* _Position)
@@ -618,51 +588,50 @@ partial class Module1
     /// <summary>
     /// Same empty state as Construct(std.hm*), here before AllocateProxy runs.
     /// </summary>
-    internal static unsafe std.ip* Construct(std.ip* ___that)
+    internal static unsafe std.ip* Construct(std.ip* _This)
     {
-        *(int*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        *(uint*)((nint)___that + 12) = 0;
-        *(uint*)((nint)___that + 16) = 0;
-        AllocateProxy((std.mm*)___that);
-        return ___that;
+        *(int*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        *(uint*)((nint)_This + 12) = 0;
+        *(uint*)((nint)_This + 16) = 0;
+        AllocateProxy((std.mm*)_This);
+        return _This;
     }
 
-    internal static unsafe std.bt* End(std.fn* _This, std.bt* __retval)
+    internal static unsafe std.bt* End(std.fn* _This, std.bt* _Result)
     {
-        *(uint*)__retval = *(uint*)((nint)_This + 4);
-        return __retval;
+        *(uint*)_Result = *(uint*)((nint)_This + 4);
+        return _Result;
     }
 
-    internal static unsafe std.bt* Begin(std.fn* _This, std.bt* __retval)
+    internal static unsafe std.bt* Begin(std.fn* _This, std.bt* _Result)
     {
-        *(uint*)__retval = *(uint*)_This;
-        return __retval;
+        *(uint*)_Result = *(uint*)_This;
+        return _Result;
     }
 
-    internal static unsafe void Destruct(std.fn* ___that)
+    internal static unsafe void Destruct(std.fn* _This)
     {
-        Tidy(___that);
+        Tidy(_This);
     }
 
-    internal static unsafe std.fn* Construct(std.fn* ___that)
+    internal static unsafe std.fn* Construct(std.fn* _This)
     {
-        *(uint*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        return ___that;
+        *(uint*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        return _This;
     }
 
-    internal static unsafe std.iq* Construct(std.iq* __retval)
+    internal static unsafe std.iq* Construct(std.iq* _This)
     {
-        return __retval;
+        return _This;
     }
 
     internal static unsafe char* Get(std.ir* _Ownership_helper)
     {
-        var __retval = (char*)(*(int*)_Ownership_helper);
-        return __retval;
+        return (char*)(*(int*)_Ownership_helper);
     }
 
     internal static unsafe void Destruct(std.ir* _Ownership_helper)
@@ -676,14 +645,12 @@ partial class Module1
     internal static unsafe bool IsEmpty(std.fm* _This)
     {
         // Offset 16 holds the length, so null here means an empty string regardless of capacity.
-        var __retval = (std.cd*)(*(int*)((nint)_This + 16)) == null ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.cd*)(*(int*)((nint)_This + 16)) == null;
     }
 
     internal static unsafe uint GetSizeConst(std.fm* _This)
     {
-        var __retval = (uint)((std.cd*)(*(int*)((nint)_This + 16)));
-        return __retval;
+        return (uint)((std.cd*)(*(int*)((nint)_This + 16)));
     }
 
     internal static unsafe char* GetStringPointer(std.fm* _This)
@@ -696,52 +663,51 @@ partial class Module1
         {
             _Result = (char*)(*(int*)_This);
         }
-        var __retval = _Result;
-        return __retval;
+        return _Result;
     }
 
-    internal static unsafe std.bj* End(std.fm* _This, std.bj* __retval)
+    internal static unsafe std.bj* End(std.fm* _This, std.bj* _Result)
     {
-        var _Result = (char*)_This;
+        var _Ptr = (char*)_This;
         if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = (char*)(*(int*)_This);
+            _Ptr = (char*)(*(int*)_This);
         }
-        *(int*)__retval = (int)(char*)(*(int*)((nint)_This + 16) * 2 + (nint)_Result);
-        return __retval;
+        *(int*)_Result = (int)(char*)(*(int*)((nint)_This + 16) * 2 + (nint)_Ptr);
+        return _Result;
     }
 
-    internal static unsafe std.cb* End(std.fm* _This, std.cb* __retval)
+    internal static unsafe std.cb* End(std.fm* _This, std.cb* _Result)
     {
-        var _Result = (char*)_This;
+        var _Ptr = (char*)_This;
         if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = (char*)(*(int*)_This);
+            _Ptr = (char*)(*(int*)_This);
         }
-        *(int*)__retval = (int)(char*)(*(int*)((nint)_This + 16) * 2 + (nint)_Result);
-        return __retval;
+        *(int*)_Result = (int)(char*)(*(int*)((nint)_This + 16) * 2 + (nint)_Ptr);
+        return _Result;
     }
 
-    internal static unsafe std.bj* Begin(std.fm* _This, std.bj* __retval)
+    internal static unsafe std.bj* Begin(std.fm* _This, std.bj* _Result)
     {
-        var _Result = (char*)_This;
+        var _Ptr = (char*)_This;
         if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = (char*)(*(int*)_This);
+            _Ptr = (char*)(*(int*)_This);
         }
-        *(int*)__retval = (int)_Result;
-        return __retval;
+        *(int*)_Result = (int)_Ptr;
+        return _Result;
     }
 
-    internal static unsafe std.cb* Begin(std.fm* _This, std.cb* __retval)
+    internal static unsafe std.cb* Begin(std.fm* _This, std.cb* _Result)
     {
-        var _Result = (char*)_This;
+        var _Ptr = (char*)_This;
         if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
         {
-            _Result = (char*)(*(int*)_This);
+            _Ptr = (char*)(*(int*)_This);
         }
-        *(int*)__retval = (int)_Result;
-        return __retval;
+        *(int*)_Result = (int)_Ptr;
+        return _Result;
     }
 
     internal static unsafe void Resize(std.ez* _This, uint _Newsize, sbyte _Ch)
@@ -770,8 +736,7 @@ partial class Module1
         {
             _Result = (sbyte*)(*(int*)_This);
         }
-        var __retval = _Result;
-        return __retval;
+        return _Result;
     }
 
     internal static unsafe sbyte* CharAtConst(std.ez* _This, uint _Off)
@@ -782,8 +747,7 @@ partial class Module1
             _Result = (sbyte*)(*(int*)_This);
         }
         // There is no range check on _Off; callers keep it within the length at offset 16.
-        var __retval = _Result + (int)_Off;
-        return __retval;
+        return _Result + (int)_Off;
     }
 
     internal static unsafe std.ez* Append(std.ez* _This, sbyte* _Ptr)
@@ -793,8 +757,7 @@ partial class Module1
         var _Ptr_end = _Ptr;
         while (*_Ptr_end != 0) ++_Ptr_end;
         var _Count = (uint)(_Ptr_end - _Ptr);
-        var __retval = Append(_This, _Ptr, _Count);
-        return __retval;
+        return Append(_This, _Ptr, _Count);
     }
 
     internal static unsafe std.ez* Append(std.ez* _This, std.ez* _Right)
@@ -807,14 +770,12 @@ partial class Module1
         {
             _Right_ptr = (sbyte*)(*(int*)_Right);
         }
-        var __retval = Append(_This, _Right_ptr, _Roff);
-        return __retval;
+        return Append(_This, _Right_ptr, _Roff);
     }
 
     internal static unsafe std.ez* AddAssign(std.ez* _This, std.ez* _Right)
     {
-        var __retval = Append(_This, _Right);
-        return __retval;
+        return Append(_This, _Right);
     }
 
     /// <summary>
@@ -840,16 +801,15 @@ partial class Module1
                 {
                     *Gptr((std.ki*)_This) = (sbyte)_Meta;
                 }
-                var __retval = _Meta != -1 ? _Meta : 0;
-                return __retval;
+                return _Meta != -1 ? _Meta : 0;
             }
         }
         return -1;
     }
 
-    internal static unsafe std.ke* Construct(std.ke* __retval)
+    internal static unsafe std.ke* Construct(std.ke* _This)
     {
-        return __retval;
+        return _This;
     }
 
     internal static unsafe std.hh* GetVectorVal(std.lc* _This)
@@ -885,14 +845,13 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.cd* _This, std.cd* _Right)
     {
-        var __retval = (krabs.testing.record_property_thunk*)(*(int*)_This) == (krabs.testing.record_property_thunk*)(*(int*)_Right) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (krabs.testing.record_property_thunk*)(*(int*)_This) == (krabs.testing.record_property_thunk*)(*(int*)_Right);
     }
 
-    internal static unsafe std.cd* InitPointerIterator(std.cd* __retval, krabs.testing.record_property_thunk* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.cd* InitPointerIterator(std.cd* _This, krabs.testing.record_property_thunk* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)__retval = (int)_Parg;
-        return __retval;
+        *(int*)_This = (int)_Parg;
+        return _This;
     }
 
     internal static unsafe krabs.testing.record_property_thunk** GetMylastConst(std.le* _This)
@@ -910,23 +869,23 @@ partial class Module1
         return (std.lf*)_This;
     }
 
-    internal static unsafe std.le* Construct(std.le* ___that)
+    internal static unsafe std.le* Construct(std.le* _This)
     {
-        *(int*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        return ___that;
+        *(int*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        return _This;
     }
 
     /// <summary>
-    /// Copies the three pointers without releasing anything ___that held before, so ___that should
+    /// Copies the three pointers without releasing anything _This held before, so _This should
     /// be empty or freshly built. __formal is never read. _Right is left all null.
     /// </summary>
-    internal static unsafe void MoveFrom(std.gn* ___that, std.gn* _Right, std.cj __formal)
+    internal static unsafe void MoveFrom(std.gn* _This, std.gn* _Right, std.cj __formal)
     {
-        *(int*)___that = *(int*)_Right;
-        *(int*)((nint)___that + 4) = *(int*)((nint)_Right + 4);
-        *(int*)((nint)___that + 8) = *(int*)((nint)_Right + 8);
+        *(int*)_This = *(int*)_Right;
+        *(int*)((nint)_This + 4) = *(int*)((nint)_Right + 4);
+        *(int*)((nint)_This + 8) = *(int*)((nint)_Right + 8);
         *(int*)_Right = 0;
         *(int*)((nint)_Right + 4) = 0;
         *(int*)((nint)_Right + 8) = 0;
@@ -935,8 +894,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.hj* _This, std.hj* _Right)
     {
-        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.hj* Increment(std.hj* _This)
@@ -985,27 +943,27 @@ partial class Module1
         return (std.li*)_This;
     }
 
-    internal static unsafe void OrphanAll(std.lg* ___that)
+    internal static unsafe void OrphanAll(std.lg* _This)
     {
     }
 
-    internal static unsafe void Destruct(std.lg* ___that)
+    internal static unsafe void Destruct(std.lg* _This)
     {
-        Tidy(___that);
+        Tidy(_This);
     }
 
     /// <summary>
     /// Same empty state as Construct(std.hm*) before AllocateProxy runs.
     /// </summary>
-    internal static unsafe std.lg* Construct(std.lg* ___that)
+    internal static unsafe std.lg* Construct(std.lg* _This)
     {
-        *(uint*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        *(uint*)((nint)___that + 12) = 0;
-        *(uint*)((nint)___that + 16) = 0;
-        AllocateProxy(___that);
-        return ___that;
+        *(uint*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        *(uint*)((nint)_This + 12) = 0;
+        *(uint*)((nint)_This + 16) = 0;
+        AllocateProxy(_This);
+        return _This;
     }
 
     internal static unsafe uint GetBlock(std.lg* _This, uint _Off)
@@ -1013,8 +971,7 @@ partial class Module1
         // Wraps an absolute offset into a map slot by masking, so the map size at offset 8 must be
         // a power of two. With size 8, offset 13 maps to slot 5. A zero map size turns the mask
         // into all ones, and _Off comes back unchanged.
-        var __retval = ((uint)(*(int*)((nint)_This + 8) - 1)) & _Off;
-        return __retval;
+        return ((uint)(*(int*)((nint)_This + 8) - 1)) & _Off;
     }
 
     internal static unsafe std.hl* Allocate(std.li* _This, uint _Count)
@@ -1053,8 +1010,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.hn* _This, std.hn* _Right)
     {
-        var __retval = (krabs.property*)(*(int*)_This) == (krabs.property*)(*(int*)_Right) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (krabs.property*)(*(int*)_This) == (krabs.property*)(*(int*)_Right);
     }
 
     /// <summary>
@@ -1068,20 +1024,18 @@ partial class Module1
 
     internal static unsafe krabs.property* Dereference(std.hn* _This)
     {
-        var __retval = (krabs.property*)(*(int*)_This);
-        return __retval;
+        return (krabs.property*)(*(int*)_This);
     }
 
     internal static unsafe krabs.property* MemberAccess(std.hn* _This)
     {
-        var __retval = (krabs.property*)(*(int*)_This);
-        return __retval;
+        return (krabs.property*)(*(int*)_This);
     }
 
-    internal static unsafe std.gk* InitPointerIterator(std.gk* __retval, krabs.property* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.gk* InitPointerIterator(std.gk* _This, krabs.property* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)__retval = (int)_Parg;
-        return __retval;
+        *(int*)_This = (int)_Parg;
+        return _This;
     }
 
     internal static unsafe krabs.property** GetMyendConst(std.ho* _This)
@@ -1104,22 +1058,22 @@ partial class Module1
         return (std.lk*)_This;
     }
 
-    internal static unsafe std.ho* Construct(std.ho* ___that)
+    internal static unsafe std.ho* Construct(std.ho* _This)
     {
-        *(int*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        return ___that;
+        *(int*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        return _This;
     }
 
     /// <summary>
     /// Same move as MoveFrom(std.gn*), for krabs.property pointers.
     /// </summary>
-    internal static unsafe void MoveFrom(std.gl* ___that, std.gl* _Right, std.cj __formal)
+    internal static unsafe void MoveFrom(std.gl* _This, std.gl* _Right, std.cj __formal)
     {
-        *(int*)___that = *(int*)_Right;
-        *(int*)((nint)___that + 4) = *(int*)((nint)_Right + 4);
-        *(int*)((nint)___that + 8) = *(int*)((nint)_Right + 8);
+        *(int*)_This = *(int*)_Right;
+        *(int*)((nint)_This + 4) = *(int*)((nint)_Right + 4);
+        *(int*)((nint)_This + 8) = *(int*)((nint)_Right + 8);
         *(int*)_Right = 0;
         *(int*)((nint)_Right + 4) = 0;
         *(int*)((nint)_Right + 8) = 0;
@@ -1141,16 +1095,15 @@ partial class Module1
     /// </summary>
     internal static unsafe sbyte* Release(std.ga* _This)
     {
-        var __retval = (sbyte*)(*(int*)_This);
+        var _Ptr = (sbyte*)(*(int*)_This);
         *(int*)_This = 0;
-        return __retval;
+        return _Ptr;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.ht* _This, std.ht* _Right)
     {
-        var __retval = (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4)) ? (byte)1 : (byte)0;
-        return __retval != 0;
+        return (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4));
     }
 
     /// <summary>
@@ -1168,8 +1121,7 @@ partial class Module1
         // This is the same wrap as GetBlock(std.lg*), except the offset is first divided by 4, so four
         // consecutive offsets share one map slot. With map size 8, offset 13 gives 13 >> 2 = 3,
         // which is slot 3. Offset 35 gives 8, which is slot 0.
-        var __retval = ((uint)(*(int*)((nint)_This + 8) - 1)) & (_Off >> 2);
-        return __retval;
+        return ((uint)(*(int*)((nint)_This + 8) - 1)) & (_Off >> 2);
     }
 
     internal static unsafe uint* GetMysize(std.ls* _This)
@@ -1187,28 +1139,28 @@ partial class Module1
         return (std.lr*)_This;
     }
 
-    internal static unsafe std.cg* InitPointerIterator(std.cg* __retval, byte* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.cg* InitPointerIterator(std.cg* _This, byte* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)__retval = (int)(char*)_Parg;
-        return __retval;
+        *(int*)_This = (int)(char*)_Parg;
+        return _This;
     }
 
-    internal static unsafe std.lu* Construct(std.lu* ___that)
+    internal static unsafe std.lu* Construct(std.lu* _This)
     {
-        *(int*)___that = 0;
-        *(int*)((nint)___that + 4) = 0;
-        *(int*)((nint)___that + 8) = 0;
-        return ___that;
+        *(int*)_This = 0;
+        *(int*)((nint)_This + 4) = 0;
+        *(int*)((nint)_This + 8) = 0;
+        return _This;
     }
 
     /// <summary>
     /// Same move as MoveFrom(std.gn*), for std.cg pointers.
     /// </summary>
-    internal static unsafe void MoveFrom(std.gc* ___that, std.gc* _Right, std.cj __formal)
+    internal static unsafe void MoveFrom(std.gc* _This, std.gc* _Right, std.cj __formal)
     {
-        *(int*)___that = *(int*)_Right;
-        *(int*)((nint)___that + 4) = *(int*)((nint)_Right + 4);
-        *(int*)((nint)___that + 8) = *(int*)((nint)_Right + 8);
+        *(int*)_This = *(int*)_Right;
+        *(int*)((nint)_This + 4) = *(int*)((nint)_Right + 4);
+        *(int*)((nint)_This + 8) = *(int*)((nint)_Right + 8);
         *(int*)_Right = 0;
         *(int*)((nint)_Right + 4) = 0;
         *(int*)((nint)_Right + 8) = 0;
