@@ -409,15 +409,15 @@ internal partial class Module1
     /// Destroys the function slot: drops the callable at offset 0x24, freeing it unless it lives
     /// inside the object, and leaves the slot empty.
     /// </summary>
-    internal static unsafe void Tidy(std.im* ___that)
+    internal static unsafe void Tidy(std.im* self)
     {
-        if (!IsEmpty(___that))
+        if (!IsEmpty(self))
         {
-            if (!IsLocal(___that))
+            if (!IsLocal(self))
             {
-                delete(GetImpl(___that), 0);
+                delete(GetImpl(self), 0);
             }
-            SetImpl(___that, null);
+            SetImpl(self, null);
         }
     }
 
@@ -442,26 +442,26 @@ internal partial class Module1
     /// <summary>
     /// Destroys a record_builder's vector of property thunks.
     /// </summary>
-    internal static unsafe void Tidy(std.hi* ___that)
+    internal static unsafe void Tidy(std.hi* self)
     {
-        DestroyRange((krabs.testing.record_property_thunk*)(*(int*)___that), (krabs.testing.record_property_thunk*)(*(int*)((long)___that + 4L)), null);
-        FreeVector(___that);
+        DestroyRange((krabs.testing.record_property_thunk*)(*(int*)self), (krabs.testing.record_property_thunk*)(*(int*)((long)self + 4L)), null);
+        FreeVector(self);
     }
 
     /// <summary>
     /// Destroys a vector of 28-byte properties, each with its wide name at 0.
     /// </summary>
-    internal static unsafe void Tidy(std.gl* ___that)
+    internal static unsafe void Tidy(std.gl* self)
     {
-        DestroyWideStrings(___that, 28);
+        DestroyWideStrings(self, 28);
     }
 
     /// <summary>
     /// Destroys a vector of 24-byte wide strings.
     /// </summary>
-    internal static unsafe void Tidy(std.gn* ___that)
+    internal static unsafe void Tidy(std.gn* self)
     {
-        DestroyWideStrings(___that, 24);
+        DestroyWideStrings(self, 24);
     }
 
     private static unsafe void DestroyWideStrings(void* self, int _Stride)

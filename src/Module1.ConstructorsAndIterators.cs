@@ -61,7 +61,7 @@ partial class Module1
         return (krabs.testing.record_property_thunk*)(*(int*)_This);
     }
 
-    internal static unsafe void OrphanRange(std.gn* _This, std.fm* __formal, std.fm* __formal_1)
+    internal static unsafe void OrphanRange(std.gn* _This, std.fm* _First, std.fm* _Last)
     {
     }
 
@@ -239,7 +239,7 @@ partial class Module1
         return (std.hp*)_This;
     }
 
-    internal static unsafe void OrphanRange(std.gl* _This, krabs.property* __formal, krabs.property* __formal_1)
+    internal static unsafe void OrphanRange(std.gl* _This, krabs.property* _First, krabs.property* _Last)
     {
     }
 
@@ -879,9 +879,9 @@ partial class Module1
 
     /// <summary>
     /// Copies the three pointers without releasing anything _This held before, so _This should
-    /// be empty or freshly built. __formal is never read. _Right is left all null.
+    /// be empty or freshly built. _Tag is never read. _Right is left all null.
     /// </summary>
-    internal static unsafe void MoveFrom(std.gn* _This, std.gn* _Right, std.cj __formal)
+    internal static unsafe void MoveFrom(std.gn* _This, std.gn* _Right, std.cj _Tag)
     {
         *(int*)_This = *(int*)_Right;
         *(int*)((nint)_This + 4) = *(int*)((nint)_Right + 4);
@@ -1069,7 +1069,7 @@ partial class Module1
     /// <summary>
     /// Same move as MoveFrom(std.gn*), for krabs.property pointers.
     /// </summary>
-    internal static unsafe void MoveFrom(std.gl* _This, std.gl* _Right, std.cj __formal)
+    internal static unsafe void MoveFrom(std.gl* _This, std.gl* _Right, std.cj _Tag)
     {
         *(int*)_This = *(int*)_Right;
         *(int*)((nint)_This + 4) = *(int*)((nint)_Right + 4);
@@ -1156,7 +1156,7 @@ partial class Module1
     /// <summary>
     /// Same move as MoveFrom(std.gn*), for std.cg pointers.
     /// </summary>
-    internal static unsafe void MoveFrom(std.gc* _This, std.gc* _Right, std.cj __formal)
+    internal static unsafe void MoveFrom(std.gc* _This, std.gc* _Right, std.cj _Tag)
     {
         *(int*)_This = *(int*)_Right;
         *(int*)((nint)_This + 4) = *(int*)((nint)_Right + 4);

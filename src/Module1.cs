@@ -1127,7 +1127,7 @@ internal partial class Module1
         return (std.ng*)self;
     }
 
-    internal static unsafe void UninitializedMove(std.hq* self, std.eb* _First, std.eb* _Last, std.eb* _Dest, std.cj __unnamed003)
+    internal static unsafe void UninitializedMove(std.hq* self, std.eb* _First, std.eb* _Last, std.eb* _Dest, std.cj _Tag)
     {
         UninitializedMove(_First, _Last, _Dest, (std.ng*)self);
     }
@@ -1190,7 +1190,7 @@ internal partial class Module1
     /// <summary>
     /// Only the maximum load factor is stored. The hasher and key-equality arguments hold no state.
     /// </summary>
-    internal static unsafe std.ol* Construct(std.ol* self, std._One_then_variadic_args_t __unnamed000, std.cl* _Val1, std._One_then_variadic_args_t* args, std.ck* keyEqual, float* maxLoadFactor)
+    internal static unsafe std.ol* Construct(std.ol* self, std._One_then_variadic_args_t _Tag, std.cl* _Val1, std._One_then_variadic_args_t* args, std.ck* keyEqual, float* maxLoadFactor)
     {
         *(float*)self = *maxLoadFactor;
         return self;
@@ -1211,11 +1211,11 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void DestroyElement(std.mt* __unnamed000, char** _Ptr)
+    internal static unsafe void DestroyElement(std.mt* _Al, char** _Ptr)
     {
     }
 
-    internal static unsafe void ConstructElement(std.mt* __unnamed000, char** _Ptr, char** value)
+    internal static unsafe void ConstructElement(std.mt* _Al, char** _Ptr, char** value)
     {
         *(int*)_Ptr = *(int*)value;
     }
@@ -1225,11 +1225,11 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void DestroyElement(std.ke* __unnamed000, sbyte** _Ptr)
+    internal static unsafe void DestroyElement(std.ke* _Al, sbyte** _Ptr)
     {
     }
 
-    internal static unsafe void ConstructElement(std.ke* __unnamed000, sbyte** _Ptr, sbyte** value)
+    internal static unsafe void ConstructElement(std.ke* _Al, sbyte** _Ptr, sbyte** value)
     {
         *(int*)_Ptr = *(int*)value;
     }
@@ -1265,7 +1265,7 @@ internal partial class Module1
         delete(_Ptr, 0x24);
     }
 
-    internal static unsafe void DestroyElement(std.of* __unnamed000, std.ln* _Ptr)
+    internal static unsafe void DestroyElement(std.of* _Al, std.ln* _Ptr)
     {
         ScalarDeletingDestructor(_Ptr, 0);
     }
@@ -1365,7 +1365,7 @@ internal partial class Module1
     /// Copies a null-terminated byte string into a new calloc block. The count includes the
     /// terminator, so "ab" takes 3 bytes and an empty string takes 1.
     /// </summary>
-    internal static unsafe sbyte* MakeLocaleString(sbyte* _Ptr, sbyte* __unnamed001, _Cvtvec* __unnamed002)
+    internal static unsafe sbyte* MakeLocaleString(sbyte* _Ptr, sbyte* _Unused, _Cvtvec* _Cvt)
     {
         uint _Count;
         sbyte* ptr = _Ptr;
@@ -1405,7 +1405,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.nk* Construct(std.nk* self, std._One_then_variadic_args_t __unnamed000, std.hw* _Val1)
+    internal static unsafe std.nk* Construct(std.nk* self, std._One_then_variadic_args_t _Tag, std.hw* _Val1)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -1423,7 +1423,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.nt* Construct(std.nt* self, std._One_then_variadic_args_t __unnamed000, std.iq* _Val1)
+    internal static unsafe std.nt* Construct(std.nt* self, std._One_then_variadic_args_t _Tag, std.iq* _Val1)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
