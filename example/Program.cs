@@ -6,18 +6,18 @@ internal static class Program
 {
     private static unsafe void Main()
     {
-        std.gc* buffer = (std.gc*)Module1.@new(12);
+        std.vector_uchar* buffer = (std.vector_uchar*)Module1.@new(12);
         Module1.Buy(buffer, 100);
         Console.WriteLine($"byte buffer: size {Module1.GetSize(buffer)}, capacity {Module1.GetCapacity(buffer)}");
         Module1.Destruct(buffer);
 
-        std.ez* text = (std.ez*)Module1.@new(24);
+        std.basic_string_char* text = (std.basic_string_char*)Module1.@new(24);
         Module1.TidyInit(text);
         sbyte* abc = (sbyte*)Marshal.StringToCoTaskMemAnsi("abc");
         sbyte* tail = (sbyte*)Marshal.StringToCoTaskMemAnsi("defghijklmnopqrs");
         Module1.Assign(text, abc);
         Module1.Append(text, tail);
-        Console.WriteLine($"string: \"{new string(Module1.GetStringPointer((std.kz*)text))}\", size {Module1.GetSize(text)}");
+        Console.WriteLine($"string: \"{new string(Module1.GetStringPointer((std.string_val_char*)text))}\", size {Module1.GetSize(text)}");
 
         byte* native = (byte*)Module1.@new(16);
         Guid expected = Guid.NewGuid();

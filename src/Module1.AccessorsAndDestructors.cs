@@ -47,50 +47,50 @@ internal partial class Module1
 		return *(int*)_This == *(int*)_Right;
 	}
 
-	internal static unsafe std.ie* GetNodeValue(std.ib* _This)
+	internal static unsafe std.tree_value* GetNodeValue(std.ib* _This)
 	{
 		// A tree node stores its value at +16, after the left (+0), parent (+4) and right (+8)
 		// links and the flag bytes at +12 and +13.
-		return (std.ie*)(*(int*)_This + 16);
+		return (std.tree_value*)(*(int*)_This + 16);
 	}
 
-	internal static unsafe std.ic* InitNodeIterator(std.ic* _This, std.ly* _Pnode, std.lz* _Plist)
+	internal static unsafe std.ic* InitNodeIterator(std.ic* _This, std.tree_node* _Pnode, std.tree_val* _Plist)
 	{
 		*(int*)_This = (int)_Pnode;
 		return _This;
 	}
 
-	internal static unsafe std.ie* GetNodeValue(std.ma* _This)
+	internal static unsafe std.tree_value* GetNodeValue(std.ma* _This)
 	{
-		return (std.ie*)(*(int*)_This + 16);
+		return (std.tree_value*)(*(int*)_This + 16);
 	}
 
-	internal static unsafe std.ly** GetLeftmost(std.lz* _This)
+	internal static unsafe std.tree_node** GetLeftmost(std.tree_val* _This)
 	{
 		// The head node reuses its links. Left (+0) holds the leftmost node, +4 the root and +8
 		// the rightmost.
-		return (std.ly**)(*(int*)_This);
+		return (std.tree_node**)(*(int*)_This);
 	}
 
-	internal static unsafe std.lz* GetTreeVal(std.mb* _This)
+	internal static unsafe std.tree_val* GetTreeVal(std.tree_alloc* _This)
 	{
-		return (std.lz*)_This;
+		return (std.tree_val*)_This;
 	}
 
-	internal static unsafe void FreeHeadNode(std.mb* _This)
+	internal static unsafe void FreeHeadNode(std.tree_alloc* _This)
 	{
-		Module1.FreeNode((std.og*)_This, (std.ly*)(*(int*)_This));
+		Module1.FreeNode((std.allocator_tree_node*)_This, (std.tree_node*)(*(int*)_This));
 	}
 
 	/// <summary>
 	/// The head is allocated by BuyHeadNode only after both fields are zeroed, and it becomes the end
 	/// position.
 	/// </summary>
-	internal static unsafe std.ig* ConstructTree(std.ig* _This, std.mc* _Parg)
+	internal static unsafe std.tree* ConstructTree(std.tree* _This, std.mc* _Parg)
 	{
 		*(int*)_This = 0;
 		*(int*)((byte*)_This + 4) = 0;
-		*(int*)_This = (int)Module1.BuyHeadNode((std.mb*)_This);
+		*(int*)_This = (int)Module1.BuyHeadNode((std.tree_alloc*)_This);
 		return _This;
 	}
 
@@ -176,13 +176,13 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe std.bt* InitPointerIterator(std.bt* _This, ushort* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.vector_ushort_iterator* InitPointerIterator(std.vector_ushort_iterator* _This, ushort* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)_This = (int)_Parg;
 		return _This;
 	}
 
-	internal static unsafe std.mj* ConstructVectorVal(std.mj* _This)
+	internal static unsafe std.vector_alloc_ushort* ConstructVectorVal(std.vector_alloc_ushort* _This)
 	{
 		*(int*)_This = 0;
 		*(int*)((byte*)_This + 4) = 0;
@@ -317,7 +317,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe std.bj* InitPointerIterator(std.bj* _This, char* _Parg, std._Container_base0* _Pstring)
+	internal static unsafe std.wstring_iterator* InitPointerIterator(std.wstring_iterator* _This, char* _Parg, std._Container_base0* _Pstring)
 	{
 		*(int*)_This = (int)_Parg;
 		return _This;
@@ -329,7 +329,7 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe char* GetStringPointer(std.ky* _This)
+	internal static unsafe char* GetStringPointer(std.string_val_wchar* _This)
 	{
 		char* ptr = (char*)_This;
 		// Capacity is stored at +20. At 8 or more UTF-16 chars the text lives on the heap and +0
@@ -347,7 +347,7 @@ internal partial class Module1
 		return *((byte*)_This + 4) != 0;
 	}
 
-	internal static unsafe sbyte* GetStringPointer(std.kz* _This)
+	internal static unsafe sbyte* GetStringPointer(std.string_val_char* _This)
 	{
 		sbyte* ptr = (sbyte*)_This;
 		// Narrow-char variant. The inline buffer holds 16 bytes, so capacity 16 or more means +0
@@ -364,19 +364,19 @@ internal partial class Module1
 	/// and a terminator in the first slot. After this, GetStringPointer returns the object's own
 	/// address.
 	/// </summary>
-	internal static unsafe void TidyInit(std.fm* _This)
+	internal static unsafe void TidyInit(std.basic_string_wchar* _This)
 	{
 		*(int*)((byte*)_This + 16) = 0;
 		*(int*)((byte*)_This + 20) = 7;
 		*(short*)_This = 0;
 	}
 
-	internal static unsafe uint GetSize(std.fm* _This)
+	internal static unsafe uint GetSize(std.basic_string_wchar* _This)
 	{
 		return (uint)(*(int*)((byte*)_This + 16));
 	}
 
-	internal static unsafe char* CharAt(std.fm* _This, uint _Off)
+	internal static unsafe char* CharAt(std.basic_string_wchar* _This, uint _Off)
 	{
 		char* ptr = (char*)_This;
 		if (8u <= (uint)(*(int*)((byte*)_This + 20)))
@@ -389,7 +389,7 @@ internal partial class Module1
 	/// <summary>
 	/// Narrow version: 15 chars of inline room plus the terminator.
 	/// </summary>
-	internal static unsafe void TidyInit(std.ez* _This)
+	internal static unsafe void TidyInit(std.basic_string_char* _This)
 	{
 		*(int*)((byte*)_This + 16) = 0;
 		*(int*)((byte*)_This + 20) = 15;
@@ -400,7 +400,7 @@ internal partial class Module1
 	/// Records the new length and writes a terminator right after it. The buffer must already hold
 	/// at least _Newsize + 1 chars.
 	/// </summary>
-	internal static unsafe void EndString(std.ez* _This, uint _Newsize)
+	internal static unsafe void EndString(std.basic_string_char* _This, uint _Newsize)
 	{
 		sbyte* ptr = (sbyte*)_This;
 		if (16u <= (uint)(*(int*)((byte*)_This + 20)))
@@ -411,12 +411,12 @@ internal partial class Module1
 		ptr[_Newsize] = 0;
 	}
 
-	internal static unsafe uint GetSize(std.ez* _This)
+	internal static unsafe uint GetSize(std.basic_string_char* _This)
 	{
 		return (uint)(*(int*)((byte*)_This + 16));
 	}
 
-	internal static unsafe sbyte* CharAt(std.ez* _This, uint _Off)
+	internal static unsafe sbyte* CharAt(std.basic_string_char* _This, uint _Off)
 	{
 		sbyte* ptr = (sbyte*)_This;
 		if (16u <= (uint)(*(int*)((byte*)_This + 20)))
@@ -430,7 +430,7 @@ internal partial class Module1
 	/// The length is counted up to the first zero byte, without the terminator. An empty input
 	/// passes length 0 to Assign.
 	/// </summary>
-	internal static unsafe std.ez* Assign(std.ez* _This, sbyte* _Ptr)
+	internal static unsafe std.basic_string_char* Assign(std.basic_string_char* _This, sbyte* _Ptr)
 	{
 		sbyte* end = _Ptr;
 		if (*_Ptr != 0)
@@ -442,10 +442,10 @@ internal partial class Module1
 			while (*end != 0);
 		}
 		int length = (int)(end - _Ptr);
-		return Module1.Assign((std.ez*)_This, _Ptr, (uint)length);
+		return Module1.Assign((std.basic_string_char*)_This, _Ptr, (uint)length);
 	}
 
-	internal static unsafe long ToStreamOffset(std.kd* _This)
+	internal static unsafe long ToStreamOffset(std.fpos* _This)
 	{
 		// The stream offset is the sum of the two 64-bit fields at +0 and +8.
 		return *(long*)((byte*)_This + 8) + *(long*)_This;
@@ -455,7 +455,7 @@ internal partial class Module1
 	{
 		// The member at +96 is always cleaned up. Bit 0 of flags additionally frees the object
 		// itself. The size passed to delete must equal the object size, 112 here.
-		Module1.Tidy((std.hi*)((byte*)_This + 96));
+		Module1.Tidy((std.vector_record_property_thunk*)((byte*)_This + 96));
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 112u);
@@ -527,7 +527,7 @@ internal partial class Module1
 
 	internal static unsafe void* ScalarDeletingDestructor(krabs.testing.synth_record* _This, uint flags)
 	{
-		Module1.Tidy((std.gc*)((byte*)_This + 104));
+		Module1.Tidy((std.vector_uchar*)((byte*)_This + 104));
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 120u);
@@ -537,7 +537,7 @@ internal partial class Module1
 
 	internal static unsafe void* ScalarDeletingDestructor(krabs.property_iterator* _This, uint flags)
 	{
-		Module1.Tidy((std.gl*)((byte*)_This + 8));
+		Module1.Tidy((std.vector_property*)((byte*)_This + 8));
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete(_This, 32u);
@@ -547,7 +547,7 @@ internal partial class Module1
 
 	internal static unsafe void Destruct(krabs.testing.record_builder* _This)
 	{
-		Module1.Tidy((std.hi*)((byte*)_This + 96));
+		Module1.Tidy((std.vector_record_property_thunk*)((byte*)_This + 96));
 	}
 
 	internal static unsafe void Destruct(krabs.ia* _This)
@@ -555,36 +555,36 @@ internal partial class Module1
 		Module1.Destruct((krabs.details.fu*)_This);
 	}
 
-	internal static unsafe std.ie* Forward(std.ie* _Val)
+	internal static unsafe std.tree_value* Forward(std.tree_value* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std.ln* Forward(std.ln* _Val)
+	internal static unsafe std.list_value* Forward(std.list_value* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std.ld* GetAllocator(std.lc* _This)
+	internal static unsafe std.allocator_wstring* GetAllocator(std.vector_compressed_pair_wstring* _This)
 	{
-		return (std.ld*)_This;
+		return (std.allocator_wstring*)_This;
 	}
 
-	internal static unsafe std.fm** GetMyend(std.hg* _This)
+	internal static unsafe std.basic_string_wchar** GetMyend(std.vector_alloc_wstring* _This)
 	{
-		return (std.fm**)((byte*)_This + 8);
+		return (std.basic_string_wchar**)((byte*)_This + 8);
 	}
 
-	internal static unsafe std.ld* GetAllocator(std.hg* _This)
+	internal static unsafe std.allocator_wstring* GetAllocator(std.vector_alloc_wstring* _This)
 	{
-		return (std.ld*)_This;
+		return (std.allocator_wstring*)_This;
 	}
 
-	internal static unsafe void SwapAll(std.hg* _This, std.hg* _Right)
+	internal static unsafe void SwapAll(std.vector_alloc_wstring* _This, std.vector_alloc_wstring* _Right)
 	{
 	}
 
-	internal static unsafe void OrphanAll(std.hg* _This)
+	internal static unsafe void OrphanAll(std.vector_alloc_wstring* _This)
 	{
 	}
 
@@ -593,47 +593,47 @@ internal partial class Module1
 		return (std.lf*)_This;
 	}
 
-	internal static unsafe void CheckCompatible(std.cd* _This, std.cd* _Right)
+	internal static unsafe void CheckCompatible(std.vector_record_property_thunk_iterator* _This, std.vector_record_property_thunk_iterator* _Right)
 	{
 	}
 
-	internal static unsafe krabs.testing.record_property_thunk** GetMyend(std.le* _This)
+	internal static unsafe krabs.testing.record_property_thunk** GetMyend(std.vector_alloc_record_property_thunk* _This)
 	{
 		return (krabs.testing.record_property_thunk**)((byte*)_This + 8);
 	}
 
-	internal static unsafe krabs.testing.record_property_thunk** GetMylast(std.le* _This)
+	internal static unsafe krabs.testing.record_property_thunk** GetMylast(std.vector_alloc_record_property_thunk* _This)
 	{
 		return (krabs.testing.record_property_thunk**)((byte*)_This + 4);
 	}
 
-	internal static unsafe krabs.testing.record_property_thunk** GetMyfirst(std.le* _This)
+	internal static unsafe krabs.testing.record_property_thunk** GetMyfirst(std.vector_alloc_record_property_thunk* _This)
 	{
 		return (krabs.testing.record_property_thunk**)_This;
 	}
 
-	internal static unsafe std.nb* GetAllocator(std.le* _This)
+	internal static unsafe std.allocator_record_property_thunk* GetAllocator(std.vector_alloc_record_property_thunk* _This)
 	{
-		return (std.nb*)_This;
+		return (std.allocator_record_property_thunk*)_This;
 	}
 
-	internal static unsafe void OrphanAll(std.le* _This)
+	internal static unsafe void OrphanAll(std.vector_alloc_record_property_thunk* _This)
 	{
 	}
 
-	internal static unsafe uint GetCapacity(std.gn* _This)
+	internal static unsafe uint GetCapacity(std.vector_wstring* _This)
 	{
 		// Byte distance between the pointer at +8 and the first pointer at +0, divided by the
 		// 24-byte element size. Example: 72 bytes apart gives 3.
 		return (uint)((*(int*)((byte*)_This + 8) - *(int*)_This) / 24);
 	}
 
-	internal static unsafe void UninitializedMove(std.hi* _This, krabs.testing.record_property_thunk* _First, krabs.testing.record_property_thunk* _Last)
+	internal static unsafe void UninitializedMove(std.vector_record_property_thunk* _This, krabs.testing.record_property_thunk* _First, krabs.testing.record_property_thunk* _Last)
 	{
-		Module1.DestroyRange(_First, _Last, (std.nb*)_This);
+		Module1.DestroyRange(_First, _Last, (std.allocator_record_property_thunk*)_This);
 	}
 
-	internal static unsafe uint GetCapacity(std.hi* _This)
+	internal static unsafe uint GetCapacity(std.vector_record_property_thunk* _This)
 	{
 		// Same computation with 40-byte elements. Example: 120 bytes gives 3.
 		return (uint)((*(int*)((byte*)_This + 8) - *(int*)_This) / 40);
@@ -724,9 +724,9 @@ internal partial class Module1
 		return 268435455u;
 	}
 
-	internal static unsafe std.lk* GetAllocator(std.lj* _This)
+	internal static unsafe std.allocator_property* GetAllocator(std.vector_compressed_pair_property* _This)
 	{
-		return (std.lk*)_This;
+		return (std.allocator_property*)_This;
 	}
 
 	internal static unsafe void CheckCompatible(std.hn* _This, std.hn* _Right)
@@ -739,25 +739,25 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe krabs.property** GetMyend(std.ho* _This)
+	internal static unsafe krabs.property** GetMyend(std.vector_alloc_property* _This)
 	{
 		return (krabs.property**)((byte*)_This + 8);
 	}
 
-	internal static unsafe std.lk* GetAllocator(std.ho* _This)
+	internal static unsafe std.allocator_property* GetAllocator(std.vector_alloc_property* _This)
 	{
-		return (std.lk*)_This;
+		return (std.allocator_property*)_This;
 	}
 
-	internal static unsafe void SwapAll(std.ho* _This, std.ho* _Right)
-	{
-	}
-
-	internal static unsafe void OrphanAll(std.ho* _This)
+	internal static unsafe void SwapAll(std.vector_alloc_property* _This, std.vector_alloc_property* _Right)
 	{
 	}
 
-	internal static unsafe uint GetCapacity(std.gl* _This)
+	internal static unsafe void OrphanAll(std.vector_alloc_property* _This)
+	{
+	}
+
+	internal static unsafe uint GetCapacity(std.vector_property* _This)
 	{
 		// Same computation with 28-byte elements.
 		return (uint)((*(int*)((byte*)_This + 8) - *(int*)_This) / 28);
@@ -768,10 +768,10 @@ internal partial class Module1
 		return (sbyte**)_This;
 	}
 
-	internal static unsafe std.ln* GetNodeValue(std.ec* _This)
+	internal static unsafe std.list_value* GetNodeValue(std.ec* _This)
 	{
 		// List nodes store their value at +8, after the two link pointers.
-		return (std.ln*)(*(int*)_This + 8);
+		return (std.list_value*)(*(int*)_This + 8);
 	}
 
 	internal static unsafe std.lr* GetAllocator(std.nj* _This)
@@ -779,7 +779,7 @@ internal partial class Module1
 		return (std.lr*)_This;
 	}
 
-	internal static unsafe void CheckCompatible(std.lu* _This, std.lu* _Right)
+	internal static unsafe void CheckCompatible(std.vector_alloc_uchar* _This, std.vector_alloc_uchar* _Right)
 	{
 	}
 
@@ -793,36 +793,36 @@ internal partial class Module1
 		return (std.nn*)_This;
 	}
 
-	internal static unsafe std.lz* GetTreeVal(std.nn* _This)
+	internal static unsafe std.tree_val* GetTreeVal(std.nn* _This)
 	{
-		return (std.lz*)_This;
+		return (std.tree_val*)_This;
 	}
 
-	internal static unsafe std.ib* InitNodeIterator(std.ib* _This, std.ly* _Pnode, std.lz* _Plist)
+	internal static unsafe std.ib* InitNodeIterator(std.ib* _This, std.tree_node* _Pnode, std.tree_val* _Plist)
 	{
 		*(int*)_This = (int)_Pnode;
 		return _This;
 	}
 
-	internal static unsafe std.ie* GetNodeValueConst(std.ma* _This)
+	internal static unsafe std.tree_value* GetNodeValueConst(std.ma* _This)
 	{
-		return (std.ie*)(*(int*)_This + 16);
+		return (std.tree_value*)(*(int*)_This + 16);
 	}
 
-	internal static unsafe void FreeNode(std.mb* _This, std.ly* _Pnode)
+	internal static unsafe void FreeNode(std.tree_alloc* _This, std.tree_node* _Pnode)
 	{
-		Module1.FreeNode((std.og*)_This, _Pnode);
+		Module1.FreeNode((std.allocator_tree_node*)_This, _Pnode);
 	}
 
-	internal static unsafe std.mb* ConstructTree(std.mb* _This, std.mc* _Parg)
+	internal static unsafe std.tree_alloc* ConstructTree(std.tree_alloc* _This, std.mc* _Parg)
 	{
 		*(int*)_This = 0;
 		*(int*)((byte*)_This + 4) = 0;
-		*(int*)_This = (int)Module1.BuyHeadNode((std.mb*)_This);
+		*(int*)_This = (int)Module1.BuyHeadNode((std.tree_alloc*)_This);
 		return _This;
 	}
 
-	internal static unsafe std.ma* End(std.ig* _This, std.ma* _Result)
+	internal static unsafe std.ma* End(std.tree* _This, std.ma* _Result)
 	{
 		*(int*)_Result = *(int*)_This;
 		return _Result;
@@ -967,35 +967,35 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEquals(std.bj* _This, std.bj* _Right)
+	internal static unsafe bool IteratorNotEquals(std.wstring_iterator* _This, std.wstring_iterator* _Right)
 	{
 		return *(int*)_This != *(int*)_Right;
 	}
 
-	internal static unsafe std.bj* Increment(std.bj* _This)
+	internal static unsafe std.wstring_iterator* Increment(std.wstring_iterator* _This)
 	{
 		*(int*)_This = *(int*)_This + 2;
 		return _This;
 	}
 
-	internal static unsafe char* Dereference(std.bj* _This)
+	internal static unsafe char* Dereference(std.wstring_iterator* _This)
 	{
 		return (char*)(*(int*)_This);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEquals(std.cv* _This, std.cv* _Right)
+	internal static unsafe bool IteratorNotEquals(std.string_char_iterator* _This, std.string_char_iterator* _Right)
 	{
 		return *(int*)_This != *(int*)_Right;
 	}
 
-	internal static unsafe std.cv* Increment(std.cv* _This)
+	internal static unsafe std.string_char_iterator* Increment(std.string_char_iterator* _This)
 	{
 		*(int*)_This = *(int*)_This + 1;
 		return _This;
 	}
 
-	internal static unsafe sbyte* Dereference(std.cv* _This)
+	internal static unsafe sbyte* Dereference(std.string_char_iterator* _This)
 	{
 		return (sbyte*)(*(int*)_This);
 	}
@@ -1052,22 +1052,22 @@ internal partial class Module1
 		return (uint)(int)(end - _First);
 	}
 
-	internal static unsafe std.ld* GetAllocatorConst(std.lc* _This)
+	internal static unsafe std.allocator_wstring* GetAllocatorConst(std.vector_compressed_pair_wstring* _This)
 	{
-		return (std.ld*)_This;
+		return (std.allocator_wstring*)_This;
 	}
 
-	internal static unsafe std.nb* GetBaseAllocator(std.na* _This)
+	internal static unsafe std.allocator_record_property_thunk* GetBaseAllocator(std.na* _This)
 	{
-		return (std.nb*)_This;
+		return (std.allocator_record_property_thunk*)_This;
 	}
 
-	internal static unsafe krabs.testing.record_property_thunk** GetMyendConst(std.le* _This)
+	internal static unsafe krabs.testing.record_property_thunk** GetMyendConst(std.vector_alloc_record_property_thunk* _This)
 	{
 		return (krabs.testing.record_property_thunk**)((byte*)_This + 8);
 	}
 
-	internal static unsafe std.lf* GetBaseAllocator(std.le* _This)
+	internal static unsafe std.lf* GetBaseAllocator(std.vector_alloc_record_property_thunk* _This)
 	{
 		return (std.lf*)_This;
 	}
@@ -1097,19 +1097,19 @@ internal partial class Module1
 		return (std._Container_proxy**)_This;
 	}
 
-	internal static unsafe std.lk* GetAllocatorConst(std.lj* _This)
+	internal static unsafe std.allocator_property* GetAllocatorConst(std.vector_compressed_pair_property* _This)
 	{
-		return (std.lk*)_This;
+		return (std.allocator_property*)_This;
 	}
 
-	internal static unsafe krabs.property** GetMyfirst(std.ho* _This)
+	internal static unsafe krabs.property** GetMyfirst(std.vector_alloc_property* _This)
 	{
 		return (krabs.property**)_This;
 	}
 
-	internal static unsafe std.ln* GetNodeValue(std.ed* _This)
+	internal static unsafe std.list_value* GetNodeValue(std.ed* _This)
 	{
-		return (std.ln*)(*(int*)_This + 8);
+		return (std.list_value*)(*(int*)_This + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1124,25 +1124,25 @@ internal partial class Module1
 		return *(int*)_This == *(int*)_Right;
 	}
 
-	internal static unsafe std.ie* GetNodeValue(std.cu* _This)
+	internal static unsafe std.tree_value* GetNodeValue(std.cu* _This)
 	{
-		return (std.ie*)(*(int*)_This + 16);
+		return (std.tree_value*)(*(int*)_This + 16);
 	}
 
-	internal static unsafe std.ma* InitNodeIterator(std.ma* _This, std.ly* _Pnode, std.lz* _Plist)
+	internal static unsafe std.ma* InitNodeIterator(std.ma* _This, std.tree_node* _Pnode, std.tree_val* _Plist)
 	{
 		*(int*)_This = (int)_Pnode;
 		return _This;
 	}
 
-	internal static unsafe std.og* GetNodeAllocator(std.mb* _This)
+	internal static unsafe std.allocator_tree_node* GetNodeAllocator(std.tree_alloc* _This)
 	{
-		return (std.og*)_This;
+		return (std.allocator_tree_node*)_This;
 	}
 
-	internal static unsafe void InitHead(std.mb* _This)
+	internal static unsafe void InitHead(std.tree_alloc* _This)
 	{
-		*(int*)_This = (int)Module1.BuyHeadNode((std.mb*)_This);
+		*(int*)_This = (int)Module1.BuyHeadNode((std.tree_alloc*)_This);
 	}
 
 	internal static unsafe std.ns* GetAllocator(std.nq* _This)
@@ -1205,12 +1205,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEquals(std.bj* _This, std.bj* _Right)
+	internal static unsafe bool IteratorEquals(std.wstring_iterator* _This, std.wstring_iterator* _Right)
 	{
 		return *(int*)_This == *(int*)_Right;
 	}
 
-	internal static unsafe void CheckOffset(std.ky* _This, uint _Off)
+	internal static unsafe void CheckOffset(std.string_val_wchar* _This, uint _Off)
 	{
 		// An offset equal to the size at +16 is accepted (the one-past-end position). Only larger
 		// offsets call ThrowWideStringOutOfRange.
@@ -1220,23 +1220,23 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ConstructAlloc(std.kp* _This, std.mt* _Al)
+	internal static unsafe void ConstructAlloc(std.string_alloc_wchar* _This, std.allocator_wchar* _Al)
 	{
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEquals(std.cv* _This, std.cv* _Right)
+	internal static unsafe bool IteratorEquals(std.string_char_iterator* _This, std.string_char_iterator* _Right)
 	{
 		return *(int*)_This == *(int*)_Right;
 	}
 
-	internal static unsafe std.cv* InitPointerIterator(std.cv* _This, sbyte* _Parg, std._Container_base0* _Pstring)
+	internal static unsafe std.string_char_iterator* InitPointerIterator(std.string_char_iterator* _This, sbyte* _Parg, std._Container_base0* _Pstring)
 	{
 		*(int*)_This = (int)_Parg;
 		return _This;
 	}
 
-	internal static unsafe void CheckOffset(std.kz* _This, uint _Off)
+	internal static unsafe void CheckOffset(std.string_val_char* _This, uint _Off)
 	{
 		// An offset equal to the size is accepted here too. Larger ones call ThrowStringOutOfRange.
 		if ((uint)(*(int*)((byte*)_This + 16)) < _Off)
@@ -1270,7 +1270,7 @@ internal partial class Module1
 		return (std._Container_proxy*)memory;
 	}
 
-	internal static unsafe void ConstructAlloc(std.kq* _This, std.ke* _Al)
+	internal static unsafe void ConstructAlloc(std.string_alloc_char* _This, std.allocator_char* _Al)
 	{
 	}
 
@@ -1284,9 +1284,9 @@ internal partial class Module1
 		return (std.li*)_This;
 	}
 
-	internal static unsafe std.og* GetNodeAllocator(std.nn* _This)
+	internal static unsafe std.allocator_tree_node* GetNodeAllocator(std.nn* _This)
 	{
-		return (std.og*)_This;
+		return (std.allocator_tree_node*)_This;
 	}
 
 	internal static unsafe std.cu* Increment(std.cu* _This)
@@ -1295,40 +1295,40 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe std.cu* InitNodeIterator(std.cu* _This, std.ly* _Pnode, std.lz* _Plist)
+	internal static unsafe std.cu* InitNodeIterator(std.cu* _This, std.tree_node* _Pnode, std.tree_val* _Plist)
 	{
 		*(int*)_This = (int)_Pnode;
 		return _This;
 	}
 
-	internal static unsafe std.ly** GetRightmost(std.lz* _This)
+	internal static unsafe std.tree_node** GetRightmost(std.tree_val* _This)
 	{
-		return (std.ly**)(*(int*)_This + 8);
+		return (std.tree_node**)(*(int*)_This + 8);
 	}
 
-	internal static unsafe std.ly** GetRoot(std.lz* _This)
+	internal static unsafe std.tree_node** GetRoot(std.tree_val* _This)
 	{
-		return (std.ly**)(*(int*)_This + 4);
+		return (std.tree_node**)(*(int*)_This + 4);
 	}
 
-	internal static unsafe void EraseSubtree(std.ig* _This, std.ly* _Rootnode)
+	internal static unsafe void EraseSubtree(std.tree* _This, std.tree_node* _Rootnode)
 	{
 		// Children are handled in two ways. The right child (+8) is freed by recursion, and the
 		// left chain (+0) is walked in the loop, so recursion depth follows only right links. The
 		// byte at +13 marks the head/nil node, and reaching it ends the walk.
-		std.ly* next = _Rootnode;
+		std.tree_node* next = _Rootnode;
 		if (*((byte*)_Rootnode + 13) == 0)
 		{
 			do
 			{
-				Module1.EraseSubtree(_This, (std.ly*)(*(int*)((byte*)next + 8)));
+				Module1.EraseSubtree(_This, (std.tree_node*)(*(int*)((byte*)next + 8)));
 				// The left link is read before the node is freed, because it cannot be read
 				// afterwards.
-				next = (std.ly*)(*(int*)next);
+				next = (std.tree_node*)(*(int*)next);
 				// The stored value at +16 is torn down before its node's memory goes back to the
 				// allocator.
-				Module1.ScalarDeletingDestructor((std.ie*)((byte*)_Rootnode + 16), 0u);
-				Module1.FreeNode((std.og*)_This, _Rootnode);
+				Module1.ScalarDeletingDestructor((std.tree_value*)((byte*)_Rootnode + 16), 0u);
+				Module1.FreeNode((std.allocator_tree_node*)_This, _Rootnode);
 				_Rootnode = next;
 			}
 			while (*((byte*)next + 13) == 0);
@@ -1345,15 +1345,15 @@ internal partial class Module1
 		return (std.mn*)_This;
 	}
 
-	internal static unsafe void CheckCompatible(std.bj* _This, std.bj* _Right)
+	internal static unsafe void CheckCompatible(std.wstring_iterator* _This, std.wstring_iterator* _Right)
 	{
 	}
 
-	internal static unsafe void CheckCompatible(std.cv* _This, std.cv* _Right)
+	internal static unsafe void CheckCompatible(std.string_char_iterator* _This, std.string_char_iterator* _Right)
 	{
 	}
 
-	internal static unsafe std.ly* Allocate(std.og* _This, uint _Count)
+	internal static unsafe std.tree_node* Allocate(std.allocator_tree_node* _This, uint _Count)
 	{
 		uint size = _Count * 72u;
 		// Tree nodes are 72 bytes, and 59652323 is uint.MaxValue / 72 rounded down (72 * 59652323
@@ -1375,10 +1375,10 @@ internal partial class Module1
 		{
 			memory = null;
 		}
-		return (std.ly*)memory;
+		return (std.tree_node*)memory;
 	}
 
-	internal static unsafe char* Unwrap(std.bj* _It)
+	internal static unsafe char* Unwrap(std.wstring_iterator* _It)
 	{
 		return (char*)(*(int*)_It);
 	}

@@ -47,21 +47,21 @@ internal partial class Module1
         if (first != 0)
         {
             Deallocate((void*)first, (uint)(*(int*)((long)self + 8L) - first));
-            Construct((std.gc*)self);
+            Construct((std.vector_uchar*)self);
         }
     }
 
-    internal static unsafe void Tidy(std.gc* self)
+    internal static unsafe void Tidy(std.vector_uchar* self)
     {
         FreeVector(self);
     }
 
-    internal static unsafe void Tidy(std.hq* self)
+    internal static unsafe void Tidy(std.vector_list_iterator* self)
     {
         FreeVector(self);
     }
 
-    internal static unsafe void Tidy(std.fn* self)
+    internal static unsafe void Tidy(std.vector_ushort* self)
     {
         FreeVector(self);
     }
@@ -104,12 +104,12 @@ internal partial class Module1
     /// <summary>
     /// Moves the 4-byte buffer to a block of exactly _Newcapacity elements, keeping its elements.
     /// </summary>
-    internal static unsafe void Reallocate(std.hq* self, uint _Newcapacity)
+    internal static unsafe void Reallocate(std.vector_list_iterator* self, uint _Newcapacity)
     {
         uint size = GetSize(self);
-        std.eb* peb = Allocate((std.ng*)self, _Newcapacity);
+        std.list_iterator* peb = Allocate((std.allocator_list_iterator*)self, _Newcapacity);
         int first = *(int*)self;
-        UninitializedMove((std.eb*)first, (std.eb*)(first + (int)(size << 2)), peb, (std.ng*)self);
+        UninitializedMove((std.list_iterator*)first, (std.list_iterator*)(first + (int)(size << 2)), peb, (std.allocator_list_iterator*)self);
         FreeVector(self);
         *(int*)self = (int)peb;
         *(int*)((long)self + 4L) = (int)peb + (int)(size << 2);
@@ -119,17 +119,17 @@ internal partial class Module1
     /// <summary>
     /// Moves [_First, _Last) to _Dest and returns the end of what was written.
     /// </summary>
-    internal static unsafe std.eb* UninitializedMove(std.eb* _First, std.eb* _Last, std.eb* _Dest, std.ng* _Al)
+    internal static unsafe std.list_iterator* UninitializedMove(std.list_iterator* _First, std.list_iterator* _Last, std.list_iterator* _Dest, std.allocator_list_iterator* _Al)
     {
-        return (std.eb*)MoveRange(_First, _Last, _Dest);
+        return (std.list_iterator*)MoveRange(_First, _Last, _Dest);
     }
 
-    internal static unsafe byte* UninitializedMove(byte* _First, byte* _Last, byte* _Dest, std.hw* _Al)
+    internal static unsafe byte* UninitializedMove(byte* _First, byte* _Last, byte* _Dest, std.allocator_uchar* _Al)
     {
         return (byte*)MoveRange(_First, _Last, _Dest);
     }
 
-    internal static unsafe ushort* UninitializedMove(ushort* _First, ushort* _Last, ushort* _Dest, std.iq* _Al)
+    internal static unsafe ushort* UninitializedMove(ushort* _First, ushort* _Last, ushort* _Dest, std.allocator_ushort* _Al)
     {
         return (ushort*)MoveRange(_First, _Last, _Dest);
     }
@@ -144,7 +144,7 @@ internal partial class Module1
     /// <summary>
     /// Assigns _Count bytes from _Ptr, moving to the heap when they do not fit.
     /// </summary>
-    internal static unsafe std.ez* Assign(std.ez* _This, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.basic_string_char* Assign(std.basic_string_char* _This, sbyte* _Ptr, uint _Count)
     {
         return WriteTail(_This, 0, _Ptr, _Count, 0);
     }
@@ -152,7 +152,7 @@ internal partial class Module1
     /// <summary>
     /// Appends _Count bytes from _Ptr.
     /// </summary>
-    internal static unsafe std.ez* Append(std.ez* _This, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.basic_string_char* Append(std.basic_string_char* _This, sbyte* _Ptr, uint _Count)
     {
         return WriteTail(_This, GetSize(_This), _Ptr, _Count, 0);
     }
@@ -160,7 +160,7 @@ internal partial class Module1
     /// <summary>
     /// Appends _Count copies of _Ch.
     /// </summary>
-    internal static unsafe std.ez* Append(std.ez* _This, uint _Count, sbyte _Ch)
+    internal static unsafe std.basic_string_char* Append(std.basic_string_char* _This, uint _Count, sbyte _Ch)
     {
         return WriteTail(_This, GetSize(_This), null, _Count, _Ch);
     }
@@ -168,7 +168,7 @@ internal partial class Module1
     /// <summary>
     /// Cuts the size to _Newsize and ends the text there.
     /// </summary>
-    internal static unsafe void EraseTail(std.ez* _This, uint _Newsize)
+    internal static unsafe void EraseTail(std.basic_string_char* _This, uint _Newsize)
     {
         EndString(_This, _Newsize);
     }
@@ -180,7 +180,7 @@ internal partial class Module1
     /// again as before, whichever is more), and the old block goes only after the copy, so _Ptr
     /// may point into the string itself.
     /// </summary>
-    private static unsafe std.ez* WriteTail(std.ez* _This, uint _Keep, sbyte* _Ptr, uint _Count, sbyte _Ch)
+    private static unsafe std.basic_string_char* WriteTail(std.basic_string_char* _This, uint _Keep, sbyte* _Ptr, uint _Count, sbyte _Ch)
     {
         uint max = MaxSize(_This);
         if (_Count > max - _Keep)
@@ -202,7 +202,7 @@ internal partial class Module1
             {
                 newCap = oldCap + oldCap / 2;
             }
-            target = Allocate((std.ke*)null, newCap + 1);
+            target = Allocate((std.allocator_char*)null, newCap + 1);
             memmove(target, text, _Keep);
             *(int*)((long)_This + 20L) = (int)newCap;
         }
@@ -229,7 +229,7 @@ internal partial class Module1
     /// <summary>
     /// Frees a wide string's heap block, if it has one, and leaves it empty and inline.
     /// </summary>
-    private static unsafe void FreeWideString(std.fm* self)
+    private static unsafe void FreeWideString(std.basic_string_wchar* self)
     {
         uint capacity = (uint)(*(int*)((long)self + 20L));
         if (capacity >= 8)
@@ -316,7 +316,7 @@ internal partial class Module1
     /// Makes a 0x24-byte list node linked to _Next and _Prev. With a null _Next it is the
     /// sentinel, linked to itself both ways.
     /// </summary>
-    internal static unsafe int BuyNode(std.lo* self, int _Next, int _Prev)
+    internal static unsafe int BuyNode(std.list_alloc* self, int _Next, int _Prev)
     {
         int node = (int)@new(0x24);
         if (_Next == 0)
@@ -333,27 +333,27 @@ internal partial class Module1
     /// Frees a list: every node after the sentinel at offset 0, with its value, then the sentinel
     /// itself.
     /// </summary>
-    internal static unsafe void Tidy(std.hs* self)
+    internal static unsafe void Tidy(std.list* self)
     {
         int head = *(int*)self;
         int node = *(int*)head;
         while (node != head)
         {
             int next = *(int*)node;
-            FreeNode((std.km*)self, (std.nh*)node);
+            FreeNode((std.list_buy*)self, (std.list_node*)node);
             node = next;
         }
         *(int*)((long)self + 4L) = 0;
-        FreeHeadNode((std.lo*)self);
+        FreeHeadNode((std.list_alloc*)self);
     }
 
     /// <summary>
     /// Makes a tree's 72-byte head node: its three links point at itself, and it is black (+12)
     /// and the nil node (+13).
     /// </summary>
-    internal static unsafe std.ly* BuyHeadNode(std.mb* self)
+    internal static unsafe std.tree_node* BuyHeadNode(std.tree_alloc* self)
     {
-        std.ly* head = Allocate((std.og*)self, 1);
+        std.tree_node* head = Allocate((std.allocator_tree_node*)self, 1);
         *(int*)head = (int)head;
         *(int*)((long)head + 4L) = (int)head;
         *(int*)((long)head + 8L) = (int)head;
@@ -362,7 +362,7 @@ internal partial class Module1
         return head;
     }
 
-    internal static unsafe void FreeNode(std.og* self, std.ly* _Pnode)
+    internal static unsafe void FreeNode(std.allocator_tree_node* self, std.tree_node* _Pnode)
     {
         Deallocate(_Pnode, 72);
     }
@@ -371,7 +371,7 @@ internal partial class Module1
     /// Tears down a tree node's value in place. No member of the value type that owns a block
     /// is known, so nothing is released, and flags 0 leaves the memory with its node.
     /// </summary>
-    internal static unsafe void* ScalarDeletingDestructor(std.ie* self, uint flags)
+    internal static unsafe void* ScalarDeletingDestructor(std.tree_value* self, uint flags)
     {
         return self;
     }
@@ -430,19 +430,19 @@ internal partial class Module1
     /// Destroys a range of 40-byte property thunks: each holds its wide name at 0 and its byte
     /// buffer at 24.
     /// </summary>
-    internal static unsafe void DestroyRange(krabs.testing.record_property_thunk* _First, krabs.testing.record_property_thunk* _Last, std.nb* _Al)
+    internal static unsafe void DestroyRange(krabs.testing.record_property_thunk* _First, krabs.testing.record_property_thunk* _Last, std.allocator_record_property_thunk* _Al)
     {
         for (long p = (long)_First; p != (long)_Last; p += 40)
         {
-            FreeWideString((std.fm*)p);
-            Tidy((std.gc*)(p + 24));
+            FreeWideString((std.basic_string_wchar*)p);
+            Tidy((std.vector_uchar*)(p + 24));
         }
     }
 
     /// <summary>
     /// Destroys a record_builder's vector of property thunks.
     /// </summary>
-    internal static unsafe void Tidy(std.hi* self)
+    internal static unsafe void Tidy(std.vector_record_property_thunk* self)
     {
         DestroyRange((krabs.testing.record_property_thunk*)(*(int*)self), (krabs.testing.record_property_thunk*)(*(int*)((long)self + 4L)), null);
         FreeVector(self);
@@ -451,7 +451,7 @@ internal partial class Module1
     /// <summary>
     /// Destroys a vector of 28-byte properties, each with its wide name at 0.
     /// </summary>
-    internal static unsafe void Tidy(std.gl* self)
+    internal static unsafe void Tidy(std.vector_property* self)
     {
         DestroyWideStrings(self, 28);
     }
@@ -459,7 +459,7 @@ internal partial class Module1
     /// <summary>
     /// Destroys a vector of 24-byte wide strings.
     /// </summary>
-    internal static unsafe void Tidy(std.gn* self)
+    internal static unsafe void Tidy(std.vector_wstring* self)
     {
         DestroyWideStrings(self, 24);
     }
@@ -468,7 +468,7 @@ internal partial class Module1
     {
         for (int p = *(int*)self; p != *(int*)((long)self + 4L); p += _Stride)
         {
-            FreeWideString((std.fm*)p);
+            FreeWideString((std.basic_string_wchar*)p);
         }
         FreeVector(self);
     }
@@ -477,10 +477,10 @@ internal partial class Module1
     /// Copies the 0x68-byte event-record header, then gives the copy its own byte buffer, and
     /// points the header's UserData (0x5C) and UserDataLength (0x56) at it.
     /// </summary>
-    internal static unsafe void Construct(krabs.testing.synth_record* self, _EVENT_RECORD* _Record, std.gc* _Buffer)
+    internal static unsafe void Construct(krabs.testing.synth_record* self, _EVENT_RECORD* _Record, std.vector_uchar* _Buffer)
     {
         memmove(self, _Record, 0x68);
-        std.gc* buffer = (std.gc*)((long)self + 0x68L);
+        std.vector_uchar* buffer = (std.vector_uchar*)((long)self + 0x68L);
         uint size = GetSize(_Buffer);
         Buy(buffer, size);
         *(int*)((long)buffer + 4L) = (int)UninitializedMove(buffer, (byte*)(*(int*)_Buffer), (byte*)(*(int*)_Buffer + (int)size), (byte*)(*(int*)buffer));
@@ -551,12 +551,12 @@ internal partial class Module1
     /// The get position of a stream buffer. The buffer keeps the addresses of its get-area
     /// pointers: of the start at offset 12, of the position at 28 and of the count at 44.
     /// </summary>
-    internal static unsafe sbyte* Gptr(std.ki* _This)
+    internal static unsafe sbyte* Gptr(std.basic_streambuf_char* _This)
     {
         return (sbyte*)(*(int*)(*(int*)((long)_This + 28L)));
     }
 
-    internal static unsafe sbyte* Eback(std.ki* _This)
+    internal static unsafe sbyte* Eback(std.basic_streambuf_char* _This)
     {
         return (sbyte*)(*(int*)(*(int*)((long)_This + 12L)));
     }
@@ -564,7 +564,7 @@ internal partial class Module1
     /// <summary>
     /// Moves the get position by _Off and the count left by the opposite.
     /// </summary>
-    internal static unsafe void Gbump(std.ki* _This, int _Off)
+    internal static unsafe void Gbump(std.basic_streambuf_char* _This, int _Off)
     {
         *(int*)(*(int*)((long)_This + 44L)) -= _Off;
         *(int*)(*(int*)((long)_This + 28L)) += _Off;

@@ -38,68 +38,68 @@ partial class Module1
         return _This;
     }
 
-    internal static unsafe std.fm** GetMylast(std.hg* _This)
+    internal static unsafe std.basic_string_wchar** GetMylast(std.vector_alloc_wstring* _This)
     {
         // Offset 4 is the second pointer field. All offsets in this file assume 4-byte pointers,
         // so the layout matches only a 32-bit process.
-        return (std.fm**)((nint)_This + 4);
+        return (std.basic_string_wchar**)((nint)_This + 4);
     }
 
-    internal static unsafe std.hh* GetVectorVal(std.hg* _This)
+    internal static unsafe std.vector_val_wstring* GetVectorVal(std.vector_alloc_wstring* _This)
     {
-        return (std.hh*)_This;
+        return (std.vector_val_wstring*)_This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IteratorNotEquals(std.cd* _This, std.cd* _Right)
+    internal static unsafe bool IteratorNotEquals(std.vector_record_property_thunk_iterator* _This, std.vector_record_property_thunk_iterator* _Right)
     {
         return (krabs.testing.record_property_thunk*)(*(int*)_This) != (krabs.testing.record_property_thunk*)(*(int*)_Right);
     }
 
-    internal static unsafe krabs.testing.record_property_thunk* Dereference(std.cd* _This)
+    internal static unsafe krabs.testing.record_property_thunk* Dereference(std.vector_record_property_thunk_iterator* _This)
     {
         return (krabs.testing.record_property_thunk*)(*(int*)_This);
     }
 
-    internal static unsafe void OrphanRange(std.gn* _This, std.fm* _First, std.fm* _Last)
+    internal static unsafe void OrphanRange(std.vector_wstring* _This, std.basic_string_wchar* _First, std.basic_string_wchar* _Last)
     {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasUnusedCapacity(std.gn* _This)
+    internal static unsafe bool HasUnusedCapacity(std.vector_wstring* _This)
     {
-        // Compares the pointers at offsets 8 and 4, whereas IsEmpty(std.gn*) compares those at offsets 0 and 4.
-        return (std.fm*)(*(int*)((nint)_This + 8)) != (std.fm*)(*(int*)((nint)_This + 4));
+        // Compares the pointers at offsets 8 and 4, whereas IsEmpty(std.vector_wstring*) compares those at offsets 0 and 4.
+        return (std.basic_string_wchar*)(*(int*)((nint)_This + 8)) != (std.basic_string_wchar*)(*(int*)((nint)_This + 4));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsEmpty(std.gn* _This)
+    internal static unsafe bool IsEmpty(std.vector_wstring* _This)
     {
         // True when the pointers at offsets 0 and 4 are equal, which the all-null state after
-        // the source clear in MoveFrom(std.gn*) satisfies.
-        return (std.fm*)(*(int*)_This) == (std.fm*)(*(int*)((nint)_This + 4));
+        // the source clear in MoveFrom(std.vector_wstring*) satisfies.
+        return (std.basic_string_wchar*)(*(int*)_This) == (std.basic_string_wchar*)(*(int*)((nint)_This + 4));
     }
 
-    internal static unsafe std.fm* UncheckedEnd(std.gn* _This)
+    internal static unsafe std.basic_string_wchar* UncheckedEnd(std.vector_wstring* _This)
     {
-        return (std.fm*)(*(int*)((nint)_This + 4));
+        return (std.basic_string_wchar*)(*(int*)((nint)_This + 4));
     }
 
-    internal static unsafe std.fm* UncheckedBegin(std.gn* _This)
+    internal static unsafe std.basic_string_wchar* UncheckedBegin(std.vector_wstring* _This)
     {
-        return (std.fm*)(*(int*)_This);
+        return (std.basic_string_wchar*)(*(int*)_This);
     }
 
-    internal static unsafe void Destruct(std.gn* _This)
+    internal static unsafe void Destruct(std.vector_wstring* _This)
     {
         Tidy(_This);
     }
 
     /// <summary>
     /// Moves the three words of _Right into _This and then zeroes _Right. Only _This still
-    /// refers to the buffer, and _Right is left in the same empty state Construct(std.hi*) produces.
+    /// refers to the buffer, and _Right is left in the same empty state Construct(std.vector_record_property_thunk*) produces.
     /// </summary>
-    internal static unsafe std.gn* MoveConstruct(std.gn* _This, std.gn* _Right)
+    internal static unsafe std.vector_wstring* MoveConstruct(std.vector_wstring* _This, std.vector_wstring* _Right)
     {
         *(int*)_This = 0;
         *(uint*)((nint)_This + 4) = 0;
@@ -113,19 +113,19 @@ partial class Module1
         return _This;
     }
 
-    internal static unsafe std.cd* End(std.hi* _This, std.cd* _Result)
+    internal static unsafe std.vector_record_property_thunk_iterator* End(std.vector_record_property_thunk* _This, std.vector_record_property_thunk_iterator* _Result)
     {
         *(uint*)_Result = *(uint*)((nint)_This + 4);
         return _Result;
     }
 
-    internal static unsafe std.cd* Begin(std.hi* _This, std.cd* _Result)
+    internal static unsafe std.vector_record_property_thunk_iterator* Begin(std.vector_record_property_thunk* _This, std.vector_record_property_thunk_iterator* _Result)
     {
         *(int*)_Result = *(int*)_This;
         return _Result;
     }
 
-    internal static unsafe void Destruct(std.hi* _This)
+    internal static unsafe void Destruct(std.vector_record_property_thunk* _This)
     {
         Tidy(_This);
     }
@@ -133,7 +133,7 @@ partial class Module1
     /// <summary>
     /// Three null pointers form the empty state that the moves above also leave behind.
     /// </summary>
-    internal static unsafe std.hi* Construct(std.hi* _This)
+    internal static unsafe std.vector_record_property_thunk* Construct(std.vector_record_property_thunk* _This)
     {
         *(int*)_This = 0;
         *(int*)((nint)_This + 4) = 0;
@@ -144,7 +144,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.hj* _This, std.hj* _Right)
     {
-        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
+        return (std.vector_property_iterator*)(*(int*)((nint)_This + 4)) != (std.vector_property_iterator*)(*(int*)((nint)_Right + 4));
     }
 
     /// <summary>
@@ -208,13 +208,13 @@ partial class Module1
     /// Steps one krabs.property forward. Elements sit 28 bytes apart, so this stride must follow
     /// any change in that native struct's size.
     /// </summary>
-    internal static unsafe std.gk* Increment(std.gk* _This)
+    internal static unsafe std.vector_property_iterator* Increment(std.vector_property_iterator* _This)
     {
         *(uint*)_This = *(uint*)_This + 28;
         return _This;
     }
 
-    internal static unsafe krabs.property* Dereference(std.gk* _This)
+    internal static unsafe krabs.property* Dereference(std.vector_property_iterator* _This)
     {
         return (krabs.property*)(*(int*)_This);
     }
@@ -224,53 +224,53 @@ partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe krabs.property* MemberAccess(std.gk* _This)
+    internal static unsafe krabs.property* MemberAccess(std.vector_property_iterator* _This)
     {
         return (krabs.property*)(*(int*)_This);
     }
 
-    internal static unsafe krabs.property** GetMylast(std.ho* _This)
+    internal static unsafe krabs.property** GetMylast(std.vector_alloc_property* _This)
     {
         return (krabs.property**)((nint)_This + 4);
     }
 
-    internal static unsafe std.hp* GetVectorVal(std.ho* _This)
+    internal static unsafe std.vector_val_property* GetVectorVal(std.vector_alloc_property* _This)
     {
-        return (std.hp*)_This;
+        return (std.vector_val_property*)_This;
     }
 
-    internal static unsafe void OrphanRange(std.gl* _This, krabs.property* _First, krabs.property* _Last)
+    internal static unsafe void OrphanRange(std.vector_property* _This, krabs.property* _First, krabs.property* _Last)
     {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasUnusedCapacity(std.gl* _This)
+    internal static unsafe bool HasUnusedCapacity(std.vector_property* _This)
     {
-        // Compares offsets 8 and 4, like HasUnusedCapacity does for std.gn.
+        // Compares offsets 8 and 4, like HasUnusedCapacity does for std.vector_wstring.
         return (krabs.property*)(*(int*)((nint)_This + 8)) != (krabs.property*)(*(int*)((nint)_This + 4));
     }
 
-    internal static unsafe std.gk* End(std.gl* _This, std.gk* _Result)
+    internal static unsafe std.vector_property_iterator* End(std.vector_property* _This, std.vector_property_iterator* _Result)
     {
         *(int*)_Result = *(int*)((nint)_This + 4);
         return _Result;
     }
 
-    internal static unsafe std.gk* Begin(std.gl* _This, std.gk* _Result)
+    internal static unsafe std.vector_property_iterator* Begin(std.vector_property* _This, std.vector_property_iterator* _Result)
     {
         *(int*)_Result = *(int*)_This;
         return _Result;
     }
 
-    internal static unsafe void Destruct(std.gl* _This)
+    internal static unsafe void Destruct(std.vector_property* _This)
     {
         Tidy(_This);
     }
 
     /// <summary>
-    /// Same move as MoveConstruct(std.gn*) for krabs.property pointers; _Right ends up empty.
+    /// Same move as MoveConstruct(std.vector_wstring*) for krabs.property pointers; _Right ends up empty.
     /// </summary>
-    internal static unsafe std.gl* MoveConstruct(std.gl* _This, std.gl* _Right)
+    internal static unsafe std.vector_property* MoveConstruct(std.vector_property* _This, std.vector_property* _Right)
     {
         *(int*)_This = 0;
         *(uint*)((nint)_This + 4) = 0;
@@ -284,7 +284,7 @@ partial class Module1
         return _This;
     }
 
-    internal static unsafe std.gl* Construct(std.gl* _This)
+    internal static unsafe std.vector_property* Construct(std.vector_property* _This)
     {
         *(int*)_This = 0;
         *(int*)((nint)_This + 4) = 0;
@@ -293,12 +293,12 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasPointer(std.ga* _This)
+    internal static unsafe bool HasPointer(std.unique_ptr_char_array* _This)
     {
         return (ushort*)(*(int*)_This) != null;
     }
 
-    internal static unsafe sbyte* ElementAt(std.ga* _This, uint _Idx)
+    internal static unsafe sbyte* ElementAt(std.unique_ptr_char_array* _This, uint _Idx)
     {
         // There is no bounds check; _Idx must lie within the buffer held at offset 0.
         return (sbyte*)(*(int*)_This) + (int)_Idx;
@@ -307,14 +307,14 @@ partial class Module1
     /// <summary>
     /// Only the held pointers are exchanged; neither buffer is copied or freed.
     /// </summary>
-    internal static unsafe void Swap(std.ga* _This, std.ga* _Right)
+    internal static unsafe void Swap(std.unique_ptr_char_array* _This, std.unique_ptr_char_array* _Right)
     {
         var _Ptr = (sbyte*)(*(int*)_This);
         *(int*)_This = *(int*)_Right;
         *(int*)_Right = (int)_Ptr;
     }
 
-    internal static unsafe std.ga* MoveConstruct(std.ga* _This, std.ga* _Right)
+    internal static unsafe std.unique_ptr_char_array* MoveConstruct(std.unique_ptr_char_array* _This, std.unique_ptr_char_array* _Right)
     {
         // _Right is read and nulled before the store. This keeps a self-move intact: when _This
         // and _Right are the same holder, the pointer is written back rather than lost.
@@ -327,7 +327,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.ht* _This, std.ht* _Right)
     {
-        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
+        return (std.vector_property_iterator*)(*(int*)((nint)_This + 4)) != (std.vector_property_iterator*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.ht* Increment(std.ht* _This)
@@ -355,18 +355,18 @@ partial class Module1
         return (krabs.kernel_provider*)(*(int*)_This);
     }
 
-    internal static unsafe byte* ElementAtConst(std.gc* _This, uint _Pos)
+    internal static unsafe byte* ElementAtConst(std.vector_uchar* _This, uint _Pos)
     {
         return (byte*)(*(int*)_This) + (int)_Pos;
     }
 
-    internal static unsafe std.cg* End(std.gc* _This, std.cg* _Result)
+    internal static unsafe std.vector_uchar_iterator* End(std.vector_uchar* _This, std.vector_uchar_iterator* _Result)
     {
         *(int*)_Result = *(int*)((nint)_This + 4);
         return _Result;
     }
 
-    internal static unsafe std.cg* Begin(std.gc* _This, std.cg* _Result)
+    internal static unsafe std.vector_uchar_iterator* Begin(std.vector_uchar* _This, std.vector_uchar_iterator* _Result)
     {
         *(int*)_Result = *(int*)_This;
         return _Result;
@@ -375,23 +375,23 @@ partial class Module1
     /// <summary>
     /// _Parg is stored as a 32-bit value, which keeps the whole address only with 4-byte pointers.
     /// </summary>
-    internal static unsafe std.af.__l2.cm* Construct(std.af.__l2.cm* _Idl, std.gc* _This, byte* _Parg)
+    internal static unsafe std.af.__l2.cm* Construct(std.af.__l2.cm* _Idl, std.vector_uchar* _This, byte* _Parg)
     {
         *(int*)_Idl = (int)_This;
         *(uint*)((nint)_Idl + 4) = (uint)_Parg;
         return _Idl;
     }
 
-    internal static unsafe std.ae.__l2.cn* Construct(std.ae.__l2.cn* _Idl, std.gc* _This)
+    internal static unsafe std.ae.__l2.cn* Construct(std.ae.__l2.cn* _Idl, std.vector_uchar* _This)
     {
         *(int*)_Idl = (int)_This;
         return _Idl;
     }
 
     /// <summary>
-    /// Same move as MoveConstruct(std.gn*); _Right is left holding null and zero counts.
+    /// Same move as MoveConstruct(std.vector_wstring*); _Right is left holding null and zero counts.
     /// </summary>
-    internal static unsafe std.gc* MoveConstruct(std.gc* _This, std.gc* _Right)
+    internal static unsafe std.vector_uchar* MoveConstruct(std.vector_uchar* _This, std.vector_uchar* _Right)
     {
         *(int*)_This = 0;
         *(uint*)((nint)_This + 4) = 0;
@@ -405,7 +405,7 @@ partial class Module1
         return _This;
     }
 
-    internal static unsafe std.gc* Construct(std.gc* _This)
+    internal static unsafe std.vector_uchar* Construct(std.vector_uchar* _This)
     {
         *(int*)_This = 0;
         *(int*)((nint)_This + 4) = 0;
@@ -413,7 +413,7 @@ partial class Module1
         return _This;
     }
 
-    internal static unsafe std.hw* Construct(std.hw* _This)
+    internal static unsafe std.allocator_uchar* Construct(std.allocator_uchar* _This)
     {
         return _This;
     }
@@ -421,7 +421,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.hx* _This, std.hx* _Right)
     {
-        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
+        return (std.vector_property_iterator*)(*(int*)((nint)_This + 4)) != (std.vector_property_iterator*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.hx* Increment(std.hx* _This)
@@ -461,12 +461,12 @@ partial class Module1
         return _This;
     }
 
-    internal static unsafe std.ie* Dereference(std.ic* _This)
+    internal static unsafe std.tree_value* Dereference(std.ic* _This)
     {
-        return (std.ie*)(*(int*)_This + 16);
+        return (std.tree_value*)(*(int*)_This + 16);
     }
 
-    internal static unsafe std.ic* Begin(std.ig* _This, std.ic* _Result)
+    internal static unsafe std.ic* Begin(std.tree* _This, std.ic* _Result)
     {
         *(int*)_Result = *(int*)_This;
         return _Result;
@@ -480,7 +480,7 @@ partial class Module1
     {
         *(int*)_This = 0;
         *(int*)((nint)_This + 4) = 0;
-        *(int*)_This = (int)BuyHeadNode((std.mb*)_This);
+        *(int*)_This = (int)BuyHeadNode((std.tree_alloc*)_This);
         return _This;
     }
 
@@ -509,7 +509,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.ij* _This, std.ij* _Right)
     {
-        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
+        return (std.vector_property_iterator*)(*(int*)((nint)_This + 4)) != (std.vector_property_iterator*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.ij* Increment(std.ij* _This)
@@ -554,7 +554,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.io* _This, std.io* _Right)
     {
-        return (std.gk*)(*(int*)((nint)_This + 4)) != (std.gk*)(*(int*)((nint)_Right + 4));
+        return (std.vector_property_iterator*)(*(int*)((nint)_This + 4)) != (std.vector_property_iterator*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.io* Increment(std.io* _This)
@@ -599,24 +599,24 @@ partial class Module1
         return _This;
     }
 
-    internal static unsafe std.bt* End(std.fn* _This, std.bt* _Result)
+    internal static unsafe std.vector_ushort_iterator* End(std.vector_ushort* _This, std.vector_ushort_iterator* _Result)
     {
         *(uint*)_Result = *(uint*)((nint)_This + 4);
         return _Result;
     }
 
-    internal static unsafe std.bt* Begin(std.fn* _This, std.bt* _Result)
+    internal static unsafe std.vector_ushort_iterator* Begin(std.vector_ushort* _This, std.vector_ushort_iterator* _Result)
     {
         *(uint*)_Result = *(uint*)_This;
         return _Result;
     }
 
-    internal static unsafe void Destruct(std.fn* _This)
+    internal static unsafe void Destruct(std.vector_ushort* _This)
     {
         Tidy(_This);
     }
 
-    internal static unsafe std.fn* Construct(std.fn* _This)
+    internal static unsafe std.vector_ushort* Construct(std.vector_ushort* _This)
     {
         *(uint*)_This = 0;
         *(int*)((nint)_This + 4) = 0;
@@ -624,7 +624,7 @@ partial class Module1
         return _This;
     }
 
-    internal static unsafe std.iq* Construct(std.iq* _This)
+    internal static unsafe std.allocator_ushort* Construct(std.allocator_ushort* _This)
     {
         return _This;
     }
@@ -642,34 +642,34 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsEmpty(std.fm* _This)
+    internal static unsafe bool IsEmpty(std.basic_string_wchar* _This)
     {
         // Offset 16 holds the length, so null here means an empty string regardless of capacity.
-        return (std.cd*)(*(int*)((nint)_This + 16)) == null;
+        return (std.vector_record_property_thunk_iterator*)(*(int*)((nint)_This + 16)) == null;
     }
 
-    internal static unsafe uint GetSizeConst(std.fm* _This)
+    internal static unsafe uint GetSizeConst(std.basic_string_wchar* _This)
     {
-        return (uint)((std.cd*)(*(int*)((nint)_This + 16)));
+        return (uint)((std.vector_record_property_thunk_iterator*)(*(int*)((nint)_This + 16)));
     }
 
-    internal static unsafe char* GetStringPointer(std.fm* _This)
+    internal static unsafe char* GetStringPointer(std.basic_string_wchar* _This)
     {
         var _Result = (char*)_This;
         // The capacity word at offset 20 decides where the characters live. Below 8, they fill the
         // 16-byte inline buffer at offset 0, which holds up to 7 chars plus a terminator. From 8
         // up, offset 0 holds a pointer to them.
-        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
+        if (8u <= (uint)((std.vector_record_property_thunk_iterator*)(*(int*)((nint)_This + 20))))
         {
             _Result = (char*)(*(int*)_This);
         }
         return _Result;
     }
 
-    internal static unsafe std.bj* End(std.fm* _This, std.bj* _Result)
+    internal static unsafe std.wstring_iterator* End(std.basic_string_wchar* _This, std.wstring_iterator* _Result)
     {
         var _Ptr = (char*)_This;
-        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
+        if (8u <= (uint)((std.vector_record_property_thunk_iterator*)(*(int*)((nint)_This + 20))))
         {
             _Ptr = (char*)(*(int*)_This);
         }
@@ -677,10 +677,10 @@ partial class Module1
         return _Result;
     }
 
-    internal static unsafe std.cb* End(std.fm* _This, std.cb* _Result)
+    internal static unsafe std.cb* End(std.basic_string_wchar* _This, std.cb* _Result)
     {
         var _Ptr = (char*)_This;
-        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
+        if (8u <= (uint)((std.vector_record_property_thunk_iterator*)(*(int*)((nint)_This + 20))))
         {
             _Ptr = (char*)(*(int*)_This);
         }
@@ -688,10 +688,10 @@ partial class Module1
         return _Result;
     }
 
-    internal static unsafe std.bj* Begin(std.fm* _This, std.bj* _Result)
+    internal static unsafe std.wstring_iterator* Begin(std.basic_string_wchar* _This, std.wstring_iterator* _Result)
     {
         var _Ptr = (char*)_This;
-        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
+        if (8u <= (uint)((std.vector_record_property_thunk_iterator*)(*(int*)((nint)_This + 20))))
         {
             _Ptr = (char*)(*(int*)_This);
         }
@@ -699,10 +699,10 @@ partial class Module1
         return _Result;
     }
 
-    internal static unsafe std.cb* Begin(std.fm* _This, std.cb* _Result)
+    internal static unsafe std.cb* Begin(std.basic_string_wchar* _This, std.cb* _Result)
     {
         var _Ptr = (char*)_This;
-        if (8u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
+        if (8u <= (uint)((std.vector_record_property_thunk_iterator*)(*(int*)((nint)_This + 20))))
         {
             _Ptr = (char*)(*(int*)_This);
         }
@@ -710,7 +710,7 @@ partial class Module1
         return _Result;
     }
 
-    internal static unsafe void Resize(std.ez* _This, uint _Newsize, sbyte _Ch)
+    internal static unsafe void Resize(std.basic_string_char* _This, uint _Newsize, sbyte _Ch)
     {
         var _Size = *(uint*)((nint)_This + 16);
         // An equal size takes the trim branch, so the pad count _Newsize - _Size is always at
@@ -727,22 +727,22 @@ partial class Module1
         }
     }
 
-    internal static unsafe sbyte* GetStringPointer(std.ez* _This)
+    internal static unsafe sbyte* GetStringPointer(std.basic_string_char* _This)
     {
         var _Result = (sbyte*)_This;
         // Same layout with one-byte characters, so the inline buffer holds up to 15. The switch to
         // a heap pointer comes at capacity 16.
-        if (16u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
+        if (16u <= (uint)((std.vector_record_property_thunk_iterator*)(*(int*)((nint)_This + 20))))
         {
             _Result = (sbyte*)(*(int*)_This);
         }
         return _Result;
     }
 
-    internal static unsafe sbyte* CharAtConst(std.ez* _This, uint _Off)
+    internal static unsafe sbyte* CharAtConst(std.basic_string_char* _This, uint _Off)
     {
         var _Result = (sbyte*)_This;
-        if (16u <= (uint)((std.cd*)(*(int*)((nint)_This + 20))))
+        if (16u <= (uint)((std.vector_record_property_thunk_iterator*)(*(int*)((nint)_This + 20))))
         {
             _Result = (sbyte*)(*(int*)_This);
         }
@@ -750,7 +750,7 @@ partial class Module1
         return _Result + (int)_Off;
     }
 
-    internal static unsafe std.ez* Append(std.ez* _This, sbyte* _Ptr)
+    internal static unsafe std.basic_string_char* Append(std.basic_string_char* _This, sbyte* _Ptr)
     {
         // Counts bytes up to the first zero, so _Ptr must be zero-terminated. An empty text leads
         // to a count of 0.
@@ -760,20 +760,20 @@ partial class Module1
         return Append(_This, _Ptr, _Count);
     }
 
-    internal static unsafe std.ez* Append(std.ez* _This, std.ez* _Right)
+    internal static unsafe std.basic_string_char* Append(std.basic_string_char* _This, std.basic_string_char* _Right)
     {
         // Uses the length stored in _Right rather than scanning for a zero, so zero bytes inside
         // _Right are appended too.
         var _Roff = *(uint*)((nint)_Right + 16);
         var _Right_ptr = (sbyte*)_Right;
-        if (16u <= (uint)((std.cd*)(*(int*)((nint)_Right + 20))))
+        if (16u <= (uint)((std.vector_record_property_thunk_iterator*)(*(int*)((nint)_Right + 20))))
         {
             _Right_ptr = (sbyte*)(*(int*)_Right);
         }
         return Append(_This, _Right_ptr, _Roff);
     }
 
-    internal static unsafe std.ez* AddAssign(std.ez* _This, std.ez* _Right)
+    internal static unsafe std.basic_string_char* AddAssign(std.basic_string_char* _This, std.basic_string_char* _Right)
     {
         return Append(_This, _Right);
     }
@@ -782,24 +782,24 @@ partial class Module1
     /// Returns -1 when nothing was done. With _Meta of -1 it calls Gbump but writes no byte, and it
     /// returns 0 so that success is never confused with the -1 failure value.
     /// </summary>
-    internal static unsafe int Pbackfail(std.kc* _This, int _Meta)
+    internal static unsafe int Pbackfail(std.basic_stringbuf_char* _This, int _Meta)
     {
-        var _Pnext = Gptr((std.ki*)_This);
+        var _Pnext = Gptr((std.basic_streambuf_char*)_This);
         // The byte at _Pnext - 1 is read only after _Pnext is found non-null and above the pointer
         // Eback returns.
-        if (_Pnext != null && (nuint)(nint)_Pnext > (nuint)(nint)Eback((std.ki*)_This))
+        if (_Pnext != null && (nuint)(nint)_Pnext > (nuint)(nint)Eback((std.basic_streambuf_char*)_This))
         {
             // Only the low byte of _Meta is compared, so 0x141 matches a stored 0x41. When the bit
             // with value 2 at offset 60 is clear, any value is accepted even if it differs from
             // the stored byte.
             if (-1 == _Meta || (sbyte)_Meta == *(sbyte*)((nint)_Pnext - 1) || (*(int*)((nint)_This + 60) & 2) == 0)
             {
-                Gbump((std.ki*)_This, -1);
+                Gbump((std.basic_streambuf_char*)_This, -1);
                 // The new byte goes to the position Gptr reports after Gbump has run, so these two
                 // calls must stay in this order.
                 if (-1 != _Meta)
                 {
-                    *Gptr((std.ki*)_This) = (sbyte)_Meta;
+                    *Gptr((std.basic_streambuf_char*)_This) = (sbyte)_Meta;
                 }
                 return _Meta != -1 ? _Meta : 0;
             }
@@ -807,69 +807,69 @@ partial class Module1
         return -1;
     }
 
-    internal static unsafe std.ke* Construct(std.ke* _This)
+    internal static unsafe std.allocator_char* Construct(std.allocator_char* _This)
     {
         return _This;
     }
 
-    internal static unsafe std.hh* GetVectorVal(std.lc* _This)
+    internal static unsafe std.vector_val_wstring* GetVectorVal(std.vector_compressed_pair_wstring* _This)
     {
-        return (std.hh*)_This;
+        return (std.vector_val_wstring*)_This;
     }
 
-    internal static unsafe std.fm** GetMyendConst(std.hg* _This)
+    internal static unsafe std.basic_string_wchar** GetMyendConst(std.vector_alloc_wstring* _This)
     {
-        return (std.fm**)((nint)_This + 8);
+        return (std.basic_string_wchar**)((nint)_This + 8);
     }
 
-    internal static unsafe std.fm** GetMylastConst(std.hg* _This)
+    internal static unsafe std.basic_string_wchar** GetMylastConst(std.vector_alloc_wstring* _This)
     {
-        return (std.fm**)((nint)_This + 4);
+        return (std.basic_string_wchar**)((nint)_This + 4);
     }
 
-    internal static unsafe std.fm** GetMyfirst(std.hg* _This)
+    internal static unsafe std.basic_string_wchar** GetMyfirst(std.vector_alloc_wstring* _This)
     {
-        return (std.fm**)_This;
+        return (std.basic_string_wchar**)_This;
     }
 
-    internal static unsafe std.fm** GetMyfirstConst(std.hg* _This)
+    internal static unsafe std.basic_string_wchar** GetMyfirstConst(std.vector_alloc_wstring* _This)
     {
-        return (std.fm**)_This;
+        return (std.basic_string_wchar**)_This;
     }
 
-    internal static unsafe std.ld* GetAllocatorConst(std.hg* _This)
+    internal static unsafe std.allocator_wstring* GetAllocatorConst(std.vector_alloc_wstring* _This)
     {
-        return (std.ld*)_This;
+        return (std.allocator_wstring*)_This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IteratorEquals(std.cd* _This, std.cd* _Right)
+    internal static unsafe bool IteratorEquals(std.vector_record_property_thunk_iterator* _This, std.vector_record_property_thunk_iterator* _Right)
     {
         return (krabs.testing.record_property_thunk*)(*(int*)_This) == (krabs.testing.record_property_thunk*)(*(int*)_Right);
     }
 
-    internal static unsafe std.cd* InitPointerIterator(std.cd* _This, krabs.testing.record_property_thunk* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_record_property_thunk_iterator* InitPointerIterator(std.vector_record_property_thunk_iterator* _This, krabs.testing.record_property_thunk* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)_This = (int)_Parg;
         return _This;
     }
 
-    internal static unsafe krabs.testing.record_property_thunk** GetMylastConst(std.le* _This)
+    internal static unsafe krabs.testing.record_property_thunk** GetMylastConst(std.vector_alloc_record_property_thunk* _This)
     {
         return (krabs.testing.record_property_thunk**)((nint)_This + 4);
     }
 
-    internal static unsafe krabs.testing.record_property_thunk** GetMyfirstConst(std.le* _This)
+    internal static unsafe krabs.testing.record_property_thunk** GetMyfirstConst(std.vector_alloc_record_property_thunk* _This)
     {
         return (krabs.testing.record_property_thunk**)_This;
     }
 
-    internal static unsafe std.lf* GetBaseAllocatorConst(std.le* _This)
+    internal static unsafe std.lf* GetBaseAllocatorConst(std.vector_alloc_record_property_thunk* _This)
     {
         return (std.lf*)_This;
     }
 
-    internal static unsafe std.le* Construct(std.le* _This)
+    internal static unsafe std.vector_alloc_record_property_thunk* Construct(std.vector_alloc_record_property_thunk* _This)
     {
         *(int*)_This = 0;
         *(int*)((nint)_This + 4) = 0;
@@ -881,7 +881,7 @@ partial class Module1
     /// Copies the three pointers without releasing anything _This held before, so _This should
     /// be empty or freshly built. _Tag is never read. _Right is left all null.
     /// </summary>
-    internal static unsafe void MoveFrom(std.gn* _This, std.gn* _Right, std.cj _Tag)
+    internal static unsafe void MoveFrom(std.vector_wstring* _This, std.vector_wstring* _Right, std.cj _Tag)
     {
         *(int*)_This = *(int*)_Right;
         *(int*)((nint)_This + 4) = *(int*)((nint)_Right + 4);
@@ -894,7 +894,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.hj* _This, std.hj* _Right)
     {
-        return (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4));
+        return (std.vector_property_iterator*)(*(int*)((nint)_This + 4)) == (std.vector_property_iterator*)(*(int*)((nint)_Right + 4));
     }
 
     internal static unsafe std.hj* Increment(std.hj* _This)
@@ -1002,9 +1002,9 @@ partial class Module1
         return (std.hl*)_Ptr;
     }
 
-    internal static unsafe std.hp* GetVectorVal(std.lj* _This)
+    internal static unsafe std.vector_val_property* GetVectorVal(std.vector_compressed_pair_property* _This)
     {
-        return (std.hp*)_This;
+        return (std.vector_val_property*)_This;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1014,7 +1014,7 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same 28-byte step as Increment(std.gk*).
+    /// Same 28-byte step as Increment(std.vector_property_iterator*).
     /// </summary>
     internal static unsafe std.hn* Increment(std.hn* _This)
     {
@@ -1032,33 +1032,33 @@ partial class Module1
         return (krabs.property*)(*(int*)_This);
     }
 
-    internal static unsafe std.gk* InitPointerIterator(std.gk* _This, krabs.property* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_property_iterator* InitPointerIterator(std.vector_property_iterator* _This, krabs.property* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)_This = (int)_Parg;
         return _This;
     }
 
-    internal static unsafe krabs.property** GetMyendConst(std.ho* _This)
+    internal static unsafe krabs.property** GetMyendConst(std.vector_alloc_property* _This)
     {
         return (krabs.property**)((nint)_This + 8);
     }
 
-    internal static unsafe krabs.property** GetMylastConst(std.ho* _This)
+    internal static unsafe krabs.property** GetMylastConst(std.vector_alloc_property* _This)
     {
         return (krabs.property**)((nint)_This + 4);
     }
 
-    internal static unsafe krabs.property** GetMyfirstConst(std.ho* _This)
+    internal static unsafe krabs.property** GetMyfirstConst(std.vector_alloc_property* _This)
     {
         return (krabs.property**)_This;
     }
 
-    internal static unsafe std.lk* GetAllocatorConst(std.ho* _This)
+    internal static unsafe std.allocator_property* GetAllocatorConst(std.vector_alloc_property* _This)
     {
-        return (std.lk*)_This;
+        return (std.allocator_property*)_This;
     }
 
-    internal static unsafe std.ho* Construct(std.ho* _This)
+    internal static unsafe std.vector_alloc_property* Construct(std.vector_alloc_property* _This)
     {
         *(int*)_This = 0;
         *(int*)((nint)_This + 4) = 0;
@@ -1067,9 +1067,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same move as MoveFrom(std.gn*), for krabs.property pointers.
+    /// Same move as MoveFrom(std.vector_wstring*), for krabs.property pointers.
     /// </summary>
-    internal static unsafe void MoveFrom(std.gl* _This, std.gl* _Right, std.cj _Tag)
+    internal static unsafe void MoveFrom(std.vector_property* _This, std.vector_property* _Right, std.cj _Tag)
     {
         *(int*)_This = *(int*)_Right;
         *(int*)((nint)_This + 4) = *(int*)((nint)_Right + 4);
@@ -1084,16 +1084,16 @@ partial class Module1
         return (sbyte**)_This;
     }
 
-    internal static unsafe std.ln* GetNodeValueConst(std.ec* _This)
+    internal static unsafe std.list_value* GetNodeValueConst(std.ec* _This)
     {
-        return (std.ln*)((sbyte*)(*(int*)_This) + 8);
+        return (std.list_value*)((sbyte*)(*(int*)_This) + 8);
     }
 
     /// <summary>
     /// Returns the held pointer and leaves the holder null, so the returned value is the only
     /// remaining copy.
     /// </summary>
-    internal static unsafe sbyte* Release(std.ga* _This)
+    internal static unsafe sbyte* Release(std.unique_ptr_char_array* _This)
     {
         var _Ptr = (sbyte*)(*(int*)_This);
         *(int*)_This = 0;
@@ -1103,7 +1103,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.ht* _This, std.ht* _Right)
     {
-        return (std.gk*)(*(int*)((nint)_This + 4)) == (std.gk*)(*(int*)((nint)_Right + 4));
+        return (std.vector_property_iterator*)(*(int*)((nint)_This + 4)) == (std.vector_property_iterator*)(*(int*)((nint)_Right + 4));
     }
 
     /// <summary>
@@ -1139,13 +1139,13 @@ partial class Module1
         return (std.lr*)_This;
     }
 
-    internal static unsafe std.cg* InitPointerIterator(std.cg* _This, byte* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_uchar_iterator* InitPointerIterator(std.vector_uchar_iterator* _This, byte* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)_This = (int)(char*)_Parg;
         return _This;
     }
 
-    internal static unsafe std.lu* Construct(std.lu* _This)
+    internal static unsafe std.vector_alloc_uchar* Construct(std.vector_alloc_uchar* _This)
     {
         *(int*)_This = 0;
         *(int*)((nint)_This + 4) = 0;
@@ -1154,9 +1154,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same move as MoveFrom(std.gn*), for std.cg pointers.
+    /// Same move as MoveFrom(std.vector_wstring*), for std.vector_uchar_iterator pointers.
     /// </summary>
-    internal static unsafe void MoveFrom(std.gc* _This, std.gc* _Right, std.cj _Tag)
+    internal static unsafe void MoveFrom(std.vector_uchar* _This, std.vector_uchar* _Right, std.cj _Tag)
     {
         *(int*)_This = *(int*)_Right;
         *(int*)((nint)_This + 4) = *(int*)((nint)_Right + 4);

@@ -130,7 +130,7 @@ internal partial class Module1
     [SpecialName]
     internal static unsafe krabs.testing.synth_record* CopyConstruct(krabs.testing.synth_record* self, krabs.testing.synth_record* other)
     {
-        Construct(self, (_EVENT_RECORD*)other, (std.gc*)((long)other + 0x68L));
+        Construct(self, (_EVENT_RECORD*)other, (std.vector_uchar*)((long)other + 0x68L));
         return self;
     }
 
@@ -139,7 +139,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destruct(krabs.testing.synth_record* self)
     {
-        Tidy((std.gc*)((long)self + 0x68L));
+        Tidy((std.vector_uchar*)((long)self + 0x68L));
     }
 
     internal static unsafe boost.exception_detail.error_info_container* Get(boost.exception_detail.hb* self)
@@ -159,7 +159,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void Destruct(std.hq* self)
+    internal static unsafe void Destruct(std.vector_list_iterator* self)
     {
         Tidy(self);
     }
@@ -167,7 +167,7 @@ internal partial class Module1
     /// <summary>
     /// Offset 0 holds an owned pointer. Zero means nothing is owned, so nothing is freed.
     /// </summary>
-    internal static unsafe void Destruct(std.ga* self)
+    internal static unsafe void Destruct(std.unique_ptr_char_array* self)
     {
         int* numPtr = (int*)self;
         int num = *numPtr;
@@ -178,9 +178,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// There is no range check, so _Pos must be less than the size from GetSize(std.gc*).
+    /// There is no range check, so _Pos must be less than the size from GetSize(std.vector_uchar*).
     /// </summary>
-    internal static unsafe byte* ElementAt(std.gc* self, uint _Pos)
+    internal static unsafe byte* ElementAt(std.vector_uchar* self, uint _Pos)
     {
         return (byte*)(*(int*)self + (int)_Pos);
     }
@@ -188,12 +188,12 @@ internal partial class Module1
     /// <summary>
     /// Size in bytes is last minus first. Capacity, from GetCapacity, is end minus first.
     /// </summary>
-    internal static unsafe uint GetSize(std.gc* self)
+    internal static unsafe uint GetSize(std.vector_uchar* self)
     {
         return (uint)(*(int*)((long)self + 4L) - *(int*)self);
     }
 
-    internal static unsafe void Destruct(std.gc* self)
+    internal static unsafe void Destruct(std.vector_uchar* self)
     {
         Tidy(self);
     }
@@ -203,32 +203,32 @@ internal partial class Module1
         Tidy(self);
     }
 
-    internal static unsafe void Destruct(std.km* self)
+    internal static unsafe void Destruct(std.list_buy* self)
     {
-        FreeHeadNode((std.lo*)self);
+        FreeHeadNode((std.list_alloc*)self);
     }
 
-    internal static unsafe void Destruct(std.kp* self)
-    {
-    }
-
-    internal static unsafe void Destruct(std.kq* self)
+    internal static unsafe void Destruct(std.string_alloc_wchar* self)
     {
     }
 
-    internal static unsafe void Destruct(std.ku* self)
+    internal static unsafe void Destruct(std.string_alloc_char* self)
     {
     }
 
-    internal static unsafe void Destruct(std.kv* self)
+    internal static unsafe void Destruct(std.string_compressed_pair_wchar* self)
     {
     }
 
-    internal static unsafe void Destruct(std.ky* self)
+    internal static unsafe void Destruct(std.string_compressed_pair_char* self)
     {
     }
 
-    internal static unsafe void Destruct(std.kz* self)
+    internal static unsafe void Destruct(std.string_val_wchar* self)
+    {
+    }
+
+    internal static unsafe void Destruct(std.string_val_char* self)
     {
     }
 
@@ -248,12 +248,12 @@ internal partial class Module1
     /// <summary>
     /// Offset 0 holds the list's 0x24-byte node, and it is released here.
     /// </summary>
-    internal static unsafe void FreeHeadNode(std.lo* self)
+    internal static unsafe void FreeHeadNode(std.list_alloc* self)
     {
         delete((void*)(*(int*)self), 0x24);
     }
 
-    internal static unsafe void Destruct(std.hs* self)
+    internal static unsafe void Destruct(std.list* self)
     {
         Tidy(self);
     }
@@ -261,18 +261,18 @@ internal partial class Module1
     /// <summary>
     /// The load-factor field starts at 0.
     /// </summary>
-    internal static unsafe std.lp* Construct(std.lp* self, std.cl _Hasharg, std.ck _Keyeqarg)
+    internal static unsafe std.uhash_compare* Construct(std.uhash_compare* self, std.hasher _Hasharg, std.key_equal _Keyeqarg)
     {
         *(float*)self = 0f;
         return self;
     }
 
-    internal static unsafe std.lq* Construct(std.lq* self)
+    internal static unsafe std.allocator_list_value* Construct(std.allocator_list_value* self)
     {
         return self;
     }
 
-    internal static unsafe void FreeOwned(std.ga* self)
+    internal static unsafe void FreeOwned(std.unique_ptr_char_array* self)
     {
         int* numPtr = (int*)self;
         int num = *numPtr;
@@ -282,49 +282,49 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe sbyte* Get(std.ga* self)
+    internal static unsafe sbyte* Get(std.unique_ptr_char_array* self)
     {
         return (sbyte*)(*(int*)self);
     }
 
-    internal static unsafe std.hw* CopyConstruct(std.hw* self, std.hw* _Al)
+    internal static unsafe std.allocator_uchar* CopyConstruct(std.allocator_uchar* self, std.allocator_uchar* _Al)
     {
         return self;
     }
 
-    internal static unsafe byte** GetMylast(std.lu* self)
+    internal static unsafe byte** GetMylast(std.vector_alloc_uchar* self)
     {
         return (byte**)((long)self + 4L);
     }
 
-    internal static unsafe byte** GetMylastConst(std.lu* self)
+    internal static unsafe byte** GetMylastConst(std.vector_alloc_uchar* self)
     {
         return (byte**)((long)self + 4L);
     }
 
-    internal static unsafe byte** GetMyfirst(std.lu* self)
+    internal static unsafe byte** GetMyfirst(std.vector_alloc_uchar* self)
     {
         return (byte**)self;
     }
 
-    internal static unsafe byte** GetMyfirstConst(std.lu* self)
+    internal static unsafe byte** GetMyfirstConst(std.vector_alloc_uchar* self)
     {
         return (byte**)self;
     }
 
-    internal static unsafe std.lv* GetVectorVal(std.lu* self)
+    internal static unsafe std.vector_val_uchar* GetVectorVal(std.vector_alloc_uchar* self)
     {
-        return (std.lv*)self;
+        return (std.vector_val_uchar*)self;
     }
 
-    internal static unsafe std.hw* GetAllocator(std.lu* self)
+    internal static unsafe std.allocator_uchar* GetAllocator(std.vector_alloc_uchar* self)
     {
-        return (std.hw*)self;
+        return (std.allocator_uchar*)self;
     }
 
-    internal static unsafe std.hw* GetAllocatorConst(std.lu* self)
+    internal static unsafe std.allocator_uchar* GetAllocatorConst(std.vector_alloc_uchar* self)
     {
-        return (std.hw*)self;
+        return (std.allocator_uchar*)self;
     }
 
     /// <summary>
@@ -333,7 +333,7 @@ internal partial class Module1
     /// left empty when the request is zero.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool Buy(std.gc* self, uint _Newcapacity)
+    internal static unsafe bool Buy(std.vector_uchar* self, uint _Newcapacity)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -357,39 +357,39 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe std.iq* CopyConstruct(std.iq* self, std.iq* _Al)
+    internal static unsafe std.allocator_ushort* CopyConstruct(std.allocator_ushort* self, std.allocator_ushort* _Al)
     {
         return self;
     }
 
-    internal static unsafe ushort** GetMylast(std.mj* self)
+    internal static unsafe ushort** GetMylast(std.vector_alloc_ushort* self)
     {
         return (ushort**)((long)self + 4L);
     }
 
-    internal static unsafe ushort** GetMylastConst(std.mj* self)
+    internal static unsafe ushort** GetMylastConst(std.vector_alloc_ushort* self)
     {
         return (ushort**)((long)self + 4L);
     }
 
-    internal static unsafe ushort** GetMyfirst(std.mj* self)
+    internal static unsafe ushort** GetMyfirst(std.vector_alloc_ushort* self)
     {
         return (ushort**)self;
     }
 
-    internal static unsafe ushort** GetMyfirstConst(std.mj* self)
+    internal static unsafe ushort** GetMyfirstConst(std.vector_alloc_ushort* self)
     {
         return (ushort**)self;
     }
 
-    internal static unsafe std.mk* GetVectorVal(std.mj* self)
+    internal static unsafe std.vector_val_ushort* GetVectorVal(std.vector_alloc_ushort* self)
     {
-        return (std.mk*)self;
+        return (std.vector_val_ushort*)self;
     }
 
-    internal static unsafe std.iq* GetAllocator(std.mj* self)
+    internal static unsafe std.allocator_ushort* GetAllocator(std.vector_alloc_ushort* self)
     {
-        return (std.iq*)self;
+        return (std.allocator_ushort*)self;
     }
 
     internal static unsafe std.il* Construct(std.il* self)
@@ -399,11 +399,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same setup as Buy(std.gc*), but for 16-bit elements. Capacity is counted in elements, so storage ends
+    /// Same setup as Buy(std.vector_uchar*), but for 16-bit elements. Capacity is counted in elements, so storage ends
     /// at twice that many bytes past first.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool Buy(std.fn* self, uint _Newcapacity)
+    internal static unsafe bool Buy(std.vector_ushort* self, uint _Newcapacity)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -417,7 +417,7 @@ internal partial class Module1
         {
             ThrowShortVectorLengthError();
         }
-        ushort* numPtr = Allocate((std.iq*)self, _Newcapacity);
+        ushort* numPtr = Allocate((std.allocator_ushort*)self, _Newcapacity);
         *(int*)self = (int)numPtr;
         *(int*)((long)self + 4L) = (int)numPtr;
         *(int*)((long)self + 8L) = (int)((long)(checked((int)_Newcapacity << 1) + (int)numPtr));
@@ -428,12 +428,12 @@ internal partial class Module1
     /// Size in 16-bit elements: the byte distance from first to last, halved. For example, 20 bytes
     /// gives 10.
     /// </summary>
-    internal static unsafe uint GetSize(std.fn* self)
+    internal static unsafe uint GetSize(std.vector_ushort* self)
     {
         return (uint)((int)(*(int*)((long)self + 4L) - *(int*)self) >> 1);
     }
 
-    internal static unsafe void Destruct(std.ky._Bxty* self)
+    internal static unsafe void Destruct(std.string_val_wchar._Bxty* self)
     {
     }
 
@@ -441,7 +441,7 @@ internal partial class Module1
     /// Returns where the wide characters live. The capacity field is at offset 20, and while it is
     /// below 8 the characters sit inline starting at self.
     /// </summary>
-    internal static unsafe char* GetMyptr(std.ky* self)
+    internal static unsafe char* GetMyptr(std.string_val_wchar* self)
     {
         char* result = (char*)((long)self);
         // At a capacity of 8 or more, offset 0 holds a pointer to separately allocated storage.
@@ -453,27 +453,27 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.mt* CopyConstruct(std.mt* self, std.mt* _Al)
+    internal static unsafe std.allocator_wchar* CopyConstruct(std.allocator_wchar* self, std.allocator_wchar* _Al)
     {
         return self;
     }
 
-    internal static unsafe std.ky* GetStringVal(std.kp* self)
+    internal static unsafe std.string_val_wchar* GetStringVal(std.string_alloc_wchar* self)
     {
-        return (std.ky*)self;
+        return (std.string_val_wchar*)self;
     }
 
-    internal static unsafe std.ky* GetStringValConst(std.kp* self)
+    internal static unsafe std.string_val_wchar* GetStringValConst(std.string_alloc_wchar* self)
     {
-        return (std.ky*)self;
+        return (std.string_val_wchar*)self;
     }
 
-    internal static unsafe std.mt* GetAllocator(std.kp* self)
+    internal static unsafe std.allocator_wchar* GetAllocator(std.string_alloc_wchar* self)
     {
-        return (std.mt*)self;
+        return (std.allocator_wchar*)self;
     }
 
-    internal static unsafe void Destruct(std.kz._Bxty* self)
+    internal static unsafe void Destruct(std.string_val_char._Bxty* self)
     {
     }
 
@@ -482,16 +482,16 @@ internal partial class Module1
     /// capacity at offset 20 is 16 or more.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LargeStringEngaged(std.kz* self)
+    internal static unsafe bool LargeStringEngaged(std.string_val_char* self)
     {
         return (byte)((16u > (uint)(*(int*)((long)self + 20L))) ? 0 : 1) != 0;
     }
 
     /// <summary>
-    /// Narrow-character version of GetMyptr(std.ky*). The inline buffer holds the text while the capacity is
+    /// Narrow-character version of GetMyptr(std.string_val_wchar*). The inline buffer holds the text while the capacity is
     /// below 16; otherwise offset 0 is the pointer.
     /// </summary>
-    internal static unsafe sbyte* GetMyptr(std.kz* self)
+    internal static unsafe sbyte* GetMyptr(std.string_val_char* self)
     {
         sbyte* result = (sbyte*)((long)self);
         if ((byte)((16u > (uint)(*(int*)((long)self + 20L))) ? 0 : 1) != 0)
@@ -501,41 +501,41 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ke* CopyConstruct(std.ke* self, std.ke* _Al)
+    internal static unsafe std.allocator_char* CopyConstruct(std.allocator_char* self, std.allocator_char* _Al)
     {
         return self;
     }
 
-    internal static unsafe std.kz* GetStringVal(std.kq* self)
+    internal static unsafe std.string_val_char* GetStringVal(std.string_alloc_char* self)
     {
-        return (std.kz*)self;
+        return (std.string_val_char*)self;
     }
 
-    internal static unsafe std.kz* GetStringValConst(std.kq* self)
+    internal static unsafe std.string_val_char* GetStringValConst(std.string_alloc_char* self)
     {
-        return (std.kz*)self;
+        return (std.string_val_char*)self;
     }
 
-    internal static unsafe std.ke* GetAllocator(std.kq* self)
+    internal static unsafe std.allocator_char* GetAllocator(std.string_alloc_char* self)
     {
-        return (std.ke*)self;
+        return (std.allocator_char*)self;
     }
 
-    internal static unsafe std.ke* GetAllocatorConst(std.kq* self)
+    internal static unsafe std.allocator_char* GetAllocatorConst(std.string_alloc_char* self)
     {
-        return (std.ke*)self;
+        return (std.allocator_char*)self;
     }
 
-    internal static unsafe void OrphanAll(std.kq* self)
+    internal static unsafe void OrphanAll(std.string_alloc_char* self)
     {
     }
 
-    internal static unsafe uint MaxSize(std.ez* self)
+    internal static unsafe uint MaxSize(std.basic_string_char* self)
     {
         return 0x7fffffff;
     }
 
-    internal static unsafe sbyte* Allocate(std.ke* self, uint _Count)
+    internal static unsafe sbyte* Allocate(std.allocator_char* self, uint _Count)
     {
         return (sbyte*)((_Count < 0x1000) ? ((_Count != 0) ? @new(_Count) : null) : AllocateManuallyVectorAligned(_Count));
     }
@@ -550,38 +550,38 @@ internal partial class Module1
         return (sbyte**)self;
     }
 
-    internal static unsafe std.eb** GetMyend(std.nf* self)
+    internal static unsafe std.list_iterator** GetMyend(std.vector_alloc_list_iterator* self)
     {
-        return (std.eb**)((long)self + 8L);
+        return (std.list_iterator**)((long)self + 8L);
     }
 
-    internal static unsafe std.eb** GetMylast(std.nf* self)
+    internal static unsafe std.list_iterator** GetMylast(std.vector_alloc_list_iterator* self)
     {
-        return (std.eb**)((long)self + 4L);
+        return (std.list_iterator**)((long)self + 4L);
     }
 
-    internal static unsafe std.eb** GetMyfirst(std.nf* self)
+    internal static unsafe std.list_iterator** GetMyfirst(std.vector_alloc_list_iterator* self)
     {
-        return (std.eb**)self;
+        return (std.list_iterator**)self;
     }
 
-    internal static unsafe std.ng* GetAllocator(std.nf* self)
+    internal static unsafe std.allocator_list_iterator* GetAllocator(std.vector_alloc_list_iterator* self)
     {
-        return (std.ng*)self;
+        return (std.allocator_list_iterator*)self;
     }
 
-    internal static unsafe void OrphanAll(std.nf* self)
+    internal static unsafe void OrphanAll(std.vector_alloc_list_iterator* self)
     {
     }
 
-    internal static unsafe void OrphanRange(std.hq* self, std.eb* _First, std.eb* _Last)
+    internal static unsafe void OrphanRange(std.vector_list_iterator* self, std.list_iterator* _First, std.list_iterator* _Last)
     {
     }
 
     /// <summary>
     /// Capacity in 4-byte elements: end minus first, divided by 4.
     /// </summary>
-    internal static unsafe uint GetCapacity(std.hq* self)
+    internal static unsafe uint GetCapacity(std.vector_list_iterator* self)
     {
         return (uint)((int)(*(int*)((long)self + 8L) - *(int*)self) >> 2);
     }
@@ -589,7 +589,7 @@ internal partial class Module1
     /// <summary>
     /// Only ever grows. A capacity at or below the current one is ignored, and nothing is shrunk.
     /// </summary>
-    internal static unsafe void Reserve(std.hq* self, uint _Newcapacity)
+    internal static unsafe void Reserve(std.vector_list_iterator* self, uint _Newcapacity)
     {
         if (_Newcapacity > (uint)((int)(*(int*)((long)self + 8L) - *(int*)self) >> 2))
         {
@@ -603,7 +603,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.hq* Construct(std.hq* self, std.ng* _Al)
+    internal static unsafe std.vector_list_iterator* Construct(std.vector_list_iterator* self, std.allocator_list_iterator* _Al)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -611,17 +611,17 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe uint* GetMysize(std.lo* self)
+    internal static unsafe uint* GetMysize(std.list_alloc* self)
     {
         return (uint*)((long)self + 4L);
     }
 
-    internal static unsafe std.nh** GetMyhead(std.lo* self)
+    internal static unsafe std.list_node** GetMyhead(std.list_alloc* self)
     {
-        return (std.nh**)self;
+        return (std.list_node**)self;
     }
 
-    internal static unsafe void FreeNode0(std.lo* self, std.nh* _Pnode)
+    internal static unsafe void FreeNode0(std.list_alloc* self, std.list_node* _Pnode)
     {
         delete(_Pnode, 0x24);
     }
@@ -630,9 +630,9 @@ internal partial class Module1
     /// The value at offset 8 inside the node is torn down with flags 0 so it does not free itself.
     /// The whole 0x24-byte node is then released once.
     /// </summary>
-    internal static unsafe void FreeNode(std.km* self, std.nh* _Pnode)
+    internal static unsafe void FreeNode(std.list_buy* self, std.list_node* _Pnode)
     {
-        ScalarDeletingDestructor((std.ln*)((long)_Pnode + 8L), 0);
+        ScalarDeletingDestructor((std.list_value*)((long)_Pnode + 8L), 0);
         delete(_Pnode, 0x24);
     }
 
@@ -640,99 +640,99 @@ internal partial class Module1
     /// The list needs a sentinel node from BuyNode before it is usable. The fields are zeroed first so
     /// a failed allocation never leaves stale pointers behind.
     /// </summary>
-    internal static unsafe std.hs* Construct(std.hs* self, std.lq* _Al)
+    internal static unsafe std.list* Construct(std.list* self, std.allocator_list_value* _Al)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
-        *(int*)self = BuyNode((std.lo*)self, 0, 0);
+        *(int*)self = BuyNode((std.list_alloc*)self, 0, 0);
         return self;
     }
 
-    internal static unsafe float* GetMaxLoadFactor(std.gx* self)
+    internal static unsafe float* GetMaxLoadFactor(std.hash* self)
     {
         return (float*)self;
     }
 
-    internal static unsafe std.eb* End(std.gx* self, std.eb* result)
+    internal static unsafe std.list_iterator* End(std.hash* self, std.list_iterator* result)
     {
         *(int*)result = *(int*)((long)self + 4L);
         return result;
     }
 
-    internal static unsafe std.lv* GetVectorVal(std.nk* self)
+    internal static unsafe std.vector_val_uchar* GetVectorVal(std.vector_compressed_pair_uchar* self)
     {
-        return (std.lv*)self;
+        return (std.vector_val_uchar*)self;
     }
 
-    internal static unsafe std.hw* GetAllocator(std.nk* self)
+    internal static unsafe std.allocator_uchar* GetAllocator(std.vector_compressed_pair_uchar* self)
     {
-        return (std.hw*)self;
+        return (std.allocator_uchar*)self;
     }
 
-    internal static unsafe std.hw* GetAllocatorConst(std.nk* self)
+    internal static unsafe std.allocator_uchar* GetAllocatorConst(std.vector_compressed_pair_uchar* self)
     {
-        return (std.hw*)self;
+        return (std.allocator_uchar*)self;
     }
 
-    internal static unsafe byte** GetMyend(std.lu* self)
+    internal static unsafe byte** GetMyend(std.vector_alloc_uchar* self)
     {
         return (byte**)((long)self + 8L);
     }
 
-    internal static unsafe std.lv* GetVectorValConst(std.lu* self)
+    internal static unsafe std.vector_val_uchar* GetVectorValConst(std.vector_alloc_uchar* self)
     {
-        return (std.lv*)self;
+        return (std.vector_val_uchar*)self;
     }
 
-    internal static unsafe void OrphanAll(std.lu* self)
-    {
-    }
-
-    internal static unsafe void OrphanRange(std.gc* self, byte* _First, byte* _Last)
+    internal static unsafe void OrphanAll(std.vector_alloc_uchar* self)
     {
     }
 
-    internal static unsafe uint GetCapacity(std.gc* self)
+    internal static unsafe void OrphanRange(std.vector_uchar* self, byte* _First, byte* _Last)
+    {
+    }
+
+    internal static unsafe uint GetCapacity(std.vector_uchar* self)
     {
         return (uint)(*(int*)((long)self + 8L) - *(int*)self);
     }
 
-    internal static unsafe uint MaxSize(std.gc* self)
+    internal static unsafe uint MaxSize(std.vector_uchar* self)
     {
         return 0x7fffffff;
     }
 
-    internal static unsafe byte* Allocate(std.hw* self, uint _Count)
+    internal static unsafe byte* Allocate(std.allocator_uchar* self, uint _Count)
     {
         return (byte*)((_Count < 0x1000) ? ((_Count != 0) ? @new(_Count) : null) : AllocateManuallyVectorAligned(_Count));
     }
 
-    internal static unsafe std.mk* GetVectorVal(std.nt* self)
+    internal static unsafe std.vector_val_ushort* GetVectorVal(std.vector_compressed_pair_ushort* self)
     {
-        return (std.mk*)self;
+        return (std.vector_val_ushort*)self;
     }
 
-    internal static unsafe std.iq* GetAllocator(std.nt* self)
+    internal static unsafe std.allocator_ushort* GetAllocator(std.vector_compressed_pair_ushort* self)
     {
-        return (std.iq*)self;
+        return (std.allocator_ushort*)self;
     }
 
-    internal static unsafe ushort** GetMyend(std.mj* self)
+    internal static unsafe ushort** GetMyend(std.vector_alloc_ushort* self)
     {
         return (ushort**)((long)self + 8L);
     }
 
-    internal static unsafe std.mk* GetVectorValConst(std.mj* self)
+    internal static unsafe std.vector_val_ushort* GetVectorValConst(std.vector_alloc_ushort* self)
     {
-        return (std.mk*)self;
+        return (std.vector_val_ushort*)self;
     }
 
-    internal static unsafe std.iq* GetAllocatorConst(std.mj* self)
+    internal static unsafe std.allocator_ushort* GetAllocatorConst(std.vector_alloc_ushort* self)
     {
-        return (std.iq*)self;
+        return (std.allocator_ushort*)self;
     }
 
-    internal static unsafe void OrphanAll(std.mj* self)
+    internal static unsafe void OrphanAll(std.vector_alloc_ushort* self)
     {
     }
 
@@ -774,16 +774,16 @@ internal partial class Module1
         return (((byte)((*(int*)((long)self + 0x24L) == 0) ? 1 : 0)) != 0);
     }
 
-    internal static unsafe void OrphanRange(std.fn* self, ushort* _First, ushort* _Last)
+    internal static unsafe void OrphanRange(std.vector_ushort* self, ushort* _First, ushort* _Last)
     {
     }
 
-    internal static unsafe uint GetCapacity(std.fn* self)
+    internal static unsafe uint GetCapacity(std.vector_ushort* self)
     {
         return (uint)((int)(*(int*)((long)self + 8L) - *(int*)self) >> 1);
     }
 
-    internal static unsafe uint MaxSize(std.fn* self)
+    internal static unsafe uint MaxSize(std.vector_ushort* self)
     {
         return 0x7fffffff;
     }
@@ -792,7 +792,7 @@ internal partial class Module1
     /// Turns an element count into a byte count and allocates it. A zero count returns null without
     /// allocating.
     /// </summary>
-    internal static unsafe ushort* Allocate(std.iq* self, uint _Count)
+    internal static unsafe ushort* Allocate(std.allocator_ushort* self, uint _Count)
     {
         uint num = _Count << 1;
         // Counts over 0x7fffffff saturate to uint.MaxValue instead of wrapping. For example,
@@ -808,19 +808,19 @@ internal partial class Module1
         return (ushort*)AllocateManuallyVectorAligned(num);
     }
 
-    internal static unsafe std.ky* GetStringVal(std.ku* self)
+    internal static unsafe std.string_val_wchar* GetStringVal(std.string_compressed_pair_wchar* self)
     {
-        return (std.ky*)self;
+        return (std.string_val_wchar*)self;
     }
 
-    internal static unsafe std.ky* GetStringValConst(std.ku* self)
+    internal static unsafe std.string_val_wchar* GetStringValConst(std.string_compressed_pair_wchar* self)
     {
-        return (std.ky*)self;
+        return (std.string_val_wchar*)self;
     }
 
-    internal static unsafe std.mt* GetAllocator(std.ku* self)
+    internal static unsafe std.allocator_wchar* GetAllocator(std.string_compressed_pair_wchar* self)
     {
-        return (std.mt*)self;
+        return (std.allocator_wchar*)self;
     }
 
     /// <summary>
@@ -828,51 +828,51 @@ internal partial class Module1
     /// pointer rather than characters.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LargeStringEngaged(std.ky* self)
+    internal static unsafe bool LargeStringEngaged(std.string_val_wchar* self)
     {
         return (byte)((8u > (uint)(*(int*)((long)self + 20L))) ? 0 : 1) != 0;
     }
 
-    internal static unsafe std.mt* GetAllocatorConst(std.kp* self)
+    internal static unsafe std.allocator_wchar* GetAllocatorConst(std.string_alloc_wchar* self)
     {
-        return (std.mt*)self;
+        return (std.allocator_wchar*)self;
     }
 
-    internal static unsafe void OrphanAll(std.kp* self)
+    internal static unsafe void OrphanAll(std.string_alloc_wchar* self)
     {
     }
 
-    internal static unsafe std.kz* GetStringVal(std.kv* self)
+    internal static unsafe std.string_val_char* GetStringVal(std.string_compressed_pair_char* self)
     {
-        return (std.kz*)self;
+        return (std.string_val_char*)self;
     }
 
-    internal static unsafe std.kz* GetStringValConst(std.kv* self)
+    internal static unsafe std.string_val_char* GetStringValConst(std.string_compressed_pair_char* self)
     {
-        return (std.kz*)self;
+        return (std.string_val_char*)self;
     }
 
-    internal static unsafe std.ke* GetAllocator(std.kv* self)
+    internal static unsafe std.allocator_char* GetAllocator(std.string_compressed_pair_char* self)
     {
-        return (std.ke*)self;
+        return (std.allocator_char*)self;
     }
 
-    internal static unsafe std.ke* GetAllocatorConst(std.kv* self)
+    internal static unsafe std.allocator_char* GetAllocatorConst(std.string_compressed_pair_char* self)
     {
-        return (std.ke*)self;
+        return (std.allocator_char*)self;
     }
 
-    internal static unsafe uint MaxSize(std.ke* allocator)
+    internal static unsafe uint MaxSize(std.allocator_char* allocator)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe uint MaxSize(std.fm* self)
+    internal static unsafe uint MaxSize(std.basic_string_wchar* self)
     {
         return 0x7ffffffe;
     }
 
-    internal static unsafe char* Allocate(std.mt* self, uint _Count)
+    internal static unsafe char* Allocate(std.allocator_wchar* self, uint _Count)
     {
         uint num = _Count << 1;
         if (0x7fffffff < _Count)
@@ -896,24 +896,24 @@ internal partial class Module1
         return (sbyte**)self;
     }
 
-    internal static unsafe std.ng* GetAllocator(std.oc* self)
+    internal static unsafe std.allocator_list_iterator* GetAllocator(std.vector_compressed_pair_list_iterator* self)
     {
-        return (std.ng*)self;
+        return (std.allocator_list_iterator*)self;
     }
 
-    internal static unsafe std.eb** GetMyendConst(std.nf* self)
+    internal static unsafe std.list_iterator** GetMyendConst(std.vector_alloc_list_iterator* self)
     {
-        return (std.eb**)((long)self + 8L);
+        return (std.list_iterator**)((long)self + 8L);
     }
 
-    internal static unsafe std.eb** GetMyfirstConst(std.nf* self)
+    internal static unsafe std.list_iterator** GetMyfirstConst(std.vector_alloc_list_iterator* self)
     {
-        return (std.eb**)self;
+        return (std.list_iterator**)self;
     }
 
-    internal static unsafe std.od* GetVectorVal(std.nf* self)
+    internal static unsafe std.vector_val_list_iterator* GetVectorVal(std.vector_alloc_list_iterator* self)
     {
-        return (std.od*)self;
+        return (std.vector_val_list_iterator*)self;
     }
 
     /// <summary>
@@ -921,7 +921,7 @@ internal partial class Module1
     /// still fits in 32 bits.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool Buy(std.hq* self, uint _Newcapacity)
+    internal static unsafe bool Buy(std.vector_list_iterator* self, uint _Newcapacity)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -934,7 +934,7 @@ internal partial class Module1
         {
             ThrowWordVectorLengthError();
         }
-        std.eb* peb = Allocate((std.ng*)self, _Newcapacity);
+        std.list_iterator* peb = Allocate((std.allocator_list_iterator*)self, _Newcapacity);
         *(int*)self = (int)peb;
         *(int*)((long)self + 4L) = (int)peb;
         *(int*)((long)self + 8L) = (int)((long)(checked((int)_Newcapacity << 2) + (int)peb));
@@ -945,7 +945,7 @@ internal partial class Module1
     /// Picks a new capacity in elements: the current capacity grown by half, or _Newsize if that is
     /// larger. For example, a capacity of 10 gives 15, and a request for 20 then returns 20.
     /// </summary>
-    internal static unsafe uint CalculateGrowth(std.hq* self, uint _Newsize)
+    internal static unsafe uint CalculateGrowth(std.vector_list_iterator* self, uint _Newsize)
     {
         uint num = (uint)((int)(*(int*)((long)self + 8L) - *(int*)self) >> 2);
         uint num2 = num >> 1;
@@ -959,7 +959,7 @@ internal partial class Module1
         return ((_Newsize <= num3) ? num3 : _Newsize);
     }
 
-    internal static unsafe uint MaxSize(std.hq* self)
+    internal static unsafe uint MaxSize(std.vector_list_iterator* self)
     {
         return 0x3fffffff;
     }
@@ -967,63 +967,63 @@ internal partial class Module1
     /// <summary>
     /// Size in 4-byte elements: last minus first, divided by 4. For example, 32 bytes gives 8.
     /// </summary>
-    internal static unsafe uint GetSize(std.hq* self)
+    internal static unsafe uint GetSize(std.vector_list_iterator* self)
     {
         return (uint)((int)(*(int*)((long)self + 4L) - *(int*)self) >> 2);
     }
 
-    internal static unsafe std.oe* GetListVal(std.lo* self)
+    internal static unsafe std.list_val* GetListVal(std.list_alloc* self)
     {
-        return (std.oe*)self;
+        return (std.list_val*)self;
     }
 
-    internal static unsafe std.of* GetAllocator(std.lo* self)
+    internal static unsafe std.allocator_list_node* GetAllocator(std.list_alloc* self)
     {
-        return (std.of*)self;
+        return (std.allocator_list_node*)self;
     }
 
-    internal static unsafe std.eb* End(std.hs* self, std.eb* result)
+    internal static unsafe std.list_iterator* End(std.list* self, std.list_iterator* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static unsafe float* GetMaxLoadFactor(std.lp* self)
+    internal static unsafe float* GetMaxLoadFactor(std.uhash_compare* self)
     {
         return (float*)self;
     }
 
-    internal static unsafe std.lv* GetVectorValConst(std.nk* self)
+    internal static unsafe std.vector_val_uchar* GetVectorValConst(std.vector_compressed_pair_uchar* self)
     {
-        return (std.lv*)self;
+        return (std.vector_val_uchar*)self;
     }
 
-    internal static unsafe uint MaxSize(std.hw* allocator)
+    internal static unsafe uint MaxSize(std.allocator_uchar* allocator)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe byte** GetMyendConst(std.lu* self)
+    internal static unsafe byte** GetMyendConst(std.vector_alloc_uchar* self)
     {
         return (byte**)((long)self + 8L);
     }
 
-    internal static unsafe std.mk* GetVectorValConst(std.nt* self)
+    internal static unsafe std.vector_val_ushort* GetVectorValConst(std.vector_compressed_pair_ushort* self)
     {
-        return (std.mk*)self;
+        return (std.vector_val_ushort*)self;
     }
 
-    internal static unsafe std.iq* GetAllocatorConst(std.nt* self)
+    internal static unsafe std.allocator_ushort* GetAllocatorConst(std.vector_compressed_pair_ushort* self)
     {
-        return (std.iq*)self;
+        return (std.allocator_ushort*)self;
     }
 
-    internal static unsafe uint MaxSize(std.iq* allocator)
+    internal static unsafe uint MaxSize(std.allocator_ushort* allocator)
     {
         return 0x7fffffff;
     }
 
-    internal static unsafe ushort** GetMyendConst(std.mj* self)
+    internal static unsafe ushort** GetMyendConst(std.vector_alloc_ushort* self)
     {
         return (ushort**)((long)self + 8L);
     }
@@ -1033,51 +1033,51 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.mt* GetAllocatorConst(std.ku* self)
+    internal static unsafe std.allocator_wchar* GetAllocatorConst(std.string_compressed_pair_wchar* self)
     {
-        return (std.mt*)self;
+        return (std.allocator_wchar*)self;
     }
 
-    internal static unsafe uint MaxSize(std.mt* allocator)
+    internal static unsafe uint MaxSize(std.allocator_wchar* allocator)
     {
         return 0x7fffffff;
     }
 
-    internal static unsafe std.od* GetVectorVal(std.oc* self)
+    internal static unsafe std.vector_val_list_iterator* GetVectorVal(std.vector_compressed_pair_list_iterator* self)
     {
-        return (std.od*)self;
+        return (std.vector_val_list_iterator*)self;
     }
 
-    internal static unsafe uint MaxSize(std.ng* allocator)
+    internal static unsafe uint MaxSize(std.allocator_list_iterator* allocator)
     {
         return 0x3fffffff;
     }
 
-    internal static unsafe std.eb** GetMylastConst(std.nf* self)
+    internal static unsafe std.list_iterator** GetMylastConst(std.vector_alloc_list_iterator* self)
     {
-        return (std.eb**)((long)self + 4L);
+        return (std.list_iterator**)((long)self + 4L);
     }
 
-    internal static unsafe std.od* GetVectorValConst(std.nf* self)
+    internal static unsafe std.vector_val_list_iterator* GetVectorValConst(std.vector_alloc_list_iterator* self)
     {
-        return (std.od*)self;
+        return (std.vector_val_list_iterator*)self;
     }
 
-    internal static unsafe std.ng* GetAllocatorConst(std.nf* self)
+    internal static unsafe std.allocator_list_iterator* GetAllocatorConst(std.vector_alloc_list_iterator* self)
     {
-        return (std.ng*)self;
+        return (std.allocator_list_iterator*)self;
     }
 
-    internal static unsafe void UninitializedMove(std.hq* self, std.eb* _First, std.eb* _Last, std.eb* _Dest)
+    internal static unsafe void UninitializedMove(std.vector_list_iterator* self, std.list_iterator* _First, std.list_iterator* _Last, std.list_iterator* _Dest)
     {
-        UninitializedMove(_First, _Last, _Dest, (std.ng*)self);
+        UninitializedMove(_First, _Last, _Dest, (std.allocator_list_iterator*)self);
     }
 
     /// <summary>
     /// Same sizing for 4-byte elements. Counts over 0x3fffffff saturate, because 0x40000000
     /// &lt;&lt; 2 would wrap to 0.
     /// </summary>
-    internal static unsafe std.eb* Allocate(std.ng* self, uint _Count)
+    internal static unsafe std.list_iterator* Allocate(std.allocator_list_iterator* self, uint _Count)
     {
         uint num = _Count << 2;
         if (0x3fffffff < _Count)
@@ -1086,22 +1086,22 @@ internal partial class Module1
         }
         else if (num < 0x1000)
         {
-            return (std.eb*)((num != 0) ? @new(num) : null);
+            return (std.list_iterator*)((num != 0) ? @new(num) : null);
         }
-        return (std.eb*)AllocateManuallyVectorAligned(num);
+        return (std.list_iterator*)AllocateManuallyVectorAligned(num);
     }
 
-    internal static unsafe std.oe* GetListVal(std.ok* self)
+    internal static unsafe std.list_val* GetListVal(std.list_compressed_pair* self)
     {
-        return (std.oe*)self;
+        return (std.list_val*)self;
     }
 
-    internal static unsafe std.of* GetAllocator(std.ok* self)
+    internal static unsafe std.allocator_list_node* GetAllocator(std.list_compressed_pair* self)
     {
-        return (std.of*)self;
+        return (std.allocator_list_node*)self;
     }
 
-    internal static unsafe std.eb* InitNodeIterator(std.eb* self, std.nh* _Pnode, std.oe* _Plist)
+    internal static unsafe std.list_iterator* InitNodeIterator(std.list_iterator* self, std.list_node* _Pnode, std.list_val* _Plist)
     {
         *(int*)self = (int)_Pnode;
         return self;
@@ -1117,22 +1117,22 @@ internal partial class Module1
         return (float*)self;
     }
 
-    internal static unsafe std.od* GetVectorValConst(std.oc* self)
+    internal static unsafe std.vector_val_list_iterator* GetVectorValConst(std.vector_compressed_pair_list_iterator* self)
     {
-        return (std.od*)self;
+        return (std.vector_val_list_iterator*)self;
     }
 
-    internal static unsafe std.ng* GetAllocatorConst(std.oc* self)
+    internal static unsafe std.allocator_list_iterator* GetAllocatorConst(std.vector_compressed_pair_list_iterator* self)
     {
-        return (std.ng*)self;
+        return (std.allocator_list_iterator*)self;
     }
 
-    internal static unsafe void UninitializedMove(std.hq* self, std.eb* _First, std.eb* _Last, std.eb* _Dest, std.cj _Tag)
+    internal static unsafe void UninitializedMove(std.vector_list_iterator* self, std.list_iterator* _First, std.list_iterator* _Last, std.list_iterator* _Dest, std.cj _Tag)
     {
-        UninitializedMove(_First, _Last, _Dest, (std.ng*)self);
+        UninitializedMove(_First, _Last, _Dest, (std.allocator_list_iterator*)self);
     }
 
-    internal static unsafe std.ea* InitNodeIterator(std.ea* self, std.nh* _Pnode, std.oe* _Plist)
+    internal static unsafe std.ea* InitNodeIterator(std.ea* self, std.list_node* _Pnode, std.list_val* _Plist)
     {
         *(int*)self = (int)_Pnode;
         return self;
@@ -1146,7 +1146,7 @@ internal partial class Module1
         return ((*_Right >= *_Left) ? _Left : _Right);
     }
 
-    internal static unsafe std.lu* Construct(std.lu* self, std.hw* _Al)
+    internal static unsafe std.vector_alloc_uchar* Construct(std.vector_alloc_uchar* self, std.allocator_uchar* _Al)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -1154,12 +1154,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe byte* UninitializedMove(std.gc* self, byte* _First, byte* _Last, byte* _Dest)
+    internal static unsafe byte* UninitializedMove(std.vector_uchar* self, byte* _First, byte* _Last, byte* _Dest)
     {
-        return UninitializedMove(_First, _Last, _Dest, (std.hw*)self);
+        return UninitializedMove(_First, _Last, _Dest, (std.allocator_uchar*)self);
     }
 
-    internal static unsafe std.mj* Construct(std.mj* self, std.iq* _Al)
+    internal static unsafe std.vector_alloc_ushort* Construct(std.vector_alloc_ushort* self, std.allocator_ushort* _Al)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -1167,9 +1167,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe ushort* UninitializedMove(std.fn* self, ushort* _First, ushort* _Last, ushort* _Dest)
+    internal static unsafe ushort* UninitializedMove(std.vector_ushort* self, ushort* _First, ushort* _Last, ushort* _Dest)
     {
-        return UninitializedMove(_First, _Last, _Dest, (std.iq*)self);
+        return UninitializedMove(_First, _Last, _Dest, (std.allocator_ushort*)self);
     }
 
     internal static unsafe sbyte* Unfancy(sbyte* _Ptr)
@@ -1182,7 +1182,7 @@ internal partial class Module1
         return (void*)((_Bytes < 0x1000) ? ((_Bytes != 0) ? @new(_Bytes) : null) : AllocateManuallyVectorAligned(_Bytes));
     }
 
-    internal static unsafe std.ng* Construct(std.ng* self, std.lq* allocator)
+    internal static unsafe std.allocator_list_iterator* Construct(std.allocator_list_iterator* self, std.allocator_list_value* allocator)
     {
         return self;
     }
@@ -1190,7 +1190,7 @@ internal partial class Module1
     /// <summary>
     /// Only the maximum load factor is stored. The hasher and key-equality arguments hold no state.
     /// </summary>
-    internal static unsafe std.ol* Construct(std.ol* self, std._One_then_variadic_args_t _Tag, std.cl* _Val1, std._One_then_variadic_args_t* args, std.ck* keyEqual, float* maxLoadFactor)
+    internal static unsafe std.ol* Construct(std.ol* self, std._One_then_variadic_args_t _Tag, std.hasher* _Val1, std._One_then_variadic_args_t* args, std.key_equal* keyEqual, float* maxLoadFactor)
     {
         *(float*)self = *maxLoadFactor;
         return self;
@@ -1211,11 +1211,11 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void DestroyElement(std.mt* _Al, char** _Ptr)
+    internal static unsafe void DestroyElement(std.allocator_wchar* _Al, char** _Ptr)
     {
     }
 
-    internal static unsafe void ConstructElement(std.mt* _Al, char** _Ptr, char** value)
+    internal static unsafe void ConstructElement(std.allocator_wchar* _Al, char** _Ptr, char** value)
     {
         *(int*)_Ptr = *(int*)value;
     }
@@ -1225,16 +1225,16 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void DestroyElement(std.ke* _Al, sbyte** _Ptr)
+    internal static unsafe void DestroyElement(std.allocator_char* _Al, sbyte** _Ptr)
     {
     }
 
-    internal static unsafe void ConstructElement(std.ke* _Al, sbyte** _Ptr, sbyte** value)
+    internal static unsafe void ConstructElement(std.allocator_char* _Al, sbyte** _Ptr, sbyte** value)
     {
         *(int*)_Ptr = *(int*)value;
     }
 
-    internal static unsafe std.ln* AddressOf(std.ln* _Val)
+    internal static unsafe std.list_value* AddressOf(std.list_value* _Val)
     {
         return _Val;
     }
@@ -1248,11 +1248,11 @@ internal partial class Module1
         return (_Count <= 0x3fffffff) ? (_Count << 2) : uint.MaxValue;
     }
 
-    internal static unsafe void DestroyRange(std.eb* _First, std.eb* _Last, std.ng* _Al)
+    internal static unsafe void DestroyRange(std.list_iterator* _First, std.list_iterator* _Last, std.allocator_list_iterator* _Al)
     {
     }
 
-    internal static unsafe std.nf* Construct(std.nf* self, std.ng* _Al)
+    internal static unsafe std.vector_alloc_list_iterator* Construct(std.vector_alloc_list_iterator* self, std.allocator_list_iterator* _Al)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -1260,29 +1260,29 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void Deallocate(std.of* _Al, std.nh* _Ptr)
+    internal static unsafe void Deallocate(std.allocator_list_node* _Al, std.list_node* _Ptr)
     {
         delete(_Ptr, 0x24);
     }
 
-    internal static unsafe void DestroyElement(std.of* _Al, std.ln* _Ptr)
+    internal static unsafe void DestroyElement(std.allocator_list_node* _Al, std.list_value* _Ptr)
     {
         ScalarDeletingDestructor(_Ptr, 0);
     }
 
-    internal static unsafe std.km* Construct(std.km* self, std.lq* _Al)
+    internal static unsafe std.list_buy* Construct(std.list_buy* self, std.allocator_list_value* _Al)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
-        *(int*)self = BuyNode((std.lo*)self, 0, 0);
+        *(int*)self = BuyNode((std.list_alloc*)self, 0, 0);
         return self;
     }
 
-    internal static unsafe void DestroyRange(byte* _First, byte* _Last, std.hw* _Al)
+    internal static unsafe void DestroyRange(byte* _First, byte* _Last, std.allocator_uchar* _Al)
     {
     }
 
-    internal static unsafe void DestroyRange(ushort* _First, ushort* _Last, std.iq* _Al)
+    internal static unsafe void DestroyRange(ushort* _First, ushort* _Last, std.allocator_ushort* _Al)
     {
     }
 
@@ -1298,7 +1298,7 @@ internal partial class Module1
     /// Element distance between two stored 4-byte element pointers. For example, 16 bytes apart
     /// gives 4.
     /// </summary>
-    internal static unsafe int Distance(std.eb** _First, std.eb** _Last)
+    internal static unsafe int Distance(std.list_iterator** _First, std.list_iterator** _Last)
     {
         return (*(int*)_Last - *(int*)_First) >> 2;
     }
@@ -1307,7 +1307,7 @@ internal partial class Module1
     /// Frees the pointer stored at offset 24 if it is non-zero. When bit 0 of flags is set, it also
     /// releases the 0x1c-byte object itself.
     /// </summary>
-    internal static unsafe void* ScalarDeletingDestructor(std.ln* self, uint flags)
+    internal static unsafe void* ScalarDeletingDestructor(std.list_value* self, uint flags)
     {
         int num = *(int*)((long)self + 24L);
         if (num != 0)
@@ -1324,9 +1324,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same release of the offset-24 pointer as ScalarDeletingDestructor(std.ln*), without freeing the object.
+    /// Same release of the offset-24 pointer as ScalarDeletingDestructor(std.list_value*), without freeing the object.
     /// </summary>
-    internal static unsafe void Destruct(std.ln* self)
+    internal static unsafe void Destruct(std.list_value* self)
     {
         int num = *(int*)((long)self + 24L);
         if (num != 0)
@@ -1335,7 +1335,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.lv* Construct(std.lv* self)
+    internal static unsafe std.vector_val_uchar* Construct(std.vector_val_uchar* self)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -1343,7 +1343,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.mk* Construct(std.mk* self)
+    internal static unsafe std.vector_val_ushort* Construct(std.vector_val_ushort* self)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -1351,12 +1351,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ky._Bxty* Construct(std.ky._Bxty* self)
+    internal static unsafe std.string_val_wchar._Bxty* Construct(std.string_val_wchar._Bxty* self)
     {
         return self;
     }
 
-    internal static unsafe std.kz._Bxty* Construct(std.kz._Bxty* self)
+    internal static unsafe std.string_val_char._Bxty* Construct(std.string_val_char._Bxty* self)
     {
         return self;
     }
@@ -1400,12 +1400,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.hw* Forward(std.hw* _Arg)
+    internal static unsafe std.allocator_uchar* Forward(std.allocator_uchar* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.nk* Construct(std.nk* self, std._One_then_variadic_args_t _Tag, std.hw* _Val1)
+    internal static unsafe std.vector_compressed_pair_uchar* Construct(std.vector_compressed_pair_uchar* self, std._One_then_variadic_args_t _Tag, std.allocator_uchar* _Val1)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -1418,12 +1418,12 @@ internal partial class Module1
         return *(int*)_Last - *(int*)_First;
     }
 
-    internal static unsafe std.iq* Forward(std.iq* _Arg)
+    internal static unsafe std.allocator_ushort* Forward(std.allocator_ushort* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.nt* Construct(std.nt* self, std._One_then_variadic_args_t _Tag, std.iq* _Val1)
+    internal static unsafe std.vector_compressed_pair_ushort* Construct(std.vector_compressed_pair_ushort* self, std._One_then_variadic_args_t _Tag, std.allocator_ushort* _Val1)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4L) = 0;
@@ -1436,12 +1436,12 @@ internal partial class Module1
         return (*(int*)_Last - *(int*)_First) >> 1;
     }
 
-    internal static unsafe std.mt* Forward(std.mt* _Arg)
+    internal static unsafe std.allocator_wchar* Forward(std.allocator_wchar* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.ke* Forward(std.ke* _Arg)
+    internal static unsafe std.allocator_char* Forward(std.allocator_char* _Arg)
     {
         return _Arg;
     }

@@ -65,63 +65,63 @@ namespace std
     internal struct _Iterator_base12 { }
     internal struct _One_then_variadic_args_t { }
     internal struct _Unused_parameter { }
-    internal struct bj { }
-    internal struct bt { }
+    internal struct wstring_iterator { }
+    internal struct vector_ushort_iterator { }
     internal struct cb { }
-    internal struct cd { }
-    internal struct cg { }
+    internal struct vector_record_property_thunk_iterator { }
+    internal struct vector_uchar_iterator { }
     internal struct cj { }
-    internal struct ck { }
-    internal struct cl { }
+    internal struct key_equal { }
+    internal struct hasher { }
     internal struct cu { }
-    internal struct cv { }
+    internal struct string_char_iterator { }
     internal struct ea { }
-    internal struct eb { }
+    internal struct list_iterator { }
     internal struct ec { }
     internal struct ed { }
     internal struct exception_ptr { }
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct ez { }
+    internal struct basic_string_char { }
     internal struct fa { }
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct fm { }
-    internal struct fn { }
+    internal struct basic_string_wchar { }
+    internal struct vector_ushort { }
     [StructLayout(LayoutKind.Sequential, Size = 40)]
     internal struct fo { }
     [StructLayout(LayoutKind.Sequential, Size = 40)]
     internal struct fp { }
     internal struct fv { }
-    internal struct ga { }
+    internal struct unique_ptr_char_array { }
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct gc { }
-    internal struct gk { }
-    internal struct gl { }
-    internal struct gn { }
-    internal struct gx { }
-    internal struct hg { }
-    internal struct hh { }
-    internal struct hi { }
+    internal struct vector_uchar { }
+    internal struct vector_property_iterator { }
+    internal struct vector_property { }
+    internal struct vector_wstring { }
+    internal struct hash { }
+    internal struct vector_alloc_wstring { }
+    internal struct vector_val_wstring { }
+    internal struct vector_record_property_thunk { }
     internal struct hj { }
     internal struct hk { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct hl { }
     internal struct hm { }
     internal struct hn { }
-    internal struct ho { }
-    internal struct hp { }
-    internal struct hq { }
-    internal struct hs { }
+    internal struct vector_alloc_property { }
+    internal struct vector_val_property { }
+    internal struct vector_list_iterator { }
+    internal struct list { }
     internal struct ht { }
     internal struct hu { }
     internal struct hv { }
-    internal struct hw { }
+    internal struct allocator_uchar { }
     internal struct hx { }
     internal struct hy { }
     internal struct hz { }
     internal struct ib { }
     internal struct ic { }
-    internal struct ie { }
-    internal struct ig { }
+    internal struct tree_value { }
+    internal struct tree { }
     internal struct ih { }
     internal struct ii { }
     internal struct ij { }
@@ -132,78 +132,78 @@ namespace std
     internal struct im { }
     internal struct io { }
     internal struct ip { }
-    internal struct iq { }
+    internal struct allocator_ushort { }
     internal struct ir { }
-    internal struct kc { }
-    internal struct kd { }
-    internal struct ke { }
-    internal struct ki { }
-    internal struct km { }
-    internal struct kp { }
-    internal struct kq { }
-    internal struct ku { }
-    internal struct kv { }
+    internal struct basic_stringbuf_char { }
+    internal struct fpos { }
+    internal struct allocator_char { }
+    internal struct basic_streambuf_char { }
+    internal struct list_buy { }
+    internal struct string_alloc_wchar { }
+    internal struct string_alloc_char { }
+    internal struct string_compressed_pair_wchar { }
+    internal struct string_compressed_pair_char { }
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct ky
+    internal struct string_val_wchar
     {
         [StructLayout(LayoutKind.Sequential, Size = 16)]
         internal struct _Bxty { }
     }
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct kz
+    internal struct string_val_char
     {
         [StructLayout(LayoutKind.Sequential, Size = 16)]
         internal struct _Bxty { }
     }
-    internal struct lc { }
-    internal struct ld { }
-    internal struct le { }
+    internal struct vector_compressed_pair_wstring { }
+    internal struct allocator_wstring { }
+    internal struct vector_alloc_record_property_thunk { }
     internal struct lf { }
     internal struct lg { }
     internal struct lh { }
     internal struct li { }
-    internal struct lj { }
-    internal struct lk { }
+    internal struct vector_compressed_pair_property { }
+    internal struct allocator_property { }
     internal struct ll { }
     internal struct lm { }
-    internal struct ln { }
-    internal struct lo { }
-    internal struct lp { }
-    internal struct lq { }
+    internal struct list_value { }
+    internal struct list_alloc { }
+    internal struct uhash_compare { }
+    internal struct allocator_list_value { }
     internal struct lr { }
     internal struct ls { }
-    internal struct lu { }
-    internal struct lv { }
+    internal struct vector_alloc_uchar { }
+    internal struct vector_val_uchar { }
     internal struct lw { }
     internal struct lx { }
     [StructLayout(LayoutKind.Sequential, Size = 72)]
-    internal struct ly { }
-    internal struct lz { }
+    internal struct tree_node { }
+    internal struct tree_val { }
     internal struct ma { }
-    internal struct mb { }
+    internal struct tree_alloc { }
     internal struct mc { }
     internal struct md { }
     internal struct me { }
     internal struct mf { }
     internal struct mg { }
     internal struct mh { }
-    internal struct mj { }
-    internal struct mk { }
+    internal struct vector_alloc_ushort { }
+    internal struct vector_val_ushort { }
     internal struct ml { }
     internal struct mm { }
     internal struct mn { }
     internal struct mo { }
-    internal struct mt { }
+    internal struct allocator_wchar { }
     internal struct na { }
-    internal struct nb { }
+    internal struct allocator_record_property_thunk { }
     internal struct nc { }
     internal struct nd { }
     internal struct ne { }
-    internal struct nf { }
-    internal struct ng { }
-    internal struct nh { }
+    internal struct vector_alloc_list_iterator { }
+    internal struct allocator_list_iterator { }
+    internal struct list_node { }
     internal struct nj { }
-    internal struct nk { }
+    internal struct vector_compressed_pair_uchar { }
     internal struct nl { }
     internal struct nm { }
     internal struct nn { }
@@ -211,19 +211,19 @@ namespace std
     internal struct np { }
     internal struct nq { }
     internal struct ns { }
-    internal struct nt { }
+    internal struct vector_compressed_pair_ushort { }
     internal struct nu { }
     internal struct nv { }
     internal struct nw { }
     internal struct nx { }
     internal struct ny { }
-    internal struct oc { }
-    internal struct od { }
-    internal struct oe { }
-    internal struct of { }
-    internal struct og { }
+    internal struct vector_compressed_pair_list_iterator { }
+    internal struct vector_val_list_iterator { }
+    internal struct list_val { }
+    internal struct allocator_list_node { }
+    internal struct allocator_tree_node { }
     internal struct oi { }
-    internal struct ok { }
+    internal struct list_compressed_pair { }
     internal struct ol { }
     internal struct om { }
 }

@@ -6,7 +6,7 @@ public unsafe class BufferTests
     [Fact]
     public void BuffersAreSetUpIndexedGrownMovedAndFreed()
     {
-        std.gc* bytes = Native.New<std.gc>(12);
+        std.vector_uchar* bytes = Native.New<std.vector_uchar>(12);
         Assert.False(Module1.Buy(bytes, 0));
         Assert.True(Module1.Buy(bytes, 100));
         Assert.Equal(0u, Module1.GetSize(bytes));
@@ -18,7 +18,7 @@ public unsafe class BufferTests
         Module1.Destruct(bytes);
         Assert.Equal(0u, Module1.GetCapacity(bytes));
 
-        std.fn* shorts = Native.New<std.fn>(12);
+        std.vector_ushort* shorts = Native.New<std.vector_ushort>(12);
         Assert.True(Module1.Buy(shorts, 10));
         Assert.Equal(10u, Module1.GetCapacity(shorts));
         *(int*)((long)shorts + 4) += 20;
@@ -26,7 +26,7 @@ public unsafe class BufferTests
         Module1.Destruct(shorts);
         Assert.Equal(0u, Module1.GetCapacity(shorts));
 
-        std.hq* words = Native.New<std.hq>(12);
+        std.vector_list_iterator* words = Native.New<std.vector_list_iterator>(12);
         Assert.True(Module1.Buy(words, 2));
         int* first = (int*)*(int*)words;
         first[0] = 7;
@@ -46,7 +46,7 @@ public unsafe class BufferTests
     [Fact]
     public void BlocksFromBothSizePathsComeBack()
     {
-        std.gc* buffer = Native.New<std.gc>(12);
+        std.vector_uchar* buffer = Native.New<std.vector_uchar>(12);
         foreach (uint size in new uint[] { 100, 5000 })
         {
             Module1.Buy(buffer, size);
@@ -62,21 +62,21 @@ public unsafe class BufferTests
     [Fact]
     public void RequestsOverTheElementLimitRaiseTheLengthError()
     {
-        std.hq* words = Native.New<std.hq>(12);
+        std.vector_list_iterator* words = Native.New<std.vector_list_iterator>(12);
         Assert.Throws<InvalidOperationException>(() => Module1.Buy(words, 0x40000000));
         Assert.Equal(0, *(int*)words);
         Module1.Buy(words, 4);
         Assert.Throws<InvalidOperationException>(() => Module1.Reserve(words, 0x40000000));
         Assert.Equal(4u, Module1.GetCapacity(words));
-        Assert.Throws<InvalidOperationException>(() => Module1.Buy(Native.New<std.gc>(12), 0x80000000));
-        Assert.Throws<InvalidOperationException>(() => Module1.Buy(Native.New<std.fn>(12), 0x80000000));
-        Assert.Throws<OutOfMemoryException>(() => Module1.Allocate((std.ng*)null, 0x40000000));
+        Assert.Throws<InvalidOperationException>(() => Module1.Buy(Native.New<std.vector_uchar>(12), 0x80000000));
+        Assert.Throws<InvalidOperationException>(() => Module1.Buy(Native.New<std.vector_ushort>(12), 0x80000000));
+        Assert.Throws<OutOfMemoryException>(() => Module1.Allocate((std.allocator_list_iterator*)null, 0x40000000));
     }
 
     [Fact]
     public void GrowthTakesHalfAgainOrTheRequest()
     {
-        std.hq* words = Native.New<std.hq>(12);
+        std.vector_list_iterator* words = Native.New<std.vector_list_iterator>(12);
         Module1.Buy(words, 10);
         Assert.Equal(15u, Module1.CalculateGrowth(words, 11));
         Assert.Equal(20u, Module1.CalculateGrowth(words, 20));

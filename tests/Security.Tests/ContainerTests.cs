@@ -44,22 +44,22 @@ public unsafe class ContainerTests
     [Fact]
     public void TreesAndListsFreeEachNodeOnce()
     {
-        std.ig* tree = Native.New<std.ig>(8);
+        std.tree* tree = Native.New<std.tree>(8);
         Module1.ConstructTree(tree, null);
-        std.ly* head = (std.ly*)*(int*)tree;
+        std.tree_node* head = (std.tree_node*)*(int*)tree;
         std.ma* end = Native.New<std.ma>(4);
         Module1.End(tree, end);
         Assert.Equal((int)head, *(int*)end);
         Module1.EraseSubtree(tree, head);
-        Module1.FreeHeadNode((std.mb*)tree);
-        Assert.Equal((int)head, (int)Module1.Allocate((std.og*)null, 1));
+        Module1.FreeHeadNode((std.tree_alloc*)tree);
+        Assert.Equal((int)head, (int)Module1.Allocate((std.allocator_tree_node*)null, 1));
 
-        std.hs* list = Native.New<std.hs>(8);
+        std.list* list = Native.New<std.list>(8);
         Module1.Construct(list, null);
         int sentinel = *(int*)list;
         Assert.Equal(sentinel, *(int*)sentinel);
         Assert.Equal(sentinel, *(int*)(sentinel + 4));
-        int node = Module1.BuyNode((std.lo*)list, sentinel, sentinel);
+        int node = Module1.BuyNode((std.list_alloc*)list, sentinel, sentinel);
         *(int*)sentinel = node;
         *(int*)(sentinel + 4) = node;
         void* element = Module1.calloc(4, 1);
@@ -73,24 +73,24 @@ public unsafe class ContainerTests
     [Fact]
     public void TreeIteratorVisitsNodesInOrder()
     {
-        std.ig* tree = Native.New<std.ig>(8);
+        std.tree* tree = Native.New<std.tree>(8);
         Module1.ConstructTree(tree, null);
         byte* head = (byte*)*(int*)tree;
-        byte* left = (byte*)Module1.Allocate((std.og*)null, 1);
-        byte* root = (byte*)Module1.Allocate((std.og*)null, 1);
-        byte* right = (byte*)Module1.Allocate((std.og*)null, 1);
+        byte* left = (byte*)Module1.Allocate((std.allocator_tree_node*)null, 1);
+        byte* root = (byte*)Module1.Allocate((std.allocator_tree_node*)null, 1);
+        byte* right = (byte*)Module1.Allocate((std.allocator_tree_node*)null, 1);
         Link(root, left, head, right);
         Link(left, head, root, head);
         Link(right, head, root, head);
         *(int*)(head + 4) = (int)root;
 
         std.cu* it = Native.New<std.cu>(4);
-        Module1.InitNodeIterator(it, (std.ly*)left, null);
+        Module1.InitNodeIterator(it, (std.tree_node*)left, null);
         Assert.Equal((int)root, *(int*)Module1.Increment(it));
         Assert.Equal((int)right, *(int*)Module1.Increment(it));
         Assert.Equal((int)head, *(int*)Module1.Increment(it));
 
-        Module1.EraseSubtree(tree, (std.ly*)root);
+        Module1.EraseSubtree(tree, (std.tree_node*)root);
         Assert.Throws<InvalidOperationException>(() => Module1.delete(left, 72));
         Assert.Throws<InvalidOperationException>(() => Module1.delete(right, 72));
     }

@@ -89,33 +89,33 @@ public unsafe class InteropTests
     {
         krabs.testing.synth_record* record = Native.New<krabs.testing.synth_record>(120);
         *(int*)((long)record + 8) = 1234;
-        Module1.Buy((std.gc*)((long)record + 0x68), 3);
+        Module1.Buy((std.vector_uchar*)((long)record + 0x68), 3);
         byte* data = (byte*)Native.Ansi("xyz");
-        Module1.UninitializedMove((std.gc*)((long)record + 0x68), data, data + 3, Module1.ElementAtConst((std.gc*)((long)record + 0x68), 0));
+        Module1.UninitializedMove((std.vector_uchar*)((long)record + 0x68), data, data + 3, Module1.ElementAtConst((std.vector_uchar*)((long)record + 0x68), 0));
         *(int*)((long)record + 0x6c) += 3;
 
         krabs.testing.synth_record* copy = Native.New<krabs.testing.synth_record>(120);
         Module1.CopyConstruct(copy, record);
         Assert.Equal(1234, *(int*)((long)copy + 8));
-        Assert.Equal(3u, Module1.GetSize((std.gc*)((long)copy + 0x68)));
+        Assert.Equal(3u, Module1.GetSize((std.vector_uchar*)((long)copy + 0x68)));
         Assert.NotEqual(*(int*)((long)record + 0x68), *(int*)((long)copy + 0x68));
         Assert.Equal(*(int*)((long)copy + 0x68), *(int*)((long)copy + 0x5c));
         Assert.Equal(3, *(ushort*)((long)copy + 0x56));
         Module1.Destruct(record);
-        Assert.Equal("xyz", new string((sbyte*)Module1.ElementAtConst((std.gc*)((long)copy + 0x68), 0), 0, 3));
+        Assert.Equal("xyz", new string((sbyte*)Module1.ElementAtConst((std.vector_uchar*)((long)copy + 0x68), 0), 0, 3));
         Module1.ScalarDeletingDestructor(copy, 1);
 
         krabs.testing.record_builder* builder = Native.New<krabs.testing.record_builder>(112);
         byte* thunks = Native.New<byte>(80);
         for (int p = 0; p < 80; p += 40)
         {
-            Module1.TidyInit((std.fm*)(thunks + p));
-            Module1.Construct((std.gc*)(thunks + p + 24));
+            Module1.TidyInit((std.basic_string_wchar*)(thunks + p));
+            Module1.Construct((std.vector_uchar*)(thunks + p + 24));
         }
         int name = (int)Module1.@new(18);
         *(int*)thunks = name;
         *(int*)(thunks + 20) = 8;
-        Module1.Buy((std.gc*)(thunks + 64), 5);
+        Module1.Buy((std.vector_uchar*)(thunks + 64), 5);
         *(int*)((long)builder + 96) = (int)thunks;
         *(int*)((long)builder + 100) = (int)(thunks + 80);
         *(int*)((long)builder + 104) = (int)(thunks + 80);
@@ -140,7 +140,7 @@ public unsafe class InteropTests
     public void DestructorsFreeTheObjectOnlyWithFlagBitZero()
     {
         krabs.property_iterator* kept = Native.New<krabs.property_iterator>(32);
-        Module1.Construct((std.gl*)((long)kept + 8));
+        Module1.Construct((std.vector_property*)((long)kept + 8));
         Assert.Equal((long)kept, (long)Module1.ScalarDeletingDestructor(kept, 0));
         Module1.free(kept);
 

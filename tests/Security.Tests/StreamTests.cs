@@ -3,7 +3,7 @@ using Xunit;
 public unsafe class StreamTests
 {
     /// <summary>A string buffer with the get area over "abc", read up to 'c'.</summary>
-    private static std.kc* Buffer(int mode)
+    private static std.basic_stringbuf_char* Buffer(int mode)
     {
         byte* buffer = Native.New<byte>(64);
         sbyte* text = Native.Ansi("abc");
@@ -14,13 +14,13 @@ public unsafe class StreamTests
         *(int*)(buffer + 28) = (int)(buffer + 20);
         *(int*)(buffer + 44) = (int)(buffer + 36);
         *(int*)(buffer + 60) = mode;
-        return (std.kc*)buffer;
+        return (std.basic_stringbuf_char*)buffer;
     }
 
     [Fact]
     public void CharactersArePutBack()
     {
-        std.kc* buffer = Buffer(2);
+        std.basic_stringbuf_char* buffer = Buffer(2);
         Assert.Equal('b', Module1.Pbackfail(buffer, 'b'));
         Assert.Equal(*(int*)((long)buffer + 4) + 1, *(int*)((long)buffer + 20));
         Assert.Equal(2, *(int*)((long)buffer + 36));
@@ -33,14 +33,14 @@ public unsafe class StreamTests
         long* offset = Native.New<long>(16);
         offset[0] = 5;
         offset[1] = 1L << 40;
-        Assert.Equal((1L << 40) + 5, Module1.ToStreamOffset((std.kd*)offset));
+        Assert.Equal((1L << 40) + 5, Module1.ToStreamOffset((std.fpos*)offset));
     }
 
     [Fact]
     public void AnotherCharacterIsPutBackOnlyWhenTheBufferIsWritable()
     {
         Assert.Equal(-1, Module1.Pbackfail(Buffer(2), 'z'));
-        std.kc* writable = Buffer(0);
+        std.basic_stringbuf_char* writable = Buffer(0);
         Assert.Equal('z', Module1.Pbackfail(writable, 'z'));
         Assert.Equal("azc", Native.Read((sbyte*)*(int*)((long)writable + 4)));
     }

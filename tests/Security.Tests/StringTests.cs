@@ -3,9 +3,9 @@ using Xunit;
 
 public unsafe class StringTests
 {
-    private static std.ez* NewString(string text)
+    private static std.basic_string_char* NewString(string text)
     {
-        std.ez* s = Native.New<std.ez>(24);
+        std.basic_string_char* s = Native.New<std.basic_string_char>(24);
         Module1.TidyInit(s);
         Module1.Assign(s, Native.Ansi(text));
         return s;
@@ -14,12 +14,12 @@ public unsafe class StringTests
     [Fact]
     public void StringsAssignAppendResizeAndCopy()
     {
-        std.ez* s = NewString("abc");
+        std.basic_string_char* s = NewString("abc");
         Assert.Equal(3u, Module1.GetSize(s));
         Assert.Equal("abc", Native.Read(Module1.GetStringPointer(s)));
         Module1.Append(s, Native.Ansi("defghijklmnopqrs"));
         Assert.Equal(19u, Module1.GetSize(s));
-        Assert.Equal("abcdefghijklmnopqrs", Native.Read(Module1.GetStringPointer((std.kz*)s)));
+        Assert.Equal("abcdefghijklmnopqrs", Native.Read(Module1.GetStringPointer((std.string_val_char*)s)));
         Assert.Equal((sbyte)'d', *Module1.CharAt(s, 3));
         Module1.Resize(s, 5, (sbyte)'x');
         Assert.Equal("abcde", Native.Read(Module1.GetStringPointer(s)));
@@ -32,15 +32,15 @@ public unsafe class StringTests
         Assert.Equal("ab", Native.Read(copy));
         Assert.Equal(0, copy[2]);
 
-        std.fm* wide = Native.New<std.fm>(24);
+        std.basic_string_wchar* wide = Native.New<std.basic_string_wchar>(24);
         Module1.TidyInit(wide);
         char* chars = Module1.GetStringPointer(wide);
         Module1.MoveChars(chars, (char*)Native.Ansi("h\0i\0\0\0"), 3);
         Assert.Equal(2u, Module1.GetLength(chars));
-        Assert.Equal("hi", new string(Module1.GetStringPointer((std.ky*)wide)));
+        Assert.Equal("hi", new string(Module1.GetStringPointer((std.string_val_wchar*)wide)));
         *(int*)((long)wide + 16) = 2;
-        std.bj* it = Native.New<std.bj>(4);
-        std.bj* end = Native.New<std.bj>(4);
+        std.wstring_iterator* it = Native.New<std.wstring_iterator>(4);
+        std.wstring_iterator* end = Native.New<std.wstring_iterator>(4);
         Module1.Begin(wide, it);
         Module1.End(wide, end);
         string walked = "";
@@ -54,12 +54,12 @@ public unsafe class StringTests
     [Fact]
     public void TextMovesToTheHeapAtCapacitySixteen()
     {
-        std.ez* inline = NewString("abcdefghijklmno");
+        std.basic_string_char* inline = NewString("abcdefghijklmno");
         Assert.Equal((long)inline, (long)Module1.GetStringPointer(inline));
-        Assert.False(Module1.LargeStringEngaged((std.kz*)inline));
+        Assert.False(Module1.LargeStringEngaged((std.string_val_char*)inline));
 
-        std.ez* heap = NewString("abcdefghijklmnop");
-        Assert.True(Module1.LargeStringEngaged((std.kz*)heap));
+        std.basic_string_char* heap = NewString("abcdefghijklmnop");
+        Assert.True(Module1.LargeStringEngaged((std.string_val_char*)heap));
         Assert.NotEqual((long)heap, (long)Module1.GetStringPointer(heap));
         Assert.Equal(31, *(int*)((long)heap + 20));
         Assert.Equal("abcdefghijklmnop", Native.Read(Module1.GetStringPointer(heap)));
@@ -72,9 +72,9 @@ public unsafe class StringTests
     [Fact]
     public void OffsetsPastTheSizeRaiseTheRangeError()
     {
-        std.ez* s = NewString("abc");
-        Module1.CheckOffset((std.kz*)s, 3);
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.CheckOffset((std.kz*)s, 4));
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.CheckOffset((std.ky*)s, 4));
+        std.basic_string_char* s = NewString("abc");
+        Module1.CheckOffset((std.string_val_char*)s, 3);
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.CheckOffset((std.string_val_char*)s, 4));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.CheckOffset((std.string_val_wchar*)s, 4));
     }
 }
