@@ -492,7 +492,7 @@ internal partial class Module1
     /// The holder drops its reference to the container it held, then takes the error-info
     /// container and a reference to it; the count sits after the container's vtable pointer.
     /// </summary>
-    internal static unsafe void Adopt(boost.exception_detail.hb* self, int _Px)
+    internal static unsafe void Adopt(boost.exception_detail.refcount_ptr* self, int _Px)
     {
         int held = *(int*)self;
         if (held != 0)

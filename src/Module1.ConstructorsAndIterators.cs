@@ -10,29 +10,29 @@ partial class Module1
         return new Guid(*(uint*)guid, *(ushort*)((nint)guid + 4), *(ushort*)((nint)guid + 6), *(byte*)((nint)guid + 8), *(byte*)((nint)guid + 9), *(byte*)((nint)guid + 10), *(byte*)((nint)guid + 11), *(byte*)((nint)guid + 12), *(byte*)((nint)guid + 13), *(byte*)((nint)guid + 14), *(byte*)((nint)guid + 15));
     }
 
-    internal static unsafe sbyte* Release(msclr.interop.details.aac* aac_marshaling_ret)
+    internal static unsafe sbyte* Release(msclr.interop.details.char_buffer* _This)
     {
         // The holder is cleared after the read, so the pointer leaves with the caller.
-        var _Ptr = (sbyte*)(*(int*)aac_marshaling_ret);
-        *(int*)aac_marshaling_ret = 0;
+        var _Ptr = (sbyte*)(*(int*)_This);
+        *(int*)_This = 0;
         return _Ptr;
     }
 
     /// <summary>
     /// Reads without clearing, so the holder keeps the pointer.
     /// </summary>
-    internal static unsafe sbyte* Get(msclr.interop.details.aac* aac_marshaling_val)
+    internal static unsafe sbyte* Get(msclr.interop.details.char_buffer* _This)
     {
-        return (sbyte*)(*(int*)aac_marshaling_val);
+        return (sbyte*)(*(int*)_This);
     }
 
-    internal static unsafe void Destruct(msclr.interop.details.aac* _This)
+    internal static unsafe void Destruct(msclr.interop.details.char_buffer* _This)
     {
         // Passes the held pointer to free. After Release has run, this pointer is null.
         free((sbyte*)(*(int*)_This));
     }
 
-    internal static unsafe msclr.interop.details.aac* Construct(msclr.interop.details.aac* _This, uint _size)
+    internal static unsafe msclr.interop.details.char_buffer* Construct(msclr.interop.details.char_buffer* _This, uint _size)
     {
         *(int*)_This = (int)malloc(_size);
         return _This;

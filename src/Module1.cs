@@ -142,18 +142,18 @@ internal partial class Module1
         Tidy((std.vector_uchar*)((long)self + 0x68L));
     }
 
-    internal static unsafe boost.exception_detail.error_info_container* Get(boost.exception_detail.hb* self)
+    internal static unsafe boost.exception_detail.error_info_container* Get(boost.exception_detail.refcount_ptr* self)
     {
         return (boost.exception_detail.error_info_container*)(*(int*)self);
     }
 
-    internal static unsafe boost.exception_detail.hb* Assign(boost.exception_detail.hb* self, boost.exception_detail.hb* x)
+    internal static unsafe boost.exception_detail.refcount_ptr* Assign(boost.exception_detail.refcount_ptr* self, boost.exception_detail.refcount_ptr* x)
     {
         Adopt(self, *(int*)x);
         return self;
     }
 
-    internal static unsafe boost.exception_detail.hb* Construct(boost.exception_detail.hb* self)
+    internal static unsafe boost.exception_detail.refcount_ptr* Construct(boost.exception_detail.refcount_ptr* self)
     {
         *(int*)self = 0;
         return self;
@@ -240,9 +240,9 @@ internal partial class Module1
         return ((*_Left >= *_Right) ? _Left : _Right);
     }
 
-    internal static unsafe std.lm* GetDeleter(std.ll* self)
+    internal static unsafe std.free_deleter* GetDeleter(std.ll* self)
     {
-        return (std.lm*)self;
+        return (std.free_deleter*)self;
     }
 
     /// <summary>
@@ -540,9 +540,9 @@ internal partial class Module1
         return (sbyte*)((_Count < 0x1000) ? ((_Count != 0) ? @new(_Count) : null) : AllocateManuallyVectorAligned(_Count));
     }
 
-    internal static unsafe std.lm* GetDeleter(std.ne* self)
+    internal static unsafe std.free_deleter* GetDeleter(std.ne* self)
     {
-        return (std.lm*)self;
+        return (std.free_deleter*)self;
     }
 
     internal static unsafe sbyte** GetPointer(std.ll* self)
@@ -1196,7 +1196,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void Invoke(std.lm* self, sbyte* _Ptr)
+    internal static unsafe void Invoke(std.free_deleter* self, sbyte* _Ptr)
     {
         free(_Ptr);
     }

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 namespace boost.exception_detail
 {
     internal struct error_info_container { }
-    internal struct hb { }
+    internal struct refcount_ptr { }
 }
 
 namespace krabs
@@ -52,7 +52,7 @@ namespace krabs.v1
 
 namespace msclr.interop.details
 {
-    internal struct aac { }
+    internal struct char_buffer { }
 }
 
 namespace std
@@ -165,7 +165,7 @@ namespace std
     internal struct vector_compressed_pair_property { }
     internal struct allocator_property { }
     internal struct ll { }
-    internal struct lm { }
+    internal struct free_deleter { }
     internal struct list_value { }
     internal struct list_alloc { }
     internal struct uhash_compare { }

@@ -61,8 +61,8 @@ public unsafe class InteropTests
         int* container2 = Native.New<int>(8);
         container1[1] = 1;
         container2[1] = 1;
-        boost.exception_detail.hb* holderA = Native.New<boost.exception_detail.hb>(4);
-        boost.exception_detail.hb* holderB = Native.New<boost.exception_detail.hb>(4);
+        boost.exception_detail.refcount_ptr* holderA = Native.New<boost.exception_detail.refcount_ptr>(4);
+        boost.exception_detail.refcount_ptr* holderB = Native.New<boost.exception_detail.refcount_ptr>(4);
         *(int*)holderA = (int)container1;
         *(int*)holderB = (int)container2;
         Module1.Assign(holderA, holderB);
@@ -70,7 +70,7 @@ public unsafe class InteropTests
         Assert.Equal(0, container1[1]);
         Assert.Equal(2, container2[1]);
 
-        msclr.interop.details.aac* context = Native.New<msclr.interop.details.aac>(4);
+        msclr.interop.details.char_buffer* context = Native.New<msclr.interop.details.char_buffer>(4);
         Module1.Construct(context, 10);
         sbyte* text = Module1.Get(context);
         Assert.Equal((long)text, (long)Module1.Release(context));
