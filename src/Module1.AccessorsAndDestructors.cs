@@ -122,41 +122,41 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEquals(std.ij* _This, std.ij* _Right)
+	internal static unsafe bool IteratorEquals(std.deque_event_filter_iterator* _This, std.deque_event_filter_iterator* _Right)
 	{
 		return *(int*)((byte*)_This + 4) == *(int*)((byte*)_Right + 4);
 	}
 
-	internal static unsafe std.ij* InitDequeIterator(std.ij* _This, uint _Off, std._Container_base12* _Pdeque)
+	internal static unsafe std.deque_event_filter_iterator* InitDequeIterator(std.deque_event_filter_iterator* _This, uint _Off, std._Container_base12* _Pdeque)
 	{
 		*(int*)_This = (int)_Pdeque;
 		*(int*)((byte*)_This + 4) = (int)_Off;
 		return _This;
 	}
 
-	internal static unsafe uint GetBlock(std.mg* _This, uint _Off)
+	internal static unsafe uint GetBlock(std.deque_val_event_filter* _This, uint _Off)
 	{
 		// One element per block here, so the offset is masked directly. The map size at +8 must be
 		// a power of two.
 		return (uint)(*(int*)((byte*)_This + 8) - 1) & _Off;
 	}
 
-	internal static unsafe uint* GetMysize(std.mh* _This)
+	internal static unsafe uint* GetMysize(std.deque_alloc_event_filter* _This)
 	{
 		return (uint*)((byte*)_This + 16);
 	}
 
-	internal static unsafe uint* GetMyoff(std.mh* _This)
+	internal static unsafe uint* GetMyoff(std.deque_alloc_event_filter* _This)
 	{
 		return (uint*)((byte*)_This + 12);
 	}
 
-	internal static unsafe std.mg* GetDequeVal(std.mh* _This)
+	internal static unsafe std.deque_val_event_filter* GetDequeVal(std.deque_alloc_event_filter* _This)
 	{
-		return (std.mg*)_This;
+		return (std.deque_val_event_filter*)_This;
 	}
 
-	internal static unsafe void DestroyDequeAlloc(std.mh* _This)
+	internal static unsafe void DestroyDequeAlloc(std.deque_alloc_event_filter* _This)
 	{
 		Module1.FreeProxy(_This);
 	}
@@ -165,14 +165,14 @@ internal partial class Module1
 	/// All five fields are zeroed before AllocateProxy runs: proxy (+0), map (+4), map size (+8), start
 	/// offset (+12) and size (+16).
 	/// </summary>
-	internal static unsafe std.mh* ConstructDequeAlloc(std.mh* _This)
+	internal static unsafe std.deque_alloc_event_filter* ConstructDequeAlloc(std.deque_alloc_event_filter* _This)
 	{
 		*(int*)_This = 0;
 		*(int*)((byte*)_This + 4) = 0;
 		*(int*)((byte*)_This + 8) = 0;
 		*(int*)((byte*)_This + 12) = 0;
 		*(int*)((byte*)_This + 16) = 0;
-		Module1.AllocateProxy((std.mh*)_This);
+		Module1.AllocateProxy((std.deque_alloc_event_filter*)_This);
 		return _This;
 	}
 
@@ -848,34 +848,34 @@ internal partial class Module1
 		return (std.me*)_This;
 	}
 
-	internal static unsafe std.mg* GetDequeVal(std.nq* _This)
+	internal static unsafe std.deque_val_event_filter* GetDequeVal(std.deque_compressed_pair_event_filter* _This)
 	{
-		return (std.mg*)_This;
+		return (std.deque_val_event_filter*)_This;
 	}
 
-	internal static unsafe uint* GetMapsize(std.mh* _This)
+	internal static unsafe uint* GetMapsize(std.deque_alloc_event_filter* _This)
 	{
 		return (uint*)((byte*)_This + 8);
 	}
 
-	internal static unsafe krabs.event_filter*** GetMap(std.mh* _This)
+	internal static unsafe krabs.event_filter*** GetMap(std.deque_alloc_event_filter* _This)
 	{
 		return (krabs.event_filter***)((byte*)_This + 4);
 	}
 
-	internal static unsafe std.ns* GetAllocator(std.mh* _This)
+	internal static unsafe std.allocator_event_filter* GetAllocator(std.deque_alloc_event_filter* _This)
 	{
-		return (std.ns*)_This;
+		return (std.allocator_event_filter*)_This;
 	}
 
-	internal static unsafe void FreeProxy(std.mh* _This)
+	internal static unsafe void FreeProxy(std.deque_alloc_event_filter* _This)
 	{
 		Module1.delete((void*)(*(int*)_This), 8u);
 		*(int*)_This = 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsEmpty(std.ik* _This)
+	internal static unsafe bool IsEmpty(std.deque_event_filter* _This)
 	{
 		return *(int*)((byte*)_This + 16) == 0;
 	}
@@ -1145,36 +1145,36 @@ internal partial class Module1
 		*(int*)_This = (int)Module1.BuyHeadNode((std.tree_alloc*)_This);
 	}
 
-	internal static unsafe std.ns* GetAllocator(std.nq* _This)
+	internal static unsafe std.allocator_event_filter* GetAllocator(std.deque_compressed_pair_event_filter* _This)
 	{
-		return (std.ns*)_This;
+		return (std.allocator_event_filter*)_This;
 	}
 
-	internal static unsafe uint* GetMysizeConst(std.mh* _This)
+	internal static unsafe uint* GetMysizeConst(std.deque_alloc_event_filter* _This)
 	{
 		return (uint*)((byte*)_This + 16);
 	}
 
-	internal static unsafe uint* GetMyoffConst(std.mh* _This)
+	internal static unsafe uint* GetMyoffConst(std.deque_alloc_event_filter* _This)
 	{
 		return (uint*)((byte*)_This + 12);
 	}
 
-	internal static unsafe std.mg* GetDequeValConst(std.mh* _This)
+	internal static unsafe std.deque_val_event_filter* GetDequeValConst(std.deque_alloc_event_filter* _This)
 	{
-		return (std.mg*)_This;
+		return (std.deque_val_event_filter*)_This;
 	}
 
-	internal static unsafe void OrphanAll(std.mh* _This)
+	internal static unsafe void OrphanAll(std.deque_alloc_event_filter* _This)
 	{
 	}
 
-	internal static unsafe std._Container_proxy** GetMyproxy(std.mh* _This)
+	internal static unsafe std._Container_proxy** GetMyproxy(std.deque_alloc_event_filter* _This)
 	{
 		return (std._Container_proxy**)_This;
 	}
 
-	internal static unsafe uint GetBlock(std.mh* _This, uint _Off)
+	internal static unsafe uint GetBlock(std.deque_alloc_event_filter* _This, uint _Off)
 	{
 		return (uint)(*(int*)((byte*)_This + 8) - 1) & _Off;
 	}
@@ -1335,9 +1335,9 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.mg* GetDequeValConst(std.nq* _This)
+	internal static unsafe std.deque_val_event_filter* GetDequeValConst(std.deque_compressed_pair_event_filter* _This)
 	{
-		return (std.mg*)_This;
+		return (std.deque_val_event_filter*)_This;
 	}
 
 	internal static unsafe std.mn* GetAllocatorConst(std.nw* _This)

@@ -250,7 +250,7 @@ internal partial class Module1
         *(int*)self = (int)proxy;
     }
 
-    internal static unsafe void AllocateProxy(std.mh* self)
+    internal static unsafe void AllocateProxy(std.deque_alloc_event_filter* self)
     {
         AllocateProxy((std.lg*)self);
     }

@@ -507,25 +507,25 @@ partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IteratorNotEquals(std.ij* _This, std.ij* _Right)
+    internal static unsafe bool IteratorNotEquals(std.deque_event_filter_iterator* _This, std.deque_event_filter_iterator* _Right)
     {
         return (std.vector_property_iterator*)(*(int*)((nint)_This + 4)) != (std.vector_property_iterator*)(*(int*)((nint)_Right + 4));
     }
 
-    internal static unsafe std.ij* Increment(std.ij* _This)
+    internal static unsafe std.deque_event_filter_iterator* Increment(std.deque_event_filter_iterator* _This)
     {
         *(uint*)((nint)_This + 4) = *(uint*)((nint)_This + 4) + 1;
         return _This;
     }
 
-    internal static unsafe std.ij* End(std.ik* _This, std.ij* _Position)
+    internal static unsafe std.deque_event_filter_iterator* End(std.deque_event_filter* _This, std.deque_event_filter_iterator* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 16) + *(uint*)((nint)_This + 12);
         return _Position;
     }
 
-    internal static unsafe std.ij* Begin(std.ik* _This, std.ij* _Position)
+    internal static unsafe std.deque_event_filter_iterator* Begin(std.deque_event_filter* _This, std.deque_event_filter_iterator* _Position)
     {
         *(int*)_Position = (int)_This;
         *(uint*)((nint)_Position + 4) = *(uint*)((nint)_This + 12);
@@ -535,14 +535,14 @@ partial class Module1
     /// <summary>
     /// Same empty state as Construct(std.hm*), here before AllocateProxy runs.
     /// </summary>
-    internal static unsafe std.ik* Construct(std.ik* _This)
+    internal static unsafe std.deque_event_filter* Construct(std.deque_event_filter* _This)
     {
         *(int*)_This = 0;
         *(int*)((nint)_This + 4) = 0;
         *(int*)((nint)_This + 8) = 0;
         *(uint*)((nint)_This + 12) = 0;
         *(uint*)((nint)_This + 16) = 0;
-        AllocateProxy((std.mh*)_This);
+        AllocateProxy((std.deque_alloc_event_filter*)_This);
         return _This;
     }
 

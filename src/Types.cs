@@ -124,8 +124,8 @@ namespace std
     internal struct tree { }
     internal struct ih { }
     internal struct ii { }
-    internal struct ij { }
-    internal struct ik { }
+    internal struct deque_event_filter_iterator { }
+    internal struct deque_event_filter { }
     [StructLayout(LayoutKind.Sequential, Size = 40)]
     internal struct il { }
     [StructLayout(LayoutKind.Sequential, Size = 40)]
@@ -185,8 +185,8 @@ namespace std
     internal struct md { }
     internal struct me { }
     internal struct mf { }
-    internal struct mg { }
-    internal struct mh { }
+    internal struct deque_val_event_filter { }
+    internal struct deque_alloc_event_filter { }
     internal struct vector_alloc_ushort { }
     internal struct vector_val_ushort { }
     internal struct ml { }
@@ -209,8 +209,8 @@ namespace std
     internal struct nn { }
     internal struct no { }
     internal struct np { }
-    internal struct nq { }
-    internal struct ns { }
+    internal struct deque_compressed_pair_event_filter { }
+    internal struct allocator_event_filter { }
     internal struct vector_compressed_pair_ushort { }
     internal struct nu { }
     internal struct nv { }

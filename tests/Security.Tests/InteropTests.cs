@@ -146,7 +146,7 @@ public unsafe class InteropTests
 
         krabs.kernel_provider* provider = Native.New<krabs.kernel_provider>(60);
         Module1.Construct((std.ip*)provider);
-        Module1.Construct((std.ik*)((long)provider + 20));
+        Module1.Construct((std.deque_event_filter*)((long)provider + 20));
         Module1.ScalarDeletingDestructor(provider, 1);
         Assert.Throws<InvalidOperationException>(() => Module1.free(provider));
     }
