@@ -169,8 +169,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destruct(std.unique_ptr_char_array* self)
     {
-        int* numPtr = (int*)self;
-        int num = *numPtr;
+        int num = *(int*)self;
         if (num != 0)
         {
             free(num);
@@ -274,8 +273,7 @@ internal partial class Module1
 
     internal static unsafe void FreeOwned(std.unique_ptr_char_array* self)
     {
-        int* numPtr = (int*)self;
-        int num = *numPtr;
+        int num = *(int*)self;
         if (num != 0)
         {
             free(num);
@@ -350,10 +348,10 @@ internal partial class Module1
         }
         // Blocks under 0x1000 bytes come from @new and larger ones from AllocateManuallyVectorAligned. Release must use the
         // matching path for the size.
-        void* numPtr = (_Newcapacity < 0x1000) ? @new(_Newcapacity) : AllocateManuallyVectorAligned(_Newcapacity);
-        *(int*)self = (int)numPtr;
-        *(int*)((long)self + 4L) = (int)numPtr;
-        *(int*)((long)self + 8L) = (int)((long)numPtr + _Newcapacity);
+        void* block = (_Newcapacity < 0x1000) ? @new(_Newcapacity) : AllocateManuallyVectorAligned(_Newcapacity);
+        *(int*)self = (int)block;
+        *(int*)((long)self + 4L) = (int)block;
+        *(int*)((long)self + 8L) = (int)((long)block + _Newcapacity);
         return true;
     }
 
@@ -417,10 +415,10 @@ internal partial class Module1
         {
             ThrowShortVectorLengthError();
         }
-        ushort* numPtr = Allocate((std.allocator_ushort*)self, _Newcapacity);
-        *(int*)self = (int)numPtr;
-        *(int*)((long)self + 4L) = (int)numPtr;
-        *(int*)((long)self + 8L) = (int)((long)(checked((int)_Newcapacity << 1) + (int)numPtr));
+        ushort* block = Allocate((std.allocator_ushort*)self, _Newcapacity);
+        *(int*)self = (int)block;
+        *(int*)((long)self + 4L) = (int)block;
+        *(int*)((long)self + 8L) = (int)((long)(checked((int)_Newcapacity << 1) + (int)block));
         return true;
     }
 
@@ -443,10 +441,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe char* GetMyptr(std.string_val_wchar* self)
     {
-        char* result = (char*)((long)self);
+        char* result = (char*)self;
         // At a capacity of 8 or more, offset 0 holds a pointer to separately allocated storage.
         // For example, a capacity of 7 reads inline, while 15 follows the pointer.
-        if ((byte)((8u > (uint)(*(int*)((long)self + 20L))) ? 0 : 1) != 0)
+        if (8u <= (uint)(*(int*)((long)self + 20L)))
         {
             result = (char*)(*(int*)self);
         }
@@ -484,7 +482,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LargeStringEngaged(std.string_val_char* self)
     {
-        return (byte)((16u > (uint)(*(int*)((long)self + 20L))) ? 0 : 1) != 0;
+        return 16u <= (uint)(*(int*)((long)self + 20L));
     }
 
     /// <summary>
@@ -493,8 +491,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe sbyte* GetMyptr(std.string_val_char* self)
     {
-        sbyte* result = (sbyte*)((long)self);
-        if ((byte)((16u > (uint)(*(int*)((long)self + 20L))) ? 0 : 1) != 0)
+        sbyte* result = (sbyte*)self;
+        if (16u <= (uint)(*(int*)((long)self + 20L)))
         {
             result = (sbyte*)(*(int*)self);
         }
@@ -762,7 +760,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsLocal(std.il* self)
     {
-        return (((byte)((*(int*)((long)self + 0x24L) == (long)self) ? 1 : 0)) != 0);
+        return *(int*)((long)self + 0x24L) == (long)self;
     }
 
     /// <summary>
@@ -771,7 +769,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEmpty(std.il* self)
     {
-        return (((byte)((*(int*)((long)self + 0x24L) == 0) ? 1 : 0)) != 0);
+        return *(int*)((long)self + 0x24L) == 0;
     }
 
     internal static unsafe void OrphanRange(std.vector_ushort* self, ushort* _First, ushort* _Last)
@@ -830,7 +828,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LargeStringEngaged(std.string_val_wchar* self)
     {
-        return (byte)((8u > (uint)(*(int*)((long)self + 20L))) ? 0 : 1) != 0;
+        return 8u <= (uint)(*(int*)((long)self + 20L));
     }
 
     internal static unsafe std.allocator_wchar* GetAllocatorConst(std.string_alloc_wchar* self)
