@@ -107,13 +107,13 @@ internal partial class Module1
     internal static unsafe void Reallocate(std.vector_list_iterator* self, uint _Newcapacity)
     {
         uint size = GetSize(self);
-        std.list_iterator* peb = Allocate((std.allocator_list_iterator*)self, _Newcapacity);
+        std.list_iterator* block = Allocate((std.allocator_list_iterator*)self, _Newcapacity);
         int first = *(int*)self;
-        UninitializedMove((std.list_iterator*)first, (std.list_iterator*)(first + (int)(size << 2)), peb, (std.allocator_list_iterator*)self);
+        UninitializedMove((std.list_iterator*)first, (std.list_iterator*)(first + (int)(size << 2)), block, (std.allocator_list_iterator*)self);
         FreeVector(self);
-        *(int*)self = (int)peb;
-        *(int*)((long)self + 4L) = (int)peb + (int)(size << 2);
-        *(int*)((long)self + 8L) = (int)peb + (int)(_Newcapacity << 2);
+        *(int*)self = (int)block;
+        *(int*)((long)self + 4L) = (int)block + (int)(size << 2);
+        *(int*)((long)self + 8L) = (int)block + (int)(_Newcapacity << 2);
     }
 
     /// <summary>

@@ -96,11 +96,11 @@ internal partial class Module1
     internal static unsafe _variant_t* CopyConstruct(_variant_t* self, _variant_t* varSrc)
     {
         VariantInit((tagVARIANT*)self);
-        int num = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
+        int hr = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
         // A negative HRESULT from the copy is raised through _com_issue_error.
-        if (num < 0)
+        if (hr < 0)
         {
-            _com_issue_error(num);
+            _com_issue_error(hr);
         }
         return self;
     }
@@ -169,10 +169,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destruct(std.unique_ptr_char_array* self)
     {
-        int num = *(int*)self;
-        if (num != 0)
+        int owned = *(int*)self;
+        if (owned != 0)
         {
-            free(num);
+            free(owned);
         }
     }
 
@@ -273,10 +273,10 @@ internal partial class Module1
 
     internal static unsafe void FreeOwned(std.unique_ptr_char_array* self)
     {
-        int num = *(int*)self;
-        if (num != 0)
+        int owned = *(int*)self;
+        if (owned != 0)
         {
-            free(num);
+            free(owned);
         }
     }
 
@@ -792,18 +792,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ushort* Allocate(std.allocator_ushort* self, uint _Count)
     {
-        uint num = _Count << 1;
+        uint bytes = _Count << 1;
         // Counts over 0x7fffffff saturate to uint.MaxValue instead of wrapping. For example,
         // 0x80000000 << 1 would wrap to 0, which would look like an empty request.
         if (0x7fffffff < _Count)
         {
-            num = uint.MaxValue;
+            bytes = uint.MaxValue;
         }
-        else if (num < 0x1000)
+        else if (bytes < 0x1000)
         {
-            return (ushort*)((num != 0) ? @new(num) : null);
+            return (ushort*)((bytes != 0) ? @new(bytes) : null);
         }
-        return (ushort*)AllocateManuallyVectorAligned(num);
+        return (ushort*)AllocateManuallyVectorAligned(bytes);
     }
 
     internal static unsafe std.string_val_wchar* GetStringVal(std.string_compressed_pair_wchar* self)
@@ -872,16 +872,16 @@ internal partial class Module1
 
     internal static unsafe char* Allocate(std.allocator_wchar* self, uint _Count)
     {
-        uint num = _Count << 1;
+        uint bytes = _Count << 1;
         if (0x7fffffff < _Count)
         {
-            num = uint.MaxValue;
+            bytes = uint.MaxValue;
         }
-        else if (num < 0x1000)
+        else if (bytes < 0x1000)
         {
-            return (char*)((num != 0) ? @new(num) : null);
+            return (char*)((bytes != 0) ? @new(bytes) : null);
         }
-        return (char*)AllocateManuallyVectorAligned(num);
+        return (char*)AllocateManuallyVectorAligned(bytes);
     }
 
     internal static unsafe void AssignChar(char* _Left, char* _Right)
@@ -932,10 +932,10 @@ internal partial class Module1
         {
             ThrowWordVectorLengthError();
         }
-        std.list_iterator* peb = Allocate((std.allocator_list_iterator*)self, _Newcapacity);
-        *(int*)self = (int)peb;
-        *(int*)((long)self + 4L) = (int)peb;
-        *(int*)((long)self + 8L) = (int)((long)(checked((int)_Newcapacity << 2) + (int)peb));
+        std.list_iterator* block = Allocate((std.allocator_list_iterator*)self, _Newcapacity);
+        *(int*)self = (int)block;
+        *(int*)((long)self + 4L) = (int)block;
+        *(int*)((long)self + 8L) = (int)((long)(checked((int)_Newcapacity << 2) + (int)block));
         return true;
     }
 
@@ -945,16 +945,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint CalculateGrowth(std.vector_list_iterator* self, uint _Newsize)
     {
-        uint num = (uint)((int)(*(int*)((long)self + 8L) - *(int*)self) >> 2);
-        uint num2 = num >> 1;
+        uint capacity = (uint)((int)(*(int*)((long)self + 8L) - *(int*)self) >> 2);
+        uint half = capacity >> 1;
         // If growing by half would pass the 0x3fffffff element limit, the growth step is skipped
         // and _Newsize is returned as requested.
-        if (num > 0x3fffffff - num2)
+        if (capacity > 0x3fffffff - half)
         {
             return _Newsize;
         }
-        uint num3 = num2 + num;
-        return ((_Newsize <= num3) ? num3 : _Newsize);
+        uint geometric = half + capacity;
+        return ((_Newsize <= geometric) ? geometric : _Newsize);
     }
 
     internal static unsafe uint MaxSize(std.vector_list_iterator* self)
@@ -1077,16 +1077,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.list_iterator* Allocate(std.allocator_list_iterator* self, uint _Count)
     {
-        uint num = _Count << 2;
+        uint bytes = _Count << 2;
         if (0x3fffffff < _Count)
         {
-            num = uint.MaxValue;
+            bytes = uint.MaxValue;
         }
-        else if (num < 0x1000)
+        else if (bytes < 0x1000)
         {
-            return (std.list_iterator*)((num != 0) ? @new(num) : null);
+            return (std.list_iterator*)((bytes != 0) ? @new(bytes) : null);
         }
-        return (std.list_iterator*)AllocateManuallyVectorAligned(num);
+        return (std.list_iterator*)AllocateManuallyVectorAligned(bytes);
     }
 
     internal static unsafe std.list_val* GetListVal(std.list_compressed_pair* self)
@@ -1307,10 +1307,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* ScalarDeletingDestructor(std.list_value* self, uint flags)
     {
-        int num = *(int*)((long)self + 24L);
-        if (num != 0)
+        int owned = *(int*)((long)self + 24L);
+        if (owned != 0)
         {
-            free(num);
+            free(owned);
         }
         // With flags 0 only the contents are released, so the object's memory stays with its
         // owner.
@@ -1326,10 +1326,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destruct(std.list_value* self)
     {
-        int num = *(int*)((long)self + 24L);
-        if (num != 0)
+        int owned = *(int*)((long)self + 24L);
+        if (owned != 0)
         {
-            free(num);
+            free(owned);
         }
     }
 
