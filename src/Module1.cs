@@ -418,7 +418,7 @@ internal partial class Module1
         ushort* block = Allocate((std.allocator_ushort*)self, _Newcapacity);
         *(int*)self = (int)block;
         *(int*)((long)self + 4L) = (int)block;
-        *(int*)((long)self + 8L) = (int)((long)(checked((int)_Newcapacity << 1) + (int)block));
+        *(int*)((long)self + 8L) = (int)block + ((int)_Newcapacity << 1);
         return true;
     }
 
@@ -935,7 +935,7 @@ internal partial class Module1
         std.list_iterator* block = Allocate((std.allocator_list_iterator*)self, _Newcapacity);
         *(int*)self = (int)block;
         *(int*)((long)self + 4L) = (int)block;
-        *(int*)((long)self + 8L) = (int)((long)(checked((int)_Newcapacity << 2) + (int)block));
+        *(int*)((long)self + 8L) = (int)block + ((int)_Newcapacity << 2);
         return true;
     }
 
