@@ -166,14 +166,6 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Cuts the size to _Newsize and ends the text there.
-    /// </summary>
-    internal static unsafe void EraseTail(std.basic_string_char* _This, uint _Newsize)
-    {
-        EndString(_This, _Newsize);
-    }
-
-    /// <summary>
     /// Keeps the first _Keep bytes and writes _Count bytes after them: from _Ptr, or copies of _Ch
     /// when _Ptr is null. When the capacity at offset 20 is too small, the text moves to a new
     /// block of the grown capacity (the request rounded up to 16 bytes less one, or half as much

@@ -718,7 +718,7 @@ partial class Module1
         if (_Newsize <= _Size)
         {
             // trim
-            EraseTail(_This, _Newsize);
+            EndString(_This, _Newsize);
         }
         else
         {
